@@ -1,0 +1,47 @@
+using UnityEngine;
+using XInputDotNetPure; // Required in C#
+
+/// <summary>
+/// Drives player two's flame children: the nitro pair while boosting, the plain pair while only
+/// throttling.
+/// </summary>
+public class AfterBurnerScriptJ2 : MonoBehaviour {
+    // Use this for initialization
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       
+
+        GamePadState padStatee = GamePad.GetState(PlayerIndex.Two);
+        var Buttonss = padStatee.Buttons;
+        // Nitro shows only with the boost button held, more than 2 nitro left and cars not frozen.
+        if (Buttonss.RightShoulder == ButtonState.Pressed && CarControl2.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
+        {
+            gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(true);
+            gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(true);
+        } else {
+            gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(false);
+            gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(false);
+        }
+
+
+        GamePadState padState = GamePad.GetState(PlayerIndex.Two);
+        // The plain flames replace nitro when boost is released or nitro is below 2. At exactly 2
+        // with boost held, neither pair shows.
+        if (padState.Triggers.Right > 0 && (GamePad.GetState(PlayerIndex.Two).Buttons.RightShoulder == ButtonState.Released || CarControl2.fRecupQuantity < 2) && !GestionDeLaGame.bPasbouger)
+        {
+            gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(true);
+            gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(true);
+        }
+        else
+        {
+            gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(false);
+            gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(false);
+        }
+      
+    }
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+using XInputDotNetPure; // Required in C#
+
+/// <summary>
+/// Same flame logic as the other players' scripts, reading player four's pad and CarControlj4
+/// nitro.
+/// </summary>
+public class AfterBurnerScriptj4 : MonoBehaviour {
+    // Use this for initialization
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       
+
+        GamePadState padStatee = GamePad.GetState(PlayerIndex.Four);
+        var Buttonss = padStatee.Buttons;
+        // Nitro shows only with boost held, more than 2 nitro left and cars not frozen.
+        if (Buttonss.RightShoulder == ButtonState.Pressed && CarControlj4.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
+        {
+            gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(true);
+            gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(true);
+        } else {
+            gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(false);
+            gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(false);
+        }
+
+
+        GamePadState padState = GamePad.GetState(PlayerIndex.Four);
+        // Plain flames need any throttle with boost released or nitro under 2. At exactly 2 with
+        // boost held, both pairs stay hidden.
+        if (padState.Triggers.Right > 0 && (GamePad.GetState(PlayerIndex.Four).Buttons.RightShoulder == ButtonState.Released || CarControlj4.fRecupQuantity < 2) && !GestionDeLaGame.bPasbouger)
+        {
+            gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(true);
+            gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(true);
+        }
+        else
+        {
+            gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(false);
+            gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(false);
+        }
+      
+    }
+}

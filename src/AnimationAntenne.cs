@@ -1,0 +1,29 @@
+using UnityEngine;
+using XInputDotNetPure; // Required in C#
+
+/// <summary>
+/// Player one's antenna; needs an Animator on the same object with a "Baccel" bool.
+/// </summary>
+public class AnimationAntenne : MonoBehaviour {
+    // Use this for initialization
+    private Animator anim;
+
+    void Start () {
+        anim = GetComponent < Animator >();
+        anim.SetBool("Baccel", false);
+    }
+	
+	// Update is called once per frame
+	void Update () {
+        GamePadState padState = GamePad.GetState(PlayerIndex.One);
+        // Any throttle or boost press animates it, even while cars are frozen or nitro is empty.
+        if (padState.Triggers.Right > 0 || GamePad.GetState(PlayerIndex.One).Buttons.RightShoulder == ButtonState.Pressed)
+        {
+            anim.SetBool("Baccel", true);
+        }
+        else
+        {
+            anim.SetBool("Baccel", false);
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Same colouring as the player two script, reading Tirgrenadej4 and CarControlj4.
+/// </summary>
+public class FeedBackWhitej4 : MonoBehaviour {
+	public static int RankFeedback;
+	void Start () {
+		
+	}
+	
+	void FixedUpdate () {
+		
+		
+		
+		
+		
+		
+		if (Tirgrenadej4.fActualDelay == 0) {
+			if (CarControlj4.Life_Gestion > 0) {
+				
+				
+				// Thresholds 12 and 6 split the countdown into yellow, magenta, red, then white
+				// once it reaches zero or below.
+				if (RankFeedback > 12) {
+					gameObject.GetComponent<Renderer>().material.color=new Color(1,1,0);
+					
+				}
+				
+				else if (RankFeedback > 6) {
+					gameObject.GetComponent<Renderer>().material.color=new Color(1,0,1);
+					
+				}
+				
+				else if (RankFeedback > 0) {
+					gameObject.GetComponent<Renderer>().material.color=new Color(1,0,0);
+					
+				}		
+				else {gameObject.GetComponent<Renderer>().material.color=new Color(1,1,1);
+					
+				}
+				
+			}
+			
+			else gameObject.GetComponent<Renderer>().material.color=new Color(0.02f,0.1f,0.2f);	
+		}
+		else if (Tirgrenadej4.fActualDelay < (Tirgrenadej4.fdelaytotal/8 )) {
+			gameObject.GetComponent<Renderer>().material.color= new Color(1,1,1);
+		}
+		else if (Tirgrenadej4.fActualDelay <  (Tirgrenadej4.fdelaytotal/6)) {
+			gameObject.GetComponent<Renderer>().material.color=new Color(1,1,0.8f);
+		}
+		else if (Tirgrenadej4.fActualDelay <  (Tirgrenadej4.fdelaytotal/4)) {
+			gameObject.GetComponent<Renderer>().material.color=new Color(1,1,0.5f);
+		}
+		else {gameObject.GetComponent<Renderer>().material.color=new Color(1,1,0);
+		}
+		// No lower bound, so the counter drifts negative between hits.
+		RankFeedback--;
+		
+		
+		
+	}
+	
+}

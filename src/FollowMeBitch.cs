@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Copies the target's position every frame, not its rotation.
+/// </summary>
+public class FollowMeBitch : MonoBehaviour {
+
+    public GameObject Tofollow;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        GetComponent<Transform>().position = Tofollow.GetComponent<Transform>().position;
+	}
+}

@@ -1,0 +1,63 @@
+using UnityEngine;
+
+/// <summary>
+/// Same drop rules as the other Pneu scripts, read from player four's pad.
+/// </summary>
+public class PneuJ4 : MonoBehaviour 
+{
+
+	public Transform createprefab;
+	public Transform createprefab2;
+	private int fDelay;
+	// Use this for initialization
+	
+	void Start () {
+
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		// Below zero allows a drop; setting 5 makes the next one wait six frames.
+		fDelay--;
+		
+		if (XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Four).Triggers.Right > 0) {
+			// Both triggers held spawns createprefab2 first, and the reset delay then skips the
+			// checks below.
+			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Four).Triggers.Left > 0 
+			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+				Transform clone ;
+				clone = Instantiate (createprefab2) as Transform;
+				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
+				fDelay =5;
+				
+			}
+		}
+		{
+
+		
+		// Released is the resting state, so this fires whenever the shoulder is up.
+		if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Four).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Released 
+		   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+			
+			Transform clone ;
+			clone = Instantiate (createprefab2) as Transform;
+			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
+			fDelay =5;
+			
+		}
+		// Reached only if nothing above spawned this frame, since each spawn resets the delay.
+		if (XInputDotNetPure.GamePad.GetState (XInputDotNetPure.PlayerIndex.Four).Triggers.Right > 0 
+		    && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+			
+			Transform clone ;
+			clone = Instantiate (createprefab) as Transform;
+			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
+			fDelay =5;
+		}
+		}
+		
+		
+	}
+}

@@ -1,0 +1,58 @@
+using UnityEngine;
+
+/// <summary>
+/// Same follow logic as PositionTargetj2, driven by CarControlj4.fRecuperationVitesse.
+/// </summary>
+public class PositionTargetj4 : MonoBehaviour
+{
+	
+	public Transform Position_Car;
+	public	Transform Position_Enemi;
+	public float rotationspeed = 6.0f;
+	public float fVitesseNitro;
+	public float fVitesseNormal;
+	public float fVitesseRecule;
+	
+	private Vector3 offset;
+	// Use this for initialization
+	
+	void Start () {
+
+		// Fixed at Start from the starting placement.
+		offset = Position_Car.transform.position - transform.position;
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+		
+		
+	{
+		//The desired position is the position and rotation of the target, transformed by the offset vector.
+		var Q = Position_Car.transform.eulerAngles.y;
+		
+		var Rotation = Quaternion.Euler (0, Q, 0);
+		
+		transform.rotation = Quaternion.Slerp (transform.rotation, Rotation, Time.deltaTime * rotationspeed);
+		
+		Vector3 target11 = Position_Car.transform.position;
+		
+		Vector3 target22 = (target11 - Rotation * offset);
+		
+		// Below -20 uses fVitesseNitro, below 2000 fVitesseNormal, otherwise fVitesseRecule.
+		if (CarControlj4.fRecuperationVitesse < -20) {
+			
+			transform.position = Vector3.Slerp (transform.position, target22, Time.deltaTime * rotationspeed * fVitesseNitro);
+		} else if (CarControlj4.fRecuperationVitesse < 2000) {
+			
+			transform.position = Vector3.Slerp (transform.position, target22, Time.deltaTime * rotationspeed * fVitesseNormal);
+		} else {
+			
+			transform.position = Vector3.Slerp (transform.position, target22, Time.deltaTime * rotationspeed * fVitesseRecule);
+		}
+		
+		
+		
+		
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// This class is empty, and its name does not match the file name.
+/// </summary>
+public class Stormofmoney : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}
