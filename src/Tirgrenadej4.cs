@@ -66,11 +66,11 @@ public class Tirgrenadej4 : MonoBehaviour
 
             // Index 3 is the fourth controller. The release checks clear the latches before any
             // fire test, as they do for player 1.
-            if (GamePad.GetState(3).Buttons.X == ButtonState.Released)
+            if (GamePad.GetState(PlayerIndex.Four).Buttons.X == ButtonState.Released)
             {
                 bLockx = false;
             }
-            if (GamePad.GetState(3).Buttons.Y == ButtonState.Released)
+            if (GamePad.GetState(PlayerIndex.Four).Buttons.Y == ButtonState.Released)
             {
                 bLocky = false;
             }
@@ -79,7 +79,7 @@ public class Tirgrenadej4 : MonoBehaviour
             {
                 if (BombeArriere == false)
                 {
-                    if (GamePad.GetState(3).Buttons.X == ButtonState.Pressed && CarControlj4.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLockx == false)
+                    if (GamePad.GetState(PlayerIndex.Four).Buttons.X == ButtonState.Pressed && CarControlj4.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLockx == false)
                     {
                         CarControlj4.fDelayImu = 0f;
 
@@ -125,7 +125,7 @@ public class Tirgrenadej4 : MonoBehaviour
                 if (BombeArriere == true)
                 {
 
-                    if (GamePad.GetState(3).Buttons.Y == ButtonState.Pressed && CarControlj4.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLocky == false)
+                    if (GamePad.GetState(PlayerIndex.Four).Buttons.Y == ButtonState.Pressed && CarControlj4.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLocky == false)
                     {
                         CarControlj4.fDelayImu = 0f;
 
@@ -159,7 +159,7 @@ public class Tirgrenadej4 : MonoBehaviour
                 {
                     // The big bomb is allowed while iNbBiggyBombes is above 0, but each throw
                     // takes 3, so a small remainder can drop below zero.
-                    if (GamePad.GetState(3).Buttons.X == ButtonState.Pressed && CarControlj4.iNbBiggyBombes > 0 && GestionDeLaGame.bPasbouger == false && bLockx == false)
+                    if (GamePad.GetState(PlayerIndex.Four).Buttons.X == ButtonState.Pressed && CarControlj4.iNbBiggyBombes > 0 && GestionDeLaGame.bPasbouger == false && bLockx == false)
                     {
 
                         CarControlj4.fDelayImu = 0f;
@@ -210,7 +210,7 @@ public class Tirgrenadej4 : MonoBehaviour
                 if (BombeArriere == true)
                 {
                     // A mine in special mode still uses iNbBombes and counts as Minetiret.
-                    if (GamePad.GetState(3).Buttons.Y == ButtonState.Pressed && CarControlj4.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLocky == false)
+                    if (GamePad.GetState(PlayerIndex.Four).Buttons.Y == ButtonState.Pressed && CarControlj4.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLocky == false)
                     {
                         CarControlj4.fDelayImu = 0f;
 

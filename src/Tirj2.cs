@@ -54,7 +54,7 @@ public class Tirj2 : MonoBehaviour {
             }
 
             // There is no latch, so holding A keeps firing at the countdown's rate.
-            if (GamePad.GetState(1).Buttons.A == ButtonState.Pressed && fDelay < 0f && GestionDeLaGame.bPasbouger == false && CarControl2.fGatlingBonus > fTimeBonus)
+            if (GamePad.GetState(PlayerIndex.Two).Buttons.A == ButtonState.Pressed && fDelay < 0f && GestionDeLaGame.bPasbouger == false && CarControl2.fGatlingBonus > fTimeBonus)
             {
                 CarControl2.fDelayImu = 0f;
                 GetComponent<AudioSource>().Play();
@@ -76,7 +76,7 @@ public class Tirj2 : MonoBehaviour {
                 fDelay = fCadence;
 
             }
-            else  if (GamePad.GetState(1).Buttons.A == ButtonState.Pressed && fDelay < 0f && GestionDeLaGame.bPasbouger == false && CarControl2.fGatlingBonus <= fTimeBonus)
+            else  if (GamePad.GetState(PlayerIndex.Two).Buttons.A == ButtonState.Pressed && fDelay < 0f && GestionDeLaGame.bPasbouger == false && CarControl2.fGatlingBonus <= fTimeBonus)
             {
                 CarControl2.fDelayImu = 0f;
                 // Only a bonus of exactly 0 is raised to 1 here. Any other growth toward

@@ -48,7 +48,7 @@ public class Tirj3 : MonoBehaviour {
                 fDelay -= 3;
             }
 
-            if (GamePad.GetState(2).Buttons.A == ButtonState.Pressed && fDelay < 0f && GestionDeLaGame.bPasbouger == false && CarControlj3.fGatlingBonus > fTimeBonus)
+            if (GamePad.GetState(PlayerIndex.Three).Buttons.A == ButtonState.Pressed && fDelay < 0f && GestionDeLaGame.bPasbouger == false && CarControlj3.fGatlingBonus > fTimeBonus)
             {
                 CarControlj3.fDelayImu = 0f;
                 GetComponent<AudioSource>().Play();
@@ -70,7 +70,7 @@ public class Tirj3 : MonoBehaviour {
                 fDelay = fCadence;
 
             }
-            else if (GamePad.GetState(2).Buttons.A == ButtonState.Pressed && fDelay < 0f && GestionDeLaGame.bPasbouger == false && CarControlj3.fGatlingBonus <= fTimeBonus)
+            else if (GamePad.GetState(PlayerIndex.Three).Buttons.A == ButtonState.Pressed && fDelay < 0f && GestionDeLaGame.bPasbouger == false && CarControlj3.fGatlingBonus <= fTimeBonus)
             {
                 CarControlj3.fDelayImu = 0f;
                 // Raises a bonus of exactly 0 to 1. Values from there up to fTimeBonus keep the
