@@ -3,12 +3,15 @@
 // Art and sound are blank placeholders.
 using UnityEngine;
 
-public static class Scenes
+public static partial class Scenes
 {
     /// <summary>Registers every scene that is built so far with the engine stand-in.</summary>
     public static void RegisterAll()
     {
         Engine.RegisterScene(0, Intro);
+        Engine.RegisterScene(1, Menu);
+        Engine.RegisterScene(2, Match);
+        Engine.RegisterScene(3, Scores);
     }
 
     /// <summary>A new scene object, under parent when one is given.</summary>
