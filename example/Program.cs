@@ -1,4 +1,5 @@
-// The start: builds scene 0, then runs the frame loop on commands typed on standard input, one a line.
+// The start: builds scene 0 (or the scene index given as its argument), then runs the frame loop on
+// commands typed on standard input, one a line.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -24,13 +25,14 @@ public static class Program
   static CLASS.FIELD     print a static field of a script
   help, quit";
 
-    public static void Main()
+    public static void Main(string[] args)
     {
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         Scenes.RegisterAll();
-        Engine.LoadLevel(0);
-        Console.WriteLine("scene 0 loaded; type help for the commands");
+        int level = args.Length > 0 ? int.Parse(args[0]) : 0;
+        Engine.LoadLevel(level);
+        Console.WriteLine("scene " + level + " loaded; type help for the commands");
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -128,6 +130,9 @@ public static class Program
         if (v is string s) return "\"" + s + "\"";
         if (v is IEnumerable e) return "[" + string.Join(", ", e.Cast<object>().Select(Value)) + "]";
         if (v is float f) return f.ToString(CultureInfo.InvariantCulture);
+        Type t = v.GetType();
+        if (t.IsValueType && !t.IsPrimitive && !t.IsEnum && t.Assembly == typeof(GestionIntro).Assembly)
+            return "{" + string.Join(", ", t.GetFields().Select(x => x.Name + "=" + Value(x.GetValue(v)))) + "}";
         return Convert.ToString(v, CultureInfo.InvariantCulture);
     }
 }

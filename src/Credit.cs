@@ -18,15 +18,15 @@ public class Credit : MonoBehaviour
 
 
 	/// <summary>
-	/// The timer is static and never reset except in Start, so it keeps counting across menu
-	/// changes.
+	/// The timer is static; Start and GestionMenu reset it when the credits open and close, and it
+	/// keeps counting on the other screens.
 	/// </summary>
 	void FixedUpdate()
 	{
 		TimerCredit+=Time.deltaTime;
 		if (GestionMenu.StatMenu == 2) {
-			// Twelve seconds after Start the text rises 0.2 units every physics step with no upper
-			// limit.
+			// Twelve seconds after the credits open the text rises 0.2 units every physics step with
+			// no upper limit.
 			if (TimerCredit>=12){
 					    transform.position = new Vector3 (transform.position.x, transform.position.y + 0.2f, transform.position.z);
 					}}

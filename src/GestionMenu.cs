@@ -282,6 +282,7 @@ public class GestionMenu : MonoBehaviour
 					case 1 :
 						GetComponent<AudioSource>().Play();		
 						Timerb = 0;
+						Credit.TimerCredit = 0;
 						StatMenu = 2;
 						ChoixCategorieMenu = 0;
 						break;
@@ -301,8 +302,8 @@ public class GestionMenu : MonoBehaviour
 						ParticulesAEclater = Instantiate(SonLeave[i-1]) as Transform;
 						ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 						
-						// Resets the credits timer before screen 3, even though screen 2 has its
-						// own reset path.
+						// Resets the credits timer before screen 3, as opening and closing screen 2
+						// do.
 						Credit.TimerCredit = 0;
 						
 						GetComponent<AudioSource>().Play();		
@@ -565,20 +566,6 @@ public class GestionMenu : MonoBehaviour
 								}else
 								{
 									GestionDeLaGame.KillAFair -= 5;
-									
-									int j;
-									int i; // random Son
-									
-									j = Infinity.Length;
-									
-									i = Random.Range(1,j);
-									
-									Transform ParticulesAEclater;
-									
-									
-									ParticulesAEclater = Instantiate(Infinity[i-1]) as Transform;
-									ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
-
 								}
 
 								GetComponent<AudioSource>().Play();

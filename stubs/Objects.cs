@@ -232,7 +232,11 @@ namespace UnityEngine
         public Quaternion rotation
         {
             get { return parentValue != null ? parentValue.rotation * localRotation : localRotation; }
-            set { localRotation = parentValue != null ? Quaternion.Inverse(parentValue.rotation) * value : value; }
+            set
+            {
+                if (value.x * value.x + value.y * value.y + value.z * value.z + value.w * value.w < 1e-12f) value = Quaternion.identity;
+                localRotation = parentValue != null ? Quaternion.Inverse(parentValue.rotation) * value : value;
+            }
         }
 
         public Vector3 lossyScale
