@@ -25,5 +25,13 @@ public class BonusBoost : MonoBehaviour {
 		{
 			CarControl2.BoostActif = true;
 		}
+		if (other.gameObject.tag == "BonusJoueur3")
+		{
+			CarControlj3.BoostActif = true;
+		}
+		if (other.gameObject.tag == "BonusJoueur4")
+		{
+			CarControlj4.BoostActif = true;
+		}
 	}
 }

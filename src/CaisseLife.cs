@@ -119,8 +119,8 @@ public class CaisseLife : MonoBehaviour {
 					Transform GoutteLife = Instantiate(Showerlife);
 					GoutteLife.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
 				}
-				// Only player 1 has the weapon swap and nitro branches; for other players these
-				// types give nothing but still hide the box and start the respawn.
+				// Players 1 and 2 have the weapon swap branch; players 3 and 4 get nothing from it
+				// but still hide the box and start the respawn.
 				if(TypeBonus == "Arme"){
 					ArmeBassej1.SetActive(false);
 					LanceRoquettej1.SetActive(true);
@@ -247,6 +247,15 @@ public class CaisseLife : MonoBehaviour {
 
 				}
 					
+				if(TypeBonus == "Arme"){
+					ArmeBassej2.SetActive(false);
+					LanceRoquettej2.SetActive(true);
+					
+				}
+				if(TypeBonus == "Nitro"){
+					CarControl2.fAdditionNitro = 15;
+					
+				}
 				if(TypeBonus == "Bombes"){
 					if(CarControl2.iNbBombes == 3){
 						Transform ShowerBombesPiece = Instantiate(ShowerGold);
@@ -352,6 +361,10 @@ public class CaisseLife : MonoBehaviour {
 					GoutteLife.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
 				}
 				
+				if(TypeBonus == "Nitro"){
+					CarControlj3.fAdditionNitro = 15;
+					
+				}
 				if(TypeBonus == "Bombes"){
 					if(CarControlj3.iNbBombes == 3){
 						Transform ShowerBombesPiece = Instantiate(ShowerGold);
@@ -458,6 +471,10 @@ public class CaisseLife : MonoBehaviour {
 					GoutteLife.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
 				}
 
+				if(TypeBonus == "Nitro"){
+					CarControlj4.fAdditionNitro = 15;
+					
+				}
 				if(TypeBonus == "Bombes"){
 					if(CarControlj4.iNbBombes == 3){
 						Transform ShowerBombesPiece = Instantiate(ShowerGold);
