@@ -24,13 +24,21 @@ public static class Program
   static CLASS.FIELD     print a static field of a script
   help, quit";
 
-    public static void Main()
+    /// <summary>Starts at scene 0, or at the scene index given as the first argument.</summary>
+    public static void Main(string[] args)
     {
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         Scenes.RegisterAll();
-        Engine.LoadLevel(0);
-        Console.WriteLine("scene 0 loaded; type help for the commands");
+        int first = args.Length > 0 ? int.Parse(args[0]) : 0;
+        if (first >= 2)
+        {
+            // The menu is skipped: the match gets the settings that GestionMenu.Start gives.
+            GestionDeLaGame.KillAFair = 5;
+            GestionDeLaGame.TimerMax = 60;
+        }
+        Engine.LoadLevel(first);
+        Console.WriteLine("scene " + first + " loaded; type help for the commands");
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -79,7 +87,16 @@ public static class Program
         return (PlayerIndex)(n - 1);
     }
 
-    /// <summary>The scene index, the objects that are on, and every active Text.</summary>
+    // Each player's car script, and where it keeps the car's speed and life.
+    static readonly (Type script, Func<float> speed, Func<int> life)[] CarStats =
+    {
+        (typeof(CarControl), () => CarControl.MagnitudeVoiture, () => CarControl.Life_Gestion),
+        (typeof(CarControl2), () => CarControl2.MagnitudeVoiture, () => CarControl2.Life_Gestion),
+        (typeof(CarControlj3), () => CarControlj3.MagnitudeVoiture, () => CarControlj3.Life_Gestion),
+        (typeof(CarControlj4), () => CarControlj4.MagnitudeVoiture, () => CarControlj4.Life_Gestion),
+    };
+
+    /// <summary>The scene index, the objects that are on, every active Text, and each car's position, speed and life.</summary>
     public static void Show(TextWriter o)
     {
         o.WriteLine("scene " + Engine.LoadedLevel + ", time " + Time.time.ToString("F2") + " s");
@@ -90,6 +107,14 @@ public static class Program
         {
             Text t = g.GetComponent<Text>();
             if (t != null && t.enabled) o.WriteLine("text " + g.name + ": " + t.text);
+        }
+        for (int i = 0; i < CarStats.Length; i++)
+        {
+            Type script = CarStats[i].script;
+            GameObject car = Engine.Objects.FirstOrDefault(g => g.GetComponents<Component>().Any(c => c.GetType() == script));
+            if (car != null)
+                o.WriteLine("car " + (i + 1) + " " + car.name + ": at " + car.transform.position + ", speed "
+                    + CarStats[i].speed().ToString("F2") + ", life " + CarStats[i].life());
         }
     }
 

@@ -93,7 +93,12 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            T c = (T)Attach(new T());
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(Type componentType)
+        {
+            Component c = Attach((Component)Activator.CreateInstance(componentType));
             Engine.Added(c);
             return c;
         }

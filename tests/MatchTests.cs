@@ -1,0 +1,350 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using XInputDotNetPure;
+using Xunit;
+
+public class MatchTests
+{
+    /// <summary>Loads the match with the settings the menu hands over.</summary>
+    static void LoadMatch(float timeLimit = 60f, float goal = 5f, int mode = 0)
+    {
+        GestionDeLaGame.TimerMax = timeLimit;
+        GestionDeLaGame.KillAFair = goal;
+        GestionMenu.iModeDeJeu = mode;
+        // A knock-back asked for in a previous test's last frame would throw a car at the start.
+        foreach (Type control in Controls) control.GetField("bHavetoFly").SetValue(null, false);
+        Game.Load(2);
+    }
+
+    static void PastCountdown() { Engine.Run(3.1f); }
+
+    static PlayerIndex Pad(int player) { return (PlayerIndex)(player - 1); }
+
+    static MatchCar Car(int player) { return Scenes.Cars[player - 1]; }
+
+    static string Sprite(string name) { return Game.Get(name).GetComponent<Image>().sprite.name; }
+
+    static bool Spawned(string name) { return Engine.Objects.Any(g => g.name == name + "(Clone)"); }
+
+    static readonly Type[] Controls = { typeof(CarControl), typeof(CarControl2), typeof(CarControlj3), typeof(CarControlj4) };
+
+    [Fact]
+    public void CountdownThenClockThenTimeOutEndsTheMatchAndAsksForTheScores()
+    {
+        LoadMatch();
+        GamePad.SetTriggers(PlayerIndex.One, 0f, 1f);
+        Engine.Frame();
+        Assert.True(Spawned("Son7"));
+        Assert.Equal("Decompte3", Sprite("Decompte"));
+        Engine.Run(1f);
+        Assert.Equal("Decompte2", Sprite("Decompte"));
+        Engine.Run(1f);
+        Assert.Equal("Decompte1", Sprite("Decompte"));
+        Assert.Equal(Vector3.zero, Car(1).Rigidbody.velocity);
+        Engine.Run(1.1f);
+        Assert.Equal("DecompteGo", Sprite("Decompte"));
+        Assert.Equal("0:59", Game.Get("Chrono").GetComponent<Text>().text);
+        Assert.True(Car(1).Rigidbody.velocity.z > 0f);
+        Engine.Run(1f);
+        Assert.Equal("DecompteVide", Sprite("Decompte"));
+        Assert.Equal("0:58", Game.Get("Chrono").GetComponent<Text>().text);
+        Engine.Run(58.3f);
+        Assert.Equal("0:0", Game.Get("Chrono").GetComponent<Text>().text);
+        Assert.Equal("Vide", Sprite("BanniereFin"));
+        Assert.False(Spawned("Son6") || GestionDeLaGame.bPasbouger);
+        Engine.Run(0.1f);
+        Assert.Equal("FinDePartie", Sprite("BanniereFin"));
+        Assert.True(Spawned("Son6"));
+        Assert.True(GestionDeLaGame.bPasbouger);
+        Engine.Run(2.9f);
+        Assert.Empty(Engine.LevelRequests);
+        Engine.Run(0.2f);
+        Assert.Equal(3, Engine.LevelRequests.Distinct().Single());
+        Assert.Equal(3, Engine.LoadedLevel);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Theory]
+    [InlineData(0, 5, 0f, true)]
+    [InlineData(0, 4, 100f, false)]
+    [InlineData(1, 0, 10f, true)]
+    [InlineData(1, 100, 0f, false)]
+    public void TheGoalOfTheModeEndsTheMatch(int mode, int kills, float crownPoints, bool ends)
+    {
+        LoadMatch(Mathf.Infinity, mode == 0 ? 5f : 10f, mode);
+        PastCountdown();
+        MenuDeScores.ScoresJoueur3.NbrKill = kills;
+        MenuDeScores.ScoresJoueur3.ScoresCrown = crownPoints;
+        Engine.Frame();
+        Assert.Equal(ends, GestionDeLaGame.bPasbouger);
+        Engine.Run(3.1f);
+        Assert.Equal(ends, Engine.LevelRequests.Contains(3));
+    }
+
+    [Fact]
+    public void InfinityForTimeAndGoalNeverEndsTheMatch()
+    {
+        LoadMatch(Mathf.Infinity, Mathf.Infinity);
+        PastCountdown();
+        MenuDeScores.ScoresJoueur1.NbrKill = 1000;
+        Engine.Run(120f);
+        Assert.False(GestionDeLaGame.bPasbouger);
+        Assert.Empty(Engine.LevelRequests);
+        Assert.Equal("", Game.Get("Chrono").GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void CountdownLocksEveryPad()
+    {
+        LoadMatch();
+        for (int p = 1; p <= 4; p++)
+        {
+            GamePad.SetTriggers(Pad(p), 0f, 1f);
+            GamePad.SetButton(Pad(p), "B", true);
+        }
+        Engine.Run(2.9f);
+        Assert.All(Scenes.Cars, c => Assert.Equal(Vector3.zero, c.Rigidbody.velocity));
+        Assert.All(Scenes.Cars, c => Assert.False(c.Root.transform.Find("EchappementJ" + c.Player + "/Afterburner").gameObject.activeSelf));
+        Assert.All(Scenes.Cars, c => Assert.Equal(0, c.Root.transform.Find("SonJumpJ" + c.Player).GetComponent<AudioSource>().playCount));
+        Engine.Run(0.2f);
+        Assert.All(Scenes.Cars, c => Assert.True(c.Rigidbody.velocity.z > 0f && c.Rigidbody.velocity.y > 0f));
+    }
+
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)]
+    [InlineData(3)]
+    [InlineData(4)]
+    public void EachPadDrivesItsOwnCar(int player)
+    {
+        LoadMatch();
+        PastCountdown();
+        MatchCar car = Car(player);
+        Transform root = car.Root.transform;
+        Rigidbody rb = car.Rigidbody;
+        string j = "J" + player;
+        Func<string, bool> on = child => root.Find(child).gameObject.activeSelf;
+        Func<float> steer = () => root.Find("Roue" + j + "AvG").GetComponent<WheelCollider>().steerAngle;
+
+        GamePad.SetTriggers(Pad(player), 0f, 1f);
+        Engine.Run(2f);
+        Assert.InRange(rb.velocity.z, 1500f / 30f, 1550f / 30f);
+        Assert.True(on("Echappement" + j + "/Afterburner") && on("Echappement" + j + "/Afterburner2"));
+        Assert.True(root.Find("Antenne" + j).GetComponent<Animator>().GetBool("Baccel"));
+        Assert.Contains(Engine.Objects, g => g.name == "TracePneu(Clone)" && g.transform.position.x == root.position.x && g.transform.position.z > -110f);
+        Assert.InRange(Vector3.Distance(car.Camera.transform.position, root.position), 20f, 40f);
+        Assert.All(Scenes.Cars.Where(c => c != car), c => Assert.Equal(-120f, c.Root.transform.position.z));
+
+        GamePad.SetStick(Pad(player), 1f, 0f);
+        Engine.Frame();
+        Assert.Equal(28f, steer());
+        GamePad.SetButton(Pad(player), "RightShoulder", true);
+        Engine.Frame();
+        Assert.True(on("Echappement" + j + "/AfterburnerNitro") && !on("Echappement" + j + "/Afterburner"));
+        GamePad.SetButton(Pad(player), "RightShoulder", false);
+
+        float speed = rb.velocity.z;
+        GamePad.SetTriggers(Pad(player), 0f, 0f);
+        Engine.Frame();
+        Assert.Equal(speed * 0.98f, rb.velocity.z, 3);
+        GamePad.SetTriggers(Pad(player), 1f, 0f);
+        Engine.Frame();
+        Assert.Equal(speed * 0.98f * 0.72f, rb.velocity.z, 3);
+        Engine.Run(1f);
+        Assert.True(rb.velocity.z < -40f);
+        GamePad.SetTriggers(Pad(player), 0f, 0f);
+        Engine.Frame();
+        Assert.Equal(-37f, steer());
+        GamePad.SetTriggers(Pad(player), 1f, 1f);
+        Engine.Frame();
+        Assert.True(on("Trainee" + j + "_1") && on("Trainee" + j + "_4"));
+
+        GamePad.SetButton(Pad(player), "B", true);
+        Engine.Frame();
+        Assert.Equal(16f, rb.velocity.y, 3);
+        Assert.Equal(1, root.Find("SonJump" + j).GetComponent<AudioSource>().playCount);
+        Engine.Run(0.5f);
+        Assert.False((bool)Controls[player - 1].GetField("bOnterrain").GetValue(null));
+        Assert.Equal(1f, rb.angularVelocity.y);
+        Assert.InRange(root.eulerAngles.y, 20f, 30f);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void HandbrakeLeavesTheVelocityToThePhysics()
+    {
+        LoadMatch();
+        PastCountdown();
+        GamePad.SetTriggers(PlayerIndex.One, 0f, 1f);
+        Engine.Run(1f);
+        Vector3 velocity = Car(1).Rigidbody.velocity;
+        float speed = CarControl.fRecuperationVitesse;
+        GamePad.SetTriggers(PlayerIndex.One, 1f, 1f);
+        Engine.Run(0.5f);
+        Assert.Equal(velocity, Car(1).Rigidbody.velocity);
+        Assert.True(CarControl.fRecuperationVitesse < speed * 0.2f);
+    }
+
+    [Fact]
+    public void WallsBounceTheCarAndADeathObjectKillsItUntilItComesBack()
+    {
+        LoadMatch();
+        PastCountdown();
+        Transform car = Car(1).Root.transform;
+        GamePad.SetTriggers(PlayerIndex.One, 0f, 1f);
+        Engine.Run(1f);
+        car.position = new Vector3(-90f, Scenes.Ground, 193f);
+        GamePad.SetStick(PlayerIndex.One, 1f, 0f);
+        Engine.Run(0.06f);
+        Assert.Equal(35f, car.eulerAngles.y, 3);
+        Assert.True(Vector3.Dot(Car(1).Rigidbody.velocity, car.forward) < -60f);
+        GamePad.SetStick(PlayerIndex.One, 0f, 0f);
+        GamePad.SetTriggers(PlayerIndex.One, 1f, 0f);
+        Engine.Run(1f);
+        car.eulerAngles = Vector3.zero;
+        car.position = new Vector3(-90f, Scenes.Ground, -193f);
+        GamePad.SetTriggers(PlayerIndex.One, 0f, 0f);
+        Engine.Run(0.1f);
+        Assert.True(Car(1).Rigidbody.velocity.z > 30f);
+
+        CarControl.iNbBombes = 0;
+        car.position = new Vector3(-90f, Scenes.Ground, 40f);
+        Engine.Run(0.04f);
+        Assert.Equal(-1, CarControl.Life_Gestion);
+        Assert.Equal(1, MenuDeScores.ScoresJoueur1.NbrMort);
+        Assert.Equal(1, CarControl.DeadSuicide);
+        Assert.True(Game.On("PopUpJ1Suicide"));
+        Assert.True(Spawned("Confetti"));
+        Engine.Run(4.9f);
+        Assert.Equal(1, MenuDeScores.ScoresJoueur1.NbrMort);
+        Assert.False(Game.On("BoubouJ1"));
+        Engine.Run(0.1f);
+        Assert.InRange(Vector3.Distance(new Vector3(-90f, Scenes.Ground, -120f), car.position), 0f, 4f);
+        Assert.Equal(36.87f, car.eulerAngles.y, 1);
+        Assert.Equal(100, CarControl.Life_Gestion);
+        Assert.Equal(3, CarControl.iNbBombes);
+        Assert.True(Game.On("BoubouJ1"));
+        Engine.Run(3.1f);
+        Assert.False(Game.On("BoubouJ1"));
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void LeavingTheHeightBandKillsAndADeadCarDoesNotDrive()
+    {
+        LoadMatch();
+        PastCountdown();
+        Car(2).Root.transform.position = new Vector3(-30f, 3300f, -120f);
+        Engine.Run(0.04f);
+        Assert.Equal(-1, CarControl2.Life_Gestion);
+        GamePad.SetTriggers(PlayerIndex.Two, 0f, 1f);
+        GamePad.SetButton(PlayerIndex.Two, "B", true);
+        Engine.Run(4.9f);
+        Assert.Equal(Vector3.zero, Car(2).Rigidbody.velocity);
+        Engine.Run(0.2f);
+        Assert.Equal(100, CarControl2.Life_Gestion);
+        Assert.True(Car(2).Rigidbody.velocity.magnitude > 0f);
+    }
+
+    [Fact]
+    public void KnockBackThrowsOnlyTheSlowerCarAndNotTwiceWithinItsCooldown()
+    {
+        LoadMatch();
+        PastCountdown();
+        Transform fast = Car(1).Root.transform, slow = Car(2).Root.transform;
+        GamePad.SetTriggers(PlayerIndex.One, 0f, 1f);
+        Engine.Run(1f);
+        Action meet = () =>
+        {
+            Car(2).Rigidbody.velocity = Vector3.zero;
+            slow.position = fast.position + new Vector3(0f, 0f, 11f);
+            Engine.Run(0.1f);
+        };
+        meet();
+        Assert.Equal(16f, Car(2).Rigidbody.velocity.y, 3);
+        Assert.True(slow.position.y > Scenes.Ground);
+        Assert.Equal(Scenes.Ground, fast.position.y);
+        Assert.Equal(0f, Car(1).Rigidbody.velocity.y);
+        meet();
+        Assert.Equal(0f, Car(2).Rigidbody.velocity.y);
+        Engine.Run(1f);
+        meet();
+        Assert.Equal(16f, Car(2).Rigidbody.velocity.y, 3);
+    }
+
+    [Theory]
+    [InlineData(70, "FumeeBlanche")]
+    [InlineData(45, "FumeeNoire")]
+    [InlineData(30, "FumeeRouge")]
+    public void SmokeShowsTheDamage(int life, string smoke)
+    {
+        LoadMatch();
+        PastCountdown();
+        CarControlj3.Life_Gestion = life;
+        Engine.Run(0.1f);
+        Assert.Equal(new[] { smoke + "(Clone)" }, Engine.Objects.Where(g => g.name.StartsWith("Fumee")).Select(g => g.name).Distinct());
+    }
+
+    [Theory]
+    [InlineData(13, 100, 1f, 1f, 0f)]
+    [InlineData(7, 100, 1f, 0f, 1f)]
+    [InlineData(1, 100, 1f, 0f, 0f)]
+    [InlineData(0, 100, 1f, 1f, 1f)]
+    [InlineData(13, -1, 0.02f, 0.1f, 0.2f)]
+    public void BodyTintShowsHitsAndDeath(int rank, int life, float r, float g, float b)
+    {
+        LoadMatch();
+        PastCountdown();
+        Tir_GrenadeJ1.fActualDelay = 0f;
+        FeedbackWhite.RankFeedback = rank;
+        CarControl.Life_Gestion = life;
+        Engine.Frame();
+        Assert.Equal(new Color(r, g, b), Car(1).Body.GetComponent<Renderer>().material.color);
+    }
+
+    [Fact]
+    public void HudShowsScoresLeadersWeaponsStatisticsAndQueuedPopUps()
+    {
+        LoadMatch();
+        PastCountdown();
+        MenuDeScores.ScoresJoueur2.Scores = 20;
+        MenuDeScores.ScoresJoueur3.PieceRecolter = 4;
+        MenuDeScores.ScoresJoueur1.TirEffectuer = 20;
+        MenuDeScores.ScoresJoueur1.TirToucher = 7;
+        CarControl.iNbBombes = 2;
+        CarControl2.iNbBiggyBombes = 1;
+        CarControlj3.fGatlingBonus = 0f;
+        GamePad.SetTriggers(PlayerIndex.Four, 0f, 1f);
+        Engine.Run(1f);
+        Assert.Equal("20", Game.Get("ScoreJ2").GetComponent<Text>().text);
+        Assert.Equal("4", Game.Get("PiecesJ3").GetComponent<Text>().text);
+        Assert.Equal(new[] { "IconeScoreJ2", "IconePieceJ3" }, Engine.Objects.Where(g => g.name.StartsWith("Icone") && g.activeSelf).Select(g => g.name));
+        Assert.Equal(new[] { "IconeCharge", "IconeCharge", "IconeVide" }, new[] { 1, 2, 3 }.Select(n => Sprite("BombeJ1_" + n)));
+        Assert.Equal("IconeVide", Sprite("GrosseBombeJ1"));
+        Assert.Equal("IconeCharge", Sprite("GrosseBombeJ2"));
+        Assert.Equal("IconeCharge", Sprite("GatlingJ3"));
+        Assert.Equal("IconeVide", Sprite("GatlingJ4"));
+        Assert.Equal(35f, MenuDeScores.ScoresJoueur1.pressision);
+        Assert.InRange(MenuDeScores.ScoresJoueur4.DistanceParcourue, 0.04f, 0.05f);
+        Assert.Equal(0f, MenuDeScores.ScoresJoueur2.DistanceParcourue);
+
+        Car(1).Root.transform.position = new Vector3(-90f, Scenes.Ground, 40f);
+        Engine.Frame();
+        Assert.True(Game.On("PopUpJ1Suicide"));
+        ScriptPopUp.PopUpKill(1, 2, 1);
+        Assert.True(Game.On("PopUpJ2TueParJ1"));
+        Assert.False(Game.On("PopUpJ1TueJ2"));
+        Engine.Run(4.9f);
+        Assert.True(Game.On("PopUpJ1Suicide"));
+        Engine.Run(0.2f);
+        Assert.False(Game.On("PopUpJ1Suicide") || Game.On("PopUpJ2TueParJ1"));
+        Assert.True(Game.On("PopUpJ1TueJ2"));
+
+        Input.SendKey("a");
+        Engine.Frame();
+        Assert.Equal(new[] { 3 }, Engine.LevelRequests);
+        Assert.Empty(Engine.Errors);
+    }
+}
