@@ -8,7 +8,7 @@ using Xunit;
 public class MatchTests
 {
     /// <summary>Loads the match with the settings the menu hands over.</summary>
-    static void LoadMatch(float timeLimit = 60f, float goal = 5f, int mode = 0)
+    internal static void LoadMatch(float timeLimit = 60f, float goal = 5f, int mode = 0)
     {
         GestionDeLaGame.TimerMax = timeLimit;
         GestionDeLaGame.KillAFair = goal;
@@ -18,15 +18,15 @@ public class MatchTests
         Game.Load(2);
     }
 
-    static void PastCountdown() { Engine.Run(3.1f); }
+    internal static void PastCountdown() { Engine.Run(3.1f); }
 
-    static PlayerIndex Pad(int player) { return (PlayerIndex)(player - 1); }
+    internal static PlayerIndex Pad(int player) { return (PlayerIndex)(player - 1); }
 
-    static MatchCar Car(int player) { return Scenes.Cars[player - 1]; }
+    internal static MatchCar Car(int player) { return Scenes.Cars[player - 1]; }
 
     static string Sprite(string name) { return Game.Get(name).GetComponent<Image>().sprite.name; }
 
-    static bool Spawned(string name) { return Engine.Objects.Any(g => g.name == name + "(Clone)"); }
+    internal static bool Spawned(string name) { return Engine.Objects.Any(g => g.name == name + "(Clone)"); }
 
     static readonly Type[] Controls = { typeof(CarControl), typeof(CarControl2), typeof(CarControlj3), typeof(CarControlj4) };
 
