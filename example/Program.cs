@@ -50,7 +50,7 @@ public static class Program
             {
                 if (!Execute(w, Console.Out)) Console.WriteLine("cannot read: " + line);
             }
-            catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
+            catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is OverflowException || e is System.Collections.Generic.KeyNotFoundException)
             {
                 Console.WriteLine("cannot read: " + line);
             }
@@ -67,7 +67,7 @@ public static class Program
             case "key": Input.SendKey(w[1]); return true;
             case "press":
             case "release":
-                GamePad.SetButton(Pad(w[1]), w[2] == "RB" ? "RightShoulder" : w[2].ToUpperInvariant(), w[0] == "press");
+                GamePad.SetButton(Pad(w[1]), w[2].ToUpperInvariant() == "RB" ? "RightShoulder" : w[2].ToUpperInvariant(), w[0] == "press");
                 return true;
             case "trigger": GamePad.SetTriggers(Pad(w[1]), Number(w[2]), Number(w[3])); return true;
             case "stick": GamePad.SetStick(Pad(w[1]), Number(w[2]), Number(w[3])); return true;

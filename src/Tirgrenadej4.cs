@@ -64,7 +64,7 @@ public class Tirgrenadej4 : MonoBehaviour
         if (CarControlj4.Life_Gestion > 0)
         {
 
-            // Index 3 is the fourth controller. The release checks clear the latches before any
+            // PlayerIndex.Four is the fourth controller. The release checks clear the latches before any
             // fire test, as they do for player 1.
             if (GamePad.GetState(PlayerIndex.Four).Buttons.X == ButtonState.Released)
             {

@@ -92,6 +92,8 @@ public class ScoreTests : System.IDisposable
     public void AShowsTheStatisticsThenAReplaysAndBGoesBackToTheMenu(string second, int level)
     {
         ShortMatch();
+        GestionDeLaGame.KillAFair = 15;
+        GestionDeLaGame.TimerMax = 120;
         Game.Load(3);
         Engine.Run(1f);
         Press("A_j1");
@@ -105,6 +107,7 @@ public class ScoreTests : System.IDisposable
         Press(second);
         Assert.Equal(new[] { level }, Engine.LevelRequests);
         Assert.Equal(level, Engine.LoadedLevel);
+        if (level == 2) Assert.Equal((15f, 120f), (GestionDeLaGame.KillAFair, GestionDeLaGame.TimerMax));
         Assert.Empty(Engine.Errors);
     }
 
@@ -137,7 +140,6 @@ public class ScoreTests : System.IDisposable
         Assert.Empty(Engine.Errors);
     }
 
-    // As the branches are written, with player 4 first, players 2 and 3 tied go to player 3 first.
     [Theory]
     [InlineData(3, 3, 1, 0, "player1", "player2", "player3")]
     [InlineData(0, 5, 5, 5, "player2", "player3", "player4")]
