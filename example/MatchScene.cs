@@ -63,11 +63,11 @@ public static partial class Scenes
     /// <summary>The floor trigger the cars stand in, the solid walls around it, a lava pit in player 1's lane.</summary>
     static void Arena()
     {
-        Box(Make("Sol", null, "Terrain"), new Vector3(0f, Ground - 5f, 0f), new Vector3(400f, 10f, 400f), true);
-        Box(Make("MurNord", null, "Terrain"), new Vector3(0f, Ground, 205f), new Vector3(420f, 40f, 10f), false);
+        Box(Make("Sol", null, "Terrain"), new Vector3(0f, Ground - 5f, 137.5f), new Vector3(400f, 10f, 675f), true);
+        Box(Make("MurNord", null, "Terrain"), new Vector3(0f, Ground, 480f), new Vector3(420f, 40f, 10f), false);
         Box(Make("MurSud", null, "Terrain"), new Vector3(0f, Ground, -205f), new Vector3(420f, 40f, 10f), false);
-        Box(Make("MurEst", null, "Terrain"), new Vector3(205f, Ground, 0f), new Vector3(10f, 40f, 420f), false);
-        Box(Make("MurOuest", null, "Terrain"), new Vector3(-205f, Ground, 0f), new Vector3(10f, 40f, 420f), false);
+        Box(Make("MurEst", null, "Terrain"), new Vector3(205f, Ground, 137.5f), new Vector3(10f, 40f, 695f), false);
+        Box(Make("MurOuest", null, "Terrain"), new Vector3(-205f, Ground, 137.5f), new Vector3(10f, 40f, 695f), false);
         Box(Make("Lave", null, "Death"), new Vector3(-90f, Ground, 40f), new Vector3(20f, 10f, 20f), false);
         ArenaCentre = Make("CentreArene").transform;
         ArenaCentre.position = new Vector3(0f, Ground, 0f);

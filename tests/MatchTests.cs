@@ -197,7 +197,7 @@ public class MatchTests
         Transform car = Car(1).Root.transform;
         GamePad.SetTriggers(PlayerIndex.One, 0f, 1f);
         Engine.Run(1f);
-        car.position = new Vector3(-90f, Scenes.Ground, 193f);
+        car.position = new Vector3(-90f, Scenes.Ground, 468f);
         GamePad.SetStick(PlayerIndex.One, 1f, 0f);
         Engine.Run(0.06f);
         Assert.Equal(35f, car.eulerAngles.y, 3);

@@ -175,7 +175,7 @@ public class WeaponTests
     [Fact]
     public void NoBombsNothingKamikazeTheBigBombTerrainSlowsABombThatHitsNothingGoesAtTheEndOfItsLife()
     {
-        Match((1, -90f, 170f, 0f));
+        Match((1, -90f, 445f, 0f));
         CarControl.iNbBombes = 0;
         Tap(1, "X");
         Assert.False(Spawned("BombeJ1"));
@@ -189,7 +189,7 @@ public class WeaponTests
         Engine.Frame();
         Until(() => Clone("BombeMaxiJ1").GetComponent<Rigidbody>().velocity.z < 80f);
         Assert.Equal(24f, Clone("BombeMaxiJ1").GetComponent<Rigidbody>().velocity.z, 3);
-        Assert.True(Clone("BombeMaxiJ1").transform.position.z > 190f);
+        Assert.True(Clone("BombeMaxiJ1").transform.position.z > 465f);
         Until(() => !Spawned("BombeMaxiJ1"));
         Assert.True(Spawned("ExplosionJ1"));
         Assert.Equal(0f, MenuDeScores.ScoresJoueur1.DegatEffectuer);
