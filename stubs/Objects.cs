@@ -36,8 +36,7 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            T clone = Cloner.Clone(original, position, rotation);
-            return clone;
+            return Cloner.Clone(original, position, rotation);
         }
 
         /// <summary>Marks obj for destruction at the end of the frame.</summary>
@@ -57,12 +56,7 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
 
-        public GameObject(string name)
-        {
-            this.name = name;
-            transform = (Transform)Attach(new Transform());
-            Engine.Register(this);
-        }
+        public GameObject(string name) : this(name, true) { }
 
         internal GameObject(string name, bool register)
         {
