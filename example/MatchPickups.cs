@@ -1,7 +1,6 @@
 // Scene 2's pickups, game-of-crown parts and AI vehicles: the bonus boxes in the cars' lanes, the
 // boost pad, the life drops, the crowns, crown points and arrows, and the train, the AI car and the
-// homing bomb. On the ground the steering only turns the wheels here, so a car drives straight on
-// from its start: each car's lane holds the boxes that car meets.
+// homing bomb. A car driven straight on from its start meets the boxes of its own lane.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -13,10 +12,10 @@ public static partial class Scenes
     /// <summary>The train's waypoints, east of the arena, where there is no floor: the train is the only ground there.</summary>
     static readonly Vector3[] Rails =
     {
-        new Vector3(240f, Ground, 150f), new Vector3(360f, Ground, 150f), new Vector3(360f, Ground, -150f), new Vector3(240f, Ground, -150f),
+        new Vector3(320f, Ground, 150f), new Vector3(440f, Ground, 150f), new Vector3(440f, Ground, -150f), new Vector3(320f, Ground, -150f),
     };
 
-    /// <summary>The AI car's waypoints, west of the arena.</summary>
+    /// <summary>The AI car's waypoints, west of the arena, on its road.</summary>
     static readonly Vector3[] Road =
     {
         new Vector3(-240f, Ground, 150f), new Vector3(-360f, Ground, 150f), new Vector3(-360f, Ground, -150f), new Vector3(-240f, Ground, -150f),
@@ -132,7 +131,7 @@ public static partial class Scenes
 
         // The train: a locomotive on the "Parcour1" waypoints, two wagons each following the one ahead.
         Transform[] rails = Waypoints("Rail", "Parcour1", Rails);
-        IACar train = Vehicle("Locomotive", new Vector3(240f, Ground, 100f)).AddComponent<IACar>();
+        IACar train = Vehicle("Locomotive", new Vector3(320f, Ground, 100f)).AddComponent<IACar>();
         train.Point = rails;
         train.NomTag = "Parcour1";
         train.moveSpeed = 1250f;
@@ -140,7 +139,7 @@ public static partial class Scenes
         Transform ahead = train.transform;
         for (int w = 1; w <= 2; w++)
         {
-            IACar wagon = Vehicle("Wagon" + w, new Vector3(240f, Ground, 100f - 15f * w)).AddComponent<IACar>();
+            IACar wagon = Vehicle("Wagon" + w, new Vector3(320f, Ground, 100f - 15f * w)).AddComponent<IACar>();
             wagon.ModeWagon = true;
             wagon.lookAtTarget = ahead;
             wagon.Point = new Transform[0];
@@ -162,9 +161,10 @@ public static partial class Scenes
         driver.rotationspeed = 3f;
         Box(Make("DepartIA", null, "ParcourIA"), new Vector3(-240f, Ground, 0f), new Vector3(12f, 6f, 12f), true);
 
-        // The homing bomb between lanes 2 and 3, north: its trigger is its range.
+        // The homing bomb between lanes 2 and 3, north: its trigger is its range, a solid body rests it on the floor.
         GameObject bomb = Make("BombeIA");
         Box(bomb, new Vector3(0f, Ground, 150f), new Vector3(60f, 6f, 40f), true);
+        Box(Make("CorpsBombeIA", bomb.transform), Vector3.zero, new Vector3(2f, 2f, 2f), false);
         bomb.AddComponent<Rigidbody>();
         bomb.AddComponent<MeshRenderer>();
         BombeIA homing = bomb.AddComponent<BombeIA>();
@@ -184,14 +184,19 @@ public static partial class Scenes
         return points;
     }
 
-    /// <summary>A car of the train facing +z, with the trigger tagged "Train" that player 1's car counts as ground.</summary>
+    /// <summary>
+    /// A car of the train facing +z, heavy and kept up by its rails, with the solid roof tagged "Train" that player 1's car
+    /// stands on and counts as ground.
+    /// </summary>
     static GameObject Vehicle(string name, Vector3 at)
     {
         GameObject g = Make(name);
         g.transform.position = at;
-        g.AddComponent<Rigidbody>();
+        Rigidbody rb = g.AddComponent<Rigidbody>();
+        rb.mass = 100000f;
+        rb.useGravity = false;
         g.AddComponent<MeshRenderer>();
-        Box(Make("Toit" + name, g.transform, "Train"), Vector3.zero, new Vector3(10f, 4f, 12f), true);
+        Box(Make("Toit" + name, g.transform, "Train"), Vector3.zero, new Vector3(10f, 4f, 12f), false);
         return g;
     }
 }

@@ -28,7 +28,7 @@ public static partial class Scenes
     public static MatchCar[] Cars;
     /// <summary>The arena's centre, which the cars face when they come back.</summary>
     public static Transform ArenaCentre;
-    /// <summary>The ground's height: the cars stand on it, inside the live band y 2610..3200.</summary>
+    /// <summary>The height of a car standing on the floor, inside the live band y 2610..3200: its body's bottom is at Ground - 1.</summary>
     public const float Ground = 2630f;
     /// <summary>Player N's body tag at index N - 1.</summary>
     public static readonly string[] CarTags = { "Car1", "Car", "Carj3", "Carj4" };
@@ -60,15 +60,19 @@ public static partial class Scenes
         MatchPickups(Cars);
     }
 
-    /// <summary>The floor trigger the cars stand in, the solid walls around it, a lava pit in player 1's lane.</summary>
+    /// <summary>
+    /// The solid floor the cars stand on (top at Ground - 1, under a car's body) and the solid walls around it, both
+    /// reaching north and east over BonusLife's drop area; a lava pool level with the floor in player 1's lane; the AI car's road west of the walls.
+    /// </summary>
     static void Arena()
     {
-        Box(Make("Sol", null, "Terrain"), new Vector3(0f, Ground - 5f, 137.5f), new Vector3(400f, 10f, 675f), true);
-        Box(Make("MurNord", null, "Terrain"), new Vector3(0f, Ground, 480f), new Vector3(420f, 40f, 10f), false);
-        Box(Make("MurSud", null, "Terrain"), new Vector3(0f, Ground, -205f), new Vector3(420f, 40f, 10f), false);
-        Box(Make("MurEst", null, "Terrain"), new Vector3(205f, Ground, 137.5f), new Vector3(10f, 40f, 695f), false);
+        Box(Make("Sol", null, "Terrain"), new Vector3(37.5f, Ground - 6f, 137.5f), new Vector3(475f, 10f, 675f), false);
+        Box(Make("MurNord", null, "Terrain"), new Vector3(40f, Ground, 480f), new Vector3(490f, 40f, 10f), false);
+        Box(Make("MurSud", null, "Terrain"), new Vector3(40f, Ground, -205f), new Vector3(490f, 40f, 10f), false);
+        Box(Make("MurEst", null, "Terrain"), new Vector3(280f, Ground, 137.5f), new Vector3(10f, 40f, 695f), false);
         Box(Make("MurOuest", null, "Terrain"), new Vector3(-205f, Ground, 137.5f), new Vector3(10f, 40f, 695f), false);
-        Box(Make("Lave", null, "Death"), new Vector3(-90f, Ground, 40f), new Vector3(20f, 10f, 20f), false);
+        Box(Make("Route", null, "Terrain"), new Vector3(-300f, Ground - 6f, 0f), new Vector3(160f, 10f, 360f), false);
+        Box(Make("Lave", null, "Death"), new Vector3(-90f, Ground - 1.5f, 40f), new Vector3(20f, 1f, 20f), false);
         ArenaCentre = Make("CentreArene").transform;
         ArenaCentre.position = new Vector3(0f, Ground, 0f);
     }
@@ -99,8 +103,10 @@ public static partial class Scenes
         body.AddComponent(kit.tint);
         GameObject pickup = Make("Bonus" + j, root.transform, "BonusJoueur" + player);
         Box(pickup, Vector3.zero, new Vector3(6f, 4f, 10f), true);
-        Box(Make("Face" + j, root.transform, "j" + player + "face"), new Vector3(0f, 0f, 4.5f), new Vector3(4f, 2f, 1f), false);
-        Box(Make("Back" + j, root.transform, "j" + player + "back"), new Vector3(0f, 0f, -4.5f), new Vector3(4f, 2f, 1f), false);
+        // The bumpers: the body's front and back ends, clear of the floor, so that a wall sets the scripts' bounce and
+        // what hits an end meets the body too.
+        Box(Make("Face" + j, root.transform, "j" + player + "face"), new Vector3(0f, 0.25f, 3.75f), new Vector3(4f, 1.5f, 0.5f), false);
+        Box(Make("Back" + j, root.transform, "j" + player + "back"), new Vector3(0f, 0.25f, -3.75f), new Vector3(4f, 1.5f, 0.5f), false);
         root.AddComponent<Rebond>();
 
         dynamic control = root.AddComponent(kit.control);

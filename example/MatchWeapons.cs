@@ -82,11 +82,13 @@ public static partial class Scenes
         gun.fSpeed = 200000f;
     }
 
-    /// <summary>A shot template: a solid box with the shooter's tag, gone after 3 s if it hits nothing.</summary>
+    /// <summary>A shot template: a solid box with the shooter's tag that flies straight, gone after 3 s if it hits nothing.</summary>
     static Transform Shot(string name, string tag, float size, WeaponEffects fx)
     {
         GameObject g = Make(name, null, tag);
-        g.AddComponent<Rigidbody>().mass = 40f;
+        Rigidbody rb = g.AddComponent<Rigidbody>();
+        rb.mass = 40f;
+        rb.useGravity = false;
         Box(g, Vector3.zero, Vector3.one * size, false);
         Collision_Tirs_Gatling shot = g.AddComponent<Collision_Tirs_Gatling>();
         shot.OKLM = Make("Trace" + name, g.transform);

@@ -87,7 +87,7 @@ public static partial class Scenes
         // a coin tumbling over the board.
         GameObject plateau = Make("Plateau", podium.transform);
         plateau.AddComponent<MeshRenderer>();
-        plateau.AddComponent<Rigidbody>();
+        plateau.AddComponent<Rigidbody>().useGravity = false;
         plateau.AddComponent<Turnincircle>();
         GameObject marker = Make("Fleche", plateau.transform);
         marker.transform.localPosition = new Vector3(0f, 5f, 0f);

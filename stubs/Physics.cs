@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine's physics: Rigidbody integration and forces, box colliders that
-// report overlaps as trigger and collision messages, and wheel colliders that keep their settings.
-// No gravity and no collision response: bodies move by their velocity, nothing pushes them apart.
+// Stand-in for the Unity engine's physics: Rigidbody integration, forces and gravity, box colliders
+// that report overlaps as trigger and collision messages and whose solid boxes push bodies apart,
+// and wheels that turn a grounded body by their steering angle. No friction, bounce or box rotation.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,8 +13,11 @@ namespace UnityEngine
         public Vector3 velocity;
         /// <summary>Radians per second.</summary>
         public Vector3 angularVelocity;
+        public bool useGravity = true;
         bool kinematic;
         internal Vector3 force;
+        /// <summary>Pushed upwards by a solid box in the last step: standing on something.</summary>
+        internal bool grounded;
 
         public bool isKinematic
         {
@@ -27,11 +30,26 @@ namespace UnityEngine
         public void AddForce(Vector3 f) { force = force + f; }
         public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
 
-        internal void Integrate(float dt)
+        /// <summary>
+        /// Moves the body by its forces, gravity and velocity. Standing on something, a body with wheels turns about
+        /// world up at (speed along its forward) x tan(mean steering angle) / (distance between its outermost wheels).
+        /// </summary>
+        internal void Integrate(float dt, List<WheelCollider> wheels)
         {
             if (kinematic) { force = Vector3.zero; return; }
             velocity = velocity + force / mass * dt;
+            if (useGravity) velocity.y -= 9.81f * dt;
             force = Vector3.zero;
+            if (grounded && wheels.Count > 0)
+            {
+                Vector3 forward = transform.forward;
+                List<float> along = wheels.Select(w => Vector3.Dot(w.transform.position, forward)).ToList();
+                float length = along.Max() - along.Min();
+                List<WheelCollider> steering = wheels.Where(w => w.steerAngle != 0f).ToList();
+                float steer = steering.Count > 0 ? steering.Average(w => w.steerAngle) : 0f;
+                if (length > 0f)
+                    angularVelocity.y = Vector3.Dot(velocity, forward) * (float)Math.Tan(steer * Math.PI / 180.0) / length;
+            }
             transform.position = transform.position + velocity * dt;
             float w = angularVelocity.magnitude;
             if (w > 0f)
@@ -65,13 +83,11 @@ namespace UnityEngine
         public Vector3 center = Vector3.zero;
         public Vector3 size = Vector3.one;
 
-        internal bool Overlaps(BoxCollider o)
+        /// <summary>The world centre's x, y, z, then the half sizes.</summary>
+        internal float[] Bounds()
         {
-            Vector3 a = transform.position + Vector3.Scale(center, transform.lossyScale), b = o.transform.position + Vector3.Scale(o.center, o.transform.lossyScale);
-            Vector3 ha = Vector3.Scale(size, transform.lossyScale) / 2f, hb = Vector3.Scale(o.size, o.transform.lossyScale) / 2f;
-            return Math.Abs(a.x - b.x) <= Math.Abs(ha.x) + Math.Abs(hb.x)
-                && Math.Abs(a.y - b.y) <= Math.Abs(ha.y) + Math.Abs(hb.y)
-                && Math.Abs(a.z - b.z) <= Math.Abs(ha.z) + Math.Abs(hb.z);
+            Vector3 c = transform.position + Vector3.Scale(center, transform.lossyScale), h = Vector3.Scale(size, transform.lossyScale) / 2f;
+            return new[] { c.x, c.y, c.z, Math.Abs(h.x), Math.Abs(h.y), Math.Abs(h.z) };
         }
     }
 
@@ -115,18 +131,24 @@ namespace UnityEngine
         /// <summary>Integrates the bodies, then sends enter, stay and exit messages for the box pairs.</summary>
         internal static void Simulate(List<GameObject> live)
         {
-            foreach (GameObject g in live)
-                foreach (Rigidbody rb in g.GetComponents<Rigidbody>()) rb.Integrate(Engine.Step);
+            List<WheelCollider> wheels = live.SelectMany(g => g.GetComponents<WheelCollider>()).ToList();
+            List<Rigidbody> moving = live.SelectMany(g => g.GetComponents<Rigidbody>()).ToList();
+            foreach (Rigidbody rb in moving)
+            {
+                rb.Integrate(Engine.Step, wheels.Where(w => w.attachedRigidbody == rb).ToList());
+                rb.grounded = false;
+            }
             List<BoxCollider> boxes = live.SelectMany(g => g.GetComponents<BoxCollider>()).Where(c => c.enabled).ToList();
             HashSet<(BoxCollider, BoxCollider)> now = new HashSet<(BoxCollider, BoxCollider)>();
             List<Rigidbody> bodies = boxes.Select(c => c.attachedRigidbody).ToList();
+            List<float[]> bounds = boxes.Select(c => c.Bounds()).ToList();
             for (int i = 0; i < boxes.Count; i++)
                 for (int j = i + 1; j < boxes.Count; j++)
                 {
                     BoxCollider a = boxes[i], b = boxes[j];
                     if (bodies[i] != null && bodies[i] == bodies[j]) continue;
                     if (!a.isTrigger && !b.isTrigger && bodies[i] == null && bodies[j] == null) continue;
-                    if (a.Overlaps(b)) now.Add((a, b));
+                    if (Overlap(bounds[i], bounds[j]) >= 0f) now.Add((a, b));
                 }
             foreach ((BoxCollider a, BoxCollider b) in now)
             {
@@ -140,6 +162,59 @@ namespace UnityEngine
                 if (!now.Contains((a, b)) && (a.isTrigger || b.isTrigger) && !a.destroyed && !b.destroyed)
                     Both(a, b, "OnTriggerExit");
             touching = now;
+            PushApart(boxes.Where(c => !c.isTrigger && !c.destroyed).ToList());
+        }
+
+        /// <summary>
+        /// Pushes each overlapping pair of solid boxes of different objects apart along the axis of least overlap, in
+        /// inverse proportion to their masses, on the positions as the earlier pushes left them, and stops each one's
+        /// velocity into the other along that axis. A body pushed upwards is grounded.
+        /// </summary>
+        static void PushApart(List<BoxCollider> solid)
+        {
+            List<Rigidbody> bodies = solid.Select(Movable).ToList();
+            List<float[]> bounds = solid.Select(c => c.Bounds()).ToList();
+            for (int i = 0; i < solid.Count; i++)
+                for (int j = i + 1; j < solid.Count; j++)
+                {
+                    // Two fixed boxes, or two boxes of one body, never push.
+                    Rigidbody ra = bodies[i], rb = bodies[j];
+                    if (ra == rb) continue;
+                    float[] a = bounds[i], b = bounds[j];
+                    float least = Overlap(a, b);
+                    if (least <= 0f) continue;
+                    int axis = Enumerable.Range(0, 3).First(k => a[k + 3] + b[k + 3] - Math.Abs(a[k] - b[k]) == least);
+                    float side = a[axis] >= b[axis] ? 1f : -1f;
+                    float wa = ra == null ? 0f : 1f / ra.mass, wb = rb == null ? 0f : 1f / rb.mass;
+                    Vector3 normal = axis == 0 ? Vector3.right : axis == 1 ? Vector3.up : Vector3.forward;
+                    if (ra != null) Push(ra, normal * side, least * wa / (wa + wb));
+                    if (rb != null) Push(rb, normal * -side, least * wb / (wa + wb));
+                    for (int k = 0; k < solid.Count; k++)
+                        if (bodies[k] != null && (bodies[k] == ra || bodies[k] == rb)) bounds[k] = solid[k].Bounds();
+                }
+        }
+
+        /// <summary>The least overlap of two boxes' bounds over the three axes: negative when they are apart.</summary>
+        static float Overlap(float[] a, float[] b)
+        {
+            float least = float.MaxValue;
+            for (int k = 0; k < 3; k++) least = Math.Min(least, a[k + 3] + b[k + 3] - Math.Abs(a[k] - b[k]));
+            return least;
+        }
+
+        /// <summary>Moves the body by distance along the unit direction, stopping its velocity against it.</summary>
+        static void Push(Rigidbody body, Vector3 direction, float distance)
+        {
+            body.transform.position = body.transform.position + direction * distance;
+            float into = Vector3.Dot(body.velocity, direction);
+            if (into < 0f) body.velocity = body.velocity - direction * into;
+            if (direction.y > 0f) body.grounded = true;
+        }
+
+        static Rigidbody Movable(Collider c)
+        {
+            Rigidbody rb = c.attachedRigidbody;
+            return rb != null && !rb.isKinematic ? rb : null;
         }
 
         static void Both(Collider a, Collider b, string message) { Send(a, message, b); Send(b, message, a); }

@@ -147,15 +147,16 @@ public class MatchTests
         Assert.True(on("Echappement" + j + "/AfterburnerNitro") && !on("Echappement" + j + "/Afterburner"));
         GamePad.SetButton(Pad(player), "RightShoulder", false);
 
-        float speed = rb.velocity.z;
+        // The wheels turn the car now: its speed is the velocity's length, the velocity stays along the car.
+        float speed = rb.velocity.magnitude;
         GamePad.SetTriggers(Pad(player), 0f, 0f);
         Engine.Frame();
-        Assert.Equal(speed * 0.98f, rb.velocity.z, 3);
+        Assert.Equal(speed * 0.98f, rb.velocity.magnitude, 3);
         GamePad.SetTriggers(Pad(player), 1f, 0f);
         Engine.Frame();
-        Assert.Equal(speed * 0.98f * 0.72f, rb.velocity.z, 3);
+        Assert.Equal(speed * 0.98f * 0.72f, rb.velocity.magnitude, 3);
         Engine.Run(1f);
-        Assert.True(rb.velocity.z < -40f);
+        Assert.True(Vector3.Dot(rb.velocity, root.forward) < -40f);
         GamePad.SetTriggers(Pad(player), 0f, 0f);
         Engine.Frame();
         Assert.Equal(-37f, steer());
@@ -165,12 +166,13 @@ public class MatchTests
 
         GamePad.SetButton(Pad(player), "B", true);
         Engine.Frame();
-        Assert.Equal(16f, rb.velocity.y, 3);
+        Assert.InRange(rb.velocity.y, 15.5f, 16f);
         Assert.Equal(1, root.Find("SonJump" + j).GetComponent<AudioSource>().playCount);
+        float yaw = root.eulerAngles.y;
         Engine.Run(0.5f);
         Assert.False((bool)Controls[player - 1].GetField("bOnterrain").GetValue(null));
         Assert.Equal(1f, rb.angularVelocity.y);
-        Assert.InRange(root.eulerAngles.y, 20f, 30f);
+        Assert.InRange((root.eulerAngles.y - yaw + 360f) % 360f, 20f, 30f);
         Assert.Empty(Engine.Errors);
     }
 
@@ -199,8 +201,11 @@ public class MatchTests
         Engine.Run(1f);
         car.position = new Vector3(-90f, Scenes.Ground, 468f);
         GamePad.SetStick(PlayerIndex.One, 1f, 0f);
-        Engine.Run(0.06f);
-        Assert.Equal(35f, car.eulerAngles.y, 3);
+        for (int i = 0; i < 10 && !CarControl.bRebond; i++) Engine.Frame();
+        float yaw = car.eulerAngles.y;
+        Engine.Frame();
+        // The bounce's 35 degrees, and the wheels' turn in that frame.
+        Assert.InRange(car.eulerAngles.y - yaw, 35f, 50f);
         Assert.True(Vector3.Dot(Car(1).Rigidbody.velocity, car.forward) < -60f);
         GamePad.SetStick(PlayerIndex.One, 0f, 0f);
         GamePad.SetTriggers(PlayerIndex.One, 1f, 0f);
@@ -244,7 +249,7 @@ public class MatchTests
         GamePad.SetTriggers(PlayerIndex.Two, 0f, 1f);
         GamePad.SetButton(PlayerIndex.Two, "B", true);
         Engine.Run(4.9f);
-        Assert.Equal(Vector3.zero, Car(2).Rigidbody.velocity);
+        Assert.Equal(Vector3.zero, Vector3.Scale(Car(2).Rigidbody.velocity, new Vector3(1f, 0f, 1f)));
         Engine.Run(0.2f);
         Assert.Equal(100, CarControl2.Life_Gestion);
         Assert.True(Car(2).Rigidbody.velocity.magnitude > 0f);
@@ -265,15 +270,16 @@ public class MatchTests
             Engine.Run(0.1f);
         };
         meet();
-        Assert.Equal(16f, Car(2).Rigidbody.velocity.y, 3);
+        Assert.InRange(Car(2).Rigidbody.velocity.y, 14f, 16f);
         Assert.True(slow.position.y > Scenes.Ground);
         Assert.Equal(Scenes.Ground, fast.position.y);
         Assert.Equal(0f, Car(1).Rigidbody.velocity.y);
         meet();
         Assert.Equal(0f, Car(2).Rigidbody.velocity.y);
-        Engine.Run(1f);
+        // The cooldown: 60 of CarControl2's steps.
+        Engine.Run(1.1f);
         meet();
-        Assert.Equal(16f, Car(2).Rigidbody.velocity.y, 3);
+        Assert.InRange(Car(2).Rigidbody.velocity.y, 14f, 16f);
     }
 
     [Theory]

@@ -245,7 +245,7 @@ public class PickupTests
         GamePad.SetTriggers(PlayerIndex.One, 0f, 1f);
         car.position = new Vector3(300f, Scenes.Ground, 0f);
         Engine.Run(0.2f);
-        Assert.True(Car(1).Rigidbody.velocity.magnitude < 2f);
+        Assert.True(Vector3.Scale(Car(1).Rigidbody.velocity, new Vector3(1f, 0f, 1f)).magnitude < 2f);
         car.position = train.transform.position;
         Engine.Run(0.2f);
         Assert.True(CarControl.Train);

@@ -139,7 +139,7 @@ public class WeaponTests
         Tap(shooter, "X");
         Until(() => life() < 97);
         Assert.Equal(77, life());
-        Car(victim).Root.transform.position = new Vector3(lane, Scenes.Ground, -140f);
+        Car(victim).Root.transform.position = new Vector3(lane, Scenes.Ground, -134f);
         Tap(shooter, "Y");
         Until(() => life() < 77);
         Assert.Equal(57, life());
@@ -150,13 +150,13 @@ public class WeaponTests
     public void XThrowsABombForwardAndYDropsAMineBehindThatHitDamageAndLeaveExplosions()
     {
         // The mine first: each throw pushes the car up, and what it throws next starts higher.
-        Match(Ahead, (3, -90f, -140f, 0f));
+        Match(Ahead, (3, -90f, -134f, 0f));
         Tap(1, "Y");
         Assert.True(Clone("MineJ1").transform.position.z < -120f);
         Assert.Equal(2, CarControl.iNbBombes);
         Assert.Equal(1f, MenuDeScores.ScoresJoueur1.Minetiret);
         Tap(1, "X");
-        Assert.Equal(7f, Car(1).Rigidbody.velocity.y, 3);
+        Assert.InRange(Car(1).Rigidbody.velocity.y, 6.5f, 7f);
         Assert.True(Clone("BombeJ1").transform.position.z > -120f);
         Assert.Equal(1, CarControl.iNbBombes);
         Assert.Equal(1f, MenuDeScores.ScoresJoueur1.Bombetiret);
@@ -175,7 +175,7 @@ public class WeaponTests
     [Fact]
     public void NoBombsNothingKamikazeTheBigBombTerrainSlowsABombThatHitsNothingGoesAtTheEndOfItsLife()
     {
-        Match((1, -90f, 445f, 0f));
+        Match((1, -90f, 300f, 0f));
         CarControl.iNbBombes = 0;
         Tap(1, "X");
         Assert.False(Spawned("BombeJ1"));
@@ -189,7 +189,8 @@ public class WeaponTests
         Engine.Frame();
         Until(() => Clone("BombeMaxiJ1").GetComponent<Rigidbody>().velocity.z < 80f);
         Assert.Equal(24f, Clone("BombeMaxiJ1").GetComponent<Rigidbody>().velocity.z, 3);
-        Assert.True(Clone("BombeMaxiJ1").transform.position.z > 465f);
+        // Slowed by the floor it fell on.
+        Assert.Equal(Scenes.Ground - 0.25f, Clone("BombeMaxiJ1").transform.position.y, 1);
         Until(() => !Spawned("BombeMaxiJ1"));
         Assert.True(Spawned("ExplosionJ1"));
         Assert.Equal(0f, MenuDeScores.ScoresJoueur1.DegatEffectuer);
