@@ -62,7 +62,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The solid floor the cars stand on (top at Ground - 1, under a car's body) and the solid walls around it, both
-    /// reaching north and east over BonusLife's drop area; a lava pool level with the floor in player 1's lane; the AI car's road west of the walls.
+    /// reaching north and east over BonusLife's drop area; a lava pool level with the floor in player 1's lane; the AI
+    /// car's road west of the walls.
     /// </summary>
     static void Arena()
     {

@@ -177,17 +177,83 @@ public class MatchTests
     }
 
     [Fact]
+    public void AJumpAndThreeBombThrowsComeBackDownToTheGroundAndTheCarDrivesOn()
+    {
+        LoadMatch();
+        PastCountdown();
+        Transform car = Car(1).Root.transform;
+        Action tap = () => { Engine.Frame(); GamePad.SetButton(PlayerIndex.One, "B", false); GamePad.SetButton(PlayerIndex.One, "X", false); Engine.Run(0.1f); };
+        GamePad.SetButton(PlayerIndex.One, "B", true);
+        tap();
+        Engine.Run(1f);
+        Assert.False(CarControl.bOnterrain);
+        Assert.True(car.position.y > Scenes.Ground + 5f);
+        Engine.Run(3f);
+        Assert.True(CarControl.bOnterrain);
+        Assert.Equal(Scenes.Ground, car.position.y, 2);
+
+        for (int i = 0; i < 3; i++)
+        {
+            GamePad.SetButton(PlayerIndex.One, "X", true);
+            tap();
+        }
+        Assert.Equal(0, CarControl.iNbBombes);
+        Assert.False(CarControl.bOnterrain);
+        Engine.Run(4f);
+        Assert.True(CarControl.bOnterrain);
+        Assert.Equal(Scenes.Ground, car.position.y, 2);
+        Assert.Equal(100, CarControl.Life_Gestion);
+        GamePad.SetTriggers(PlayerIndex.One, 0f, 1f);
+        Engine.Run(1f);
+        Assert.True(Car(1).Rigidbody.velocity.z > 40f);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void OnTheGroundTheStickTurnsTheCarOntoAnotherLanesBoxInTheAirTheWheelsDoNot()
+    {
+        LoadMatch();
+        PastCountdown();
+        Transform car = Car(1).Root.transform;
+        Rigidbody rb = Car(1).Rigidbody;
+        Action<float, float> steer = (x, seconds) => { GamePad.SetStick(PlayerIndex.One, x, 0f); Engine.Run(seconds); };
+        GamePad.SetTriggers(PlayerIndex.One, 0f, 1f);
+        Engine.Run(1f);
+        steer(1f, 0.3f);
+        Assert.InRange(car.eulerAngles.y, 60f, 120f);
+        float yaw = car.eulerAngles.y;
+        steer(0f, 0.8f);
+        Assert.Equal(yaw, car.eulerAngles.y, 3);
+        Assert.Equal(1f, Vector3.Dot(rb.velocity.normalized, car.forward), 3);
+        steer(-1f, 0.3f);
+        steer(0f, 1.5f);
+        // Lane 2's Life box, at x -30, z 0: it sets the life to 50.
+        Assert.InRange(car.position.x, -36f, -24f);
+        Assert.Equal(50, CarControl.Life_Gestion);
+
+        GamePad.SetButton(PlayerIndex.One, "B", true);
+        Engine.Run(0.1f);
+        steer(1f, 0.2f);
+        Assert.False(CarControl.bOnterrain);
+        Assert.Equal(28f, car.Find("RoueJ1AvG").GetComponent<WheelCollider>().steerAngle);
+        Assert.Equal(1f, rb.angularVelocity.y);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
     public void HandbrakeLeavesTheVelocityToThePhysics()
     {
         LoadMatch();
         PastCountdown();
         GamePad.SetTriggers(PlayerIndex.One, 0f, 1f);
         Engine.Run(1f);
-        Vector3 velocity = Car(1).Rigidbody.velocity;
         float speed = CarControl.fRecuperationVitesse;
         GamePad.SetTriggers(PlayerIndex.One, 1f, 1f);
+        GamePad.SetStick(PlayerIndex.One, 1f, 0f);
         Engine.Run(0.5f);
-        Assert.Equal(velocity, Car(1).Rigidbody.velocity);
+        // The wheels turn the car, and the script no longer lays the velocity along it: the car slides on its old line.
+        Assert.InRange(Car(1).Root.transform.eulerAngles.y, 20f, 90f);
+        Assert.True(Car(1).Rigidbody.velocity.normalized.z > 0.99f);
         Assert.True(CarControl.fRecuperationVitesse < speed * 0.2f);
     }
 
