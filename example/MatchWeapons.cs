@@ -58,6 +58,14 @@ public static partial class Scenes
         for (int v = 1; v <= 4; v++) script.GetType().GetField(field + (v == 1 ? "" : v.ToString())).SetValue(script, templates[v - 1]);
     }
 
+    /// <summary>A shot's or bomb's confetti, hit shake (in its field hit) and death shake, one a victim.</summary>
+    static void Victims(object script, string hit, WeaponEffects fx)
+    {
+        ByVictim(script, "createPrefabConfetti", fx.Confetti);
+        ByVictim(script, hit, fx.Hit);
+        ByVictim(script, "VibraDeath", fx.Death);
+    }
+
     /// <summary>
     /// The gun: a pivot ahead of the car and the muzzle on it, which fires along its forward. The shots weigh 40 and the
     /// gun pushes them with 1.8 x fSpeed: 180 units/s; a shot that homes on a car's pickup is pushed with the script's
@@ -96,12 +104,7 @@ public static partial class Scenes
         shot.createPrefab2 = fx.Impact;
         shot.createPrefab3 = fx.Impact;
         shot.createPrefab4 = fx.Kill;
-        shot.createPrefabConfetti = fx.Confetti[0];
-        shot.createPrefabConfetti2 = fx.Confetti[1];
-        shot.createPrefabConfetti3 = fx.Confetti[2];
-        shot.createPrefabConfetti4 = fx.Confetti[3];
-        ByVictim(shot, "VibraGat", fx.Hit);
-        ByVictim(shot, "VibraDeath", fx.Death);
+        Victims(shot, "VibraGat", fx);
         g.AddComponent<Destruction>().LaunchTime = 3f;
         return Engine.Prefab(g).transform;
     }
@@ -162,12 +165,7 @@ public static partial class Scenes
         bomb.createPrefab4 = fx.Kill;
         bomb.createPrefab5 = fx.Blast;
         bomb.createPrefab6 = fx.Smoke;
-        bomb.createPrefabConfetti = fx.Confetti[0];
-        bomb.createPrefabConfetti2 = fx.Confetti[1];
-        bomb.createPrefabConfetti3 = fx.Confetti[2];
-        bomb.createPrefabConfetti4 = fx.Confetti[3];
-        ByVictim(bomb, "VibraEx", fx.Hit);
-        ByVictim(bomb, "VibraDeath", fx.Death);
+        Victims(bomb, "VibraEx", fx);
         if (!mine)
         {
             GameObject mesh = Make("Texture" + name, g.transform);

@@ -64,8 +64,8 @@ public class Tirgrenadej4 : MonoBehaviour
         if (CarControlj4.Life_Gestion > 0)
         {
 
-            // PlayerIndex.Four is the fourth controller. The release checks clear the latches before any
-            // fire test, as they do for player 1.
+            // PlayerIndex.Four is the fourth controller. The release checks clear the latches
+            // before any fire test, as they do for player 1.
             if (GamePad.GetState(PlayerIndex.Four).Buttons.X == ButtonState.Released)
             {
                 bLockx = false;

@@ -54,8 +54,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name) : this(name, true) { }
 
         internal GameObject(string name, bool register)
@@ -72,7 +70,6 @@ namespace UnityEngine
             return c;
         }
 
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return activeSelfValue; } }
         public bool activeInHierarchy
         {
@@ -163,9 +160,6 @@ namespace UnityEngine
         public Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
     }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public class SerializeField : Attribute { }
 
     public class Transform : Component, IEnumerable
     {
@@ -260,7 +254,7 @@ namespace UnityEngine
     }
 
     /// <summary>Copies a hierarchy the way the engine's Instantiate does: the serialized fields of each
-    /// component (public or [SerializeField]), with references into the original remapped to the clone.</summary>
+    /// component (its public fields), with references into the original remapped to the clone.</summary>
     static class Cloner
     {
         public static T Clone<T>(T original, Vector3? position = null, Quaternion? rotation = null) where T : Object
@@ -314,7 +308,7 @@ namespace UnityEngine
                 {
                     bool stub = t.Assembly == engine;
                     if (stub && (f.Name == "awoken" || f.Name == "started")) continue;
-                    if (!stub && ((!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) || f.GetCustomAttribute<NonSerializedAttribute>() != null)) continue;
+                    if (!stub && !f.IsPublic) continue;
                     f.SetValue(dst, CopyValue(f.GetValue(src), map));
                 }
             }
@@ -325,27 +319,6 @@ namespace UnityEngine
             if (v == null) return null;
             if (v is Material mat) return mat.Copy();
             if (v is Object o) return map.TryGetValue(o, out Object m) ? m : o;
-            Type t = v.GetType();
-            if (t.IsPrimitive || t.IsEnum || v is string || t.IsValueType) return v;
-            if (v is Array a)
-            {
-                Array na = Array.CreateInstance(t.GetElementType(), a.Length);
-                for (int i = 0; i < a.Length; i++) na.SetValue(CopyValue(a.GetValue(i), map), i);
-                return na;
-            }
-            if (v is IList list && t.IsGenericType)
-            {
-                IList nl = (IList)Activator.CreateInstance(t);
-                foreach (object e in list) nl.Add(CopyValue(e, map));
-                return nl;
-            }
-            if (t.GetCustomAttribute<SerializableAttribute>() != null)
-            {
-                object n = Activator.CreateInstance(t, true);
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public))
-                    f.SetValue(n, CopyValue(f.GetValue(v), map));
-                return n;
-            }
             return v;
         }
     }

@@ -91,12 +91,9 @@ namespace UnityEngine
         }
     }
 
-    public class MeshCollider : Collider { }
-
     public class WheelCollider : Collider
     {
         public float motorTorque;
-        public float brakeTorque;
         public float steerAngle;
 
         /// <summary>The wheel's position, and its rotation turned by the steering angle.</summary>
@@ -110,18 +107,13 @@ namespace UnityEngine
     public struct ContactPoint
     {
         public Collider thisCollider;
-        public Collider otherCollider;
-        public Vector3 point;
     }
 
     public class Collision
     {
         /// <summary>The object of the collider that was hit.</summary>
         public GameObject gameObject;
-        public Collider collider;
-        public Rigidbody rigidbody;
         public ContactPoint[] contacts;
-        public Transform transform { get { return gameObject.transform; } }
     }
 
     static class Physics
@@ -221,13 +213,7 @@ namespace UnityEngine
 
         static Collision Hit(Collider self, Collider other)
         {
-            return new Collision
-            {
-                gameObject = other.gameObject,
-                collider = other,
-                rigidbody = other.attachedRigidbody,
-                contacts = new[] { new ContactPoint { thisCollider = self, otherCollider = other, point = other.transform.position } }
-            };
+            return new Collision { gameObject = other.gameObject, contacts = new[] { new ContactPoint { thisCollider = self } } };
         }
 
         /// <summary>To the collider's object, and to its Rigidbody's object when that is another one.</summary>

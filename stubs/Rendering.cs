@@ -11,7 +11,6 @@ namespace UnityEngine
     {
         public bool isPlaying;
         public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
     }
 
     public class Sprite : Object { }
@@ -51,7 +50,7 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        public readonly Dictionary<string, bool> parameters = new Dictionary<string, bool>();
+        internal readonly Dictionary<string, bool> parameters = new Dictionary<string, bool>();
         public void SetBool(string name, bool value) { parameters[name] = value; }
         public bool GetBool(string name) { return parameters.TryGetValue(name, out bool v) && v; }
     }

@@ -171,6 +171,7 @@ public class MatchTests
         float yaw = root.eulerAngles.y;
         Engine.Run(0.5f);
         Assert.False((bool)Controls[player - 1].GetField("bOnterrain").GetValue(null));
+        // In the air the wheels, still steered, no longer turn the car: the script's 1 rad/s does.
         Assert.Equal(1f, rb.angularVelocity.y);
         Assert.InRange((root.eulerAngles.y - yaw + 360f) % 360f, 20f, 30f);
         Assert.Empty(Engine.Errors);
@@ -210,7 +211,7 @@ public class MatchTests
     }
 
     [Fact]
-    public void OnTheGroundTheStickTurnsTheCarOntoAnotherLanesBoxInTheAirTheWheelsDoNot()
+    public void OnTheGroundTheStickTurnsTheCarOntoAnotherLanesBox()
     {
         LoadMatch();
         PastCountdown();
@@ -230,13 +231,6 @@ public class MatchTests
         // Lane 2's Life box, at x -30, z 0: it sets the life to 50.
         Assert.InRange(car.position.x, -36f, -24f);
         Assert.Equal(50, CarControl.Life_Gestion);
-
-        GamePad.SetButton(PlayerIndex.One, "B", true);
-        Engine.Run(0.1f);
-        steer(1f, 0.2f);
-        Assert.False(CarControl.bOnterrain);
-        Assert.Equal(28f, car.Find("RoueJ1AvG").GetComponent<WheelCollider>().steerAngle);
-        Assert.Equal(1f, rb.angularVelocity.y);
         Assert.Empty(Engine.Errors);
     }
 

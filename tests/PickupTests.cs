@@ -118,7 +118,7 @@ public class PickupTests
     [InlineData(2, 1)]
     [InlineData(3, 1)]
     [InlineData(4, 1)]
-    public void BoostPadSpeedsACarUpForItsTimeAndLifeBoxesDropEverySixSecondsInTheirArea(int player, int other)
+    public void BoostPadSpeedsACarUpForItsTime(int player, int other)
     {
         MatchTests.LoadMatch();
         MatchTests.PastCountdown();
@@ -129,8 +129,14 @@ public class PickupTests
         Assert.Equal(1.5f * Car(other).Rigidbody.velocity.z, Car(player).Rigidbody.velocity.z, 3);
         Engine.Run(0.2f);
         Assert.Equal(Car(other).Rigidbody.velocity.z, Car(player).Rigidbody.velocity.z, 3);
+    }
 
+    [Fact]
+    public void LifeBoxesDropEverySixSecondsInTheirArea()
+    {
+        MatchTests.LoadMatch();
         Func<GameObject[]> drops = () => Engine.Objects.Where(g => g.name == "CaisseVie(Clone)").ToArray();
+        Engine.Run(5f);
         Assert.Empty(drops());
         Engine.Run(1.1f);
         GameObject life = drops().Single();

@@ -26,7 +26,7 @@ public class ScoreTests : System.IDisposable
     /// </summary>
     static void ShortMatch()
     {
-        AfterMatch(0, new float[] { 62, 20, 25, 1 });
+        GestionMenu.iModeDeJeu = 0;
         MenuDeScores.ScoresJoueur1 = new MenuDeScores.Score { NbrKill = 3, NbrMort = 1, DegatEffectuer = 24, DegatSubit = 10, PieceRecolter = 2, Scores = 62 };
         MenuDeScores.ScoresJoueur2 = new MenuDeScores.Score { NbrKill = 1, NbrMort = 3, DegatEffectuer = 8, DegatSubit = 20, Scores = 20 };
         MenuDeScores.ScoresJoueur3 = new MenuDeScores.Score { NbrKill = 1, NbrMort = 1, DegatEffectuer = 10, DegatSubit = 8, PieceRecolter = 5, Scores = 25 };
