@@ -77,16 +77,15 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>An axis-aligned box: center and size scaled by the object's scale, not rotated.</summary>
+    /// <summary>An axis-aligned box about the object's position: size scaled by the object's scale, not rotated.</summary>
     public class BoxCollider : Collider
     {
-        public Vector3 center = Vector3.zero;
         public Vector3 size = Vector3.one;
 
         /// <summary>The world centre's x, y, z, then the half sizes.</summary>
         internal float[] Bounds()
         {
-            Vector3 c = transform.position + Vector3.Scale(center, transform.lossyScale), h = Vector3.Scale(size, transform.lossyScale) / 2f;
+            Vector3 c = transform.position, h = Vector3.Scale(size, transform.lossyScale) / 2f;
             return new[] { c.x, c.y, c.z, Math.Abs(h.x), Math.Abs(h.y), Math.Abs(h.z) };
         }
     }
@@ -120,7 +119,7 @@ namespace UnityEngine
     {
         static HashSet<(BoxCollider, BoxCollider)> touching = new HashSet<(BoxCollider, BoxCollider)>();
 
-        /// <summary>Integrates the bodies, then sends enter, stay and exit messages for the box pairs.</summary>
+        /// <summary>Integrates the bodies, sends enter, stay and exit messages for the box pairs, then pushes solid boxes apart.</summary>
         internal static void Simulate(List<GameObject> live)
         {
             List<WheelCollider> wheels = live.SelectMany(g => g.GetComponents<WheelCollider>()).ToList();
