@@ -122,11 +122,10 @@ namespace UnityEngine
         /// <summary>Integrates the bodies, sends enter, stay and exit messages for the box pairs, then pushes solid boxes apart.</summary>
         internal static void Simulate(List<GameObject> live)
         {
-            List<WheelCollider> wheels = live.SelectMany(g => g.GetComponents<WheelCollider>()).ToList();
-            List<Rigidbody> moving = live.SelectMany(g => g.GetComponents<Rigidbody>()).ToList();
-            foreach (Rigidbody rb in moving)
+            ILookup<Rigidbody, WheelCollider> wheels = live.SelectMany(g => g.GetComponents<WheelCollider>()).ToLookup(w => w.attachedRigidbody);
+            foreach (Rigidbody rb in live.SelectMany(g => g.GetComponents<Rigidbody>()).ToList())
             {
-                rb.Integrate(Engine.Step, wheels.Where(w => w.attachedRigidbody == rb).ToList());
+                rb.Integrate(Engine.Step, wheels[rb].ToList());
                 rb.grounded = false;
             }
             List<BoxCollider> boxes = live.SelectMany(g => g.GetComponents<BoxCollider>()).Where(c => c.enabled).ToList();
@@ -139,7 +138,7 @@ namespace UnityEngine
                     BoxCollider a = boxes[i], b = boxes[j];
                     if (bodies[i] != null && bodies[i] == bodies[j]) continue;
                     if (!a.isTrigger && !b.isTrigger && bodies[i] == null && bodies[j] == null) continue;
-                    if (Overlap(bounds[i], bounds[j]) >= 0f) now.Add((a, b));
+                    if (Overlap(bounds[i], bounds[j], out _) >= 0f) now.Add((a, b));
                 }
             foreach ((BoxCollider a, BoxCollider b) in now)
             {
@@ -172,9 +171,8 @@ namespace UnityEngine
                     Rigidbody ra = bodies[i], rb = bodies[j];
                     if (ra == rb) continue;
                     float[] a = bounds[i], b = bounds[j];
-                    float least = Overlap(a, b);
+                    float least = Overlap(a, b, out int axis);
                     if (least <= 0f) continue;
-                    int axis = Enumerable.Range(0, 3).First(k => a[k + 3] + b[k + 3] - Math.Abs(a[k] - b[k]) == least);
                     float side = a[axis] >= b[axis] ? 1f : -1f;
                     float wa = ra == null ? 0f : 1f / ra.mass, wb = rb == null ? 0f : 1f / rb.mass;
                     Vector3 normal = axis == 0 ? Vector3.right : axis == 1 ? Vector3.up : Vector3.forward;
@@ -185,11 +183,16 @@ namespace UnityEngine
                 }
         }
 
-        /// <summary>The least overlap of two boxes' bounds over the three axes: negative when they are apart.</summary>
-        static float Overlap(float[] a, float[] b)
+        /// <summary>The least overlap of two boxes' bounds over the three axes, and that axis: negative when they are apart.</summary>
+        static float Overlap(float[] a, float[] b, out int axis)
         {
             float least = float.MaxValue;
-            for (int k = 0; k < 3; k++) least = Math.Min(least, a[k + 3] + b[k + 3] - Math.Abs(a[k] - b[k]));
+            axis = 0;
+            for (int k = 0; k < 3; k++)
+            {
+                float overlap = a[k + 3] + b[k + 3] - Math.Abs(a[k] - b[k]);
+                if (overlap < least) { least = overlap; axis = k; }
+            }
             return least;
         }
 

@@ -183,10 +183,8 @@ public class MatchTests
         LoadMatch();
         PastCountdown();
         Transform car = Car(1).Root.transform;
-        Action tap = () => { Engine.Frame(); GamePad.SetButton(PlayerIndex.One, "B", false); GamePad.SetButton(PlayerIndex.One, "X", false); Engine.Run(0.1f); };
-        GamePad.SetButton(PlayerIndex.One, "B", true);
-        tap();
-        Engine.Run(1f);
+        WeaponTests.Tap(1, "B");
+        Engine.Run(1.1f);
         Assert.False(CarControl.bOnterrain);
         Assert.True(car.position.y > Scenes.Ground + 5f);
         Engine.Run(3f);
@@ -195,8 +193,8 @@ public class MatchTests
 
         for (int i = 0; i < 3; i++)
         {
-            GamePad.SetButton(PlayerIndex.One, "X", true);
-            tap();
+            WeaponTests.Tap(1, "X");
+            Engine.Run(0.1f);
         }
         Assert.Equal(0, CarControl.iNbBombes);
         Assert.False(CarControl.bOnterrain);

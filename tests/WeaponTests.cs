@@ -33,7 +33,7 @@ public class WeaponTests
     static void Button(int player, string button, bool pressed) { GamePad.SetButton(MatchTests.Pad(player), button, pressed); }
 
     /// <summary>Presses the button for one frame.</summary>
-    static void Tap(int player, string button)
+    internal static void Tap(int player, string button)
     {
         Button(player, button, true);
         Engine.Frame();
