@@ -351,10 +351,9 @@ public class Colli_Grenades : MonoBehaviour {
 
 		// Shooter is player 2. It can hit "Car1" (player 1 / CarControl), "Carj3" and "Carj4".
 		if (this.gameObject.tag == "BulletJ2") {
-			// Unlike the other shooters, this multiplies by 1.0, so player 2's grenades keep their
-			// full speed on Terrain.
+			// As for the other shooters, Terrain slows player 2's grenades to 0.3 of their speed.
 			if (collision.gameObject.tag == "Terrain") {
-				GetComponent<Rigidbody> ().velocity *= 1.0f;
+				GetComponent<Rigidbody> ().velocity *= 0.3f;
 			}
 
 			// Only hits on player 1 also spawn createPrefab2. The branches for the other victims

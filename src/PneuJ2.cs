@@ -39,8 +39,8 @@ public class PneuJ2 : MonoBehaviour
 		}
 		{
 
-			// Released is the resting state, so this fires whenever the shoulder is not pressed.
-			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Two).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Released 
+			// Holding the shoulder (the nitro) drops createprefab2.
+			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Two).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Pressed 
 			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				
 				Transform clone ;

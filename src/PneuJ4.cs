@@ -37,8 +37,8 @@ public class PneuJ4 : MonoBehaviour
 		{
 
 		
-		// Released is the resting state, so this fires whenever the shoulder is up.
-		if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Four).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Released 
+		// Holding the shoulder (the nitro) drops createprefab2.
+		if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Four).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Pressed 
 		   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;

@@ -42,8 +42,8 @@ public  class PneuScript : MonoBehaviour
 		}
 		{
 			
-		// Released is the idle state, so this fires whenever the shoulder is not pressed.
-		if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.One).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Released 
+		// Holding the shoulder (the nitro) drops createprefab2.
+		if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.One).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Pressed 
 		   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;

@@ -130,12 +130,16 @@ public class MatchTests
         Func<string, bool> on = child => root.Find(child).gameObject.activeSelf;
         Func<float> steer = () => root.Find("Roue" + j + "AvG").GetComponent<WheelCollider>().steerAngle;
 
+        // An idle pad drops no tyre marks.
+        Engine.Run(0.2f);
+        Assert.DoesNotContain(Engine.Objects, g => g.name.StartsWith("Trace"));
         GamePad.SetTriggers(Pad(player), 0f, 1f);
         Engine.Run(2f);
         Assert.InRange(rb.velocity.z, 1500f / 30f, 1550f / 30f);
         Assert.True(on("Echappement" + j + "/Afterburner") && on("Echappement" + j + "/Afterburner2"));
         Assert.True(root.Find("Antenne" + j).GetComponent<Animator>().GetBool("Baccel"));
-        Assert.Contains(Engine.Objects, g => g.name == "TracePneu(Clone)" && g.transform.position.x == root.position.x && g.transform.position.z > -110f);
+        Assert.Contains(Engine.Objects, g => g.name == "TraceAccel(Clone)" && g.transform.position.x == root.position.x && g.transform.position.z > -110f);
+        Assert.DoesNotContain(Engine.Objects, g => g.name == "TracePneu(Clone)");
         Assert.InRange(Vector3.Distance(car.Camera.transform.position, root.position), 20f, 40f);
         Assert.All(Scenes.Cars.Where(c => c != car), c => Assert.Equal(-120f, c.Root.transform.position.z));
 
@@ -145,6 +149,8 @@ public class MatchTests
         GamePad.SetButton(Pad(player), "RightShoulder", true);
         Engine.Frame();
         Assert.True(on("Echappement" + j + "/AfterburnerNitro") && !on("Echappement" + j + "/Afterburner"));
+        Engine.Run(0.2f);
+        Assert.Contains(Engine.Objects, g => g.name == "TracePneu(Clone)");
         GamePad.SetButton(Pad(player), "RightShoulder", false);
 
         // The wheels turn the car now: its speed is the velocity's length, the velocity stays along the car.
