@@ -181,9 +181,9 @@ public class TirGrenadeJ2 : MonoBehaviour {
 
 
 						Transform Boum1 = Instantiate (createprefab);
-						// The mine spawns one unit behind the car along world z, not along the
-						// car's own backward axis, so the offset does not turn with the car.
-						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z - 1f);
+						// The mine spawns one unit behind along the car's own backward axis, so
+						// the offset turns with the car.
+						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z) - transform.forward;
 						Boum1.transform.rotation = GoTo.transform.rotation;
 						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						// A negative fSpeed throws the mine backwards along the car's forward axis
@@ -192,10 +192,10 @@ public class TirGrenadeJ2 : MonoBehaviour {
 
 
 						Transform Boum2 = Instantiate (createprefab2);
-						Boum2.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z - 1f);
+						Boum2.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z) - transform.forward;
 
 						Transform Boum3 = Instantiate (createprefab3);
-						Boum3.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z - 1f);
+						Boum3.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z) - transform.forward;
 
 						bLocky = true;
 
@@ -308,17 +308,17 @@ public class TirGrenadeJ2 : MonoBehaviour {
 
 
 						Transform Boum1 = Instantiate (createprefab);
-						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z - 1f);
+						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z) - transform.forward;
 						Boum1.transform.rotation = GoTo.transform.rotation;
 						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * -fSpeed);
 
 
 						Transform Boum2 = Instantiate (createprefab2);
-						Boum2.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z - 1f);
+						Boum2.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z) - transform.forward;
 
 						Transform Boum3 = Instantiate (createprefab3);
-						Boum3.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z - 1f);
+						Boum3.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z) - transform.forward;
 
 						bLocky = true;
 

@@ -161,8 +161,8 @@ public class TirGrenadej3 : MonoBehaviour {
 
 
 						Transform Boum1 = Instantiate (createprefab);
-						// Mines spawn one unit back on world z, whatever the car's heading.
-						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z - 1f);
+						// Mines spawn one unit back along the car's heading.
+						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z) - transform.forward;
 						Boum1.transform.rotation = GoTo.transform.rotation;
 						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						// Negative force sends the mine backwards at fSpeed, half the front bomb's
@@ -171,10 +171,10 @@ public class TirGrenadej3 : MonoBehaviour {
 
 
 						Transform Boum2 = Instantiate (createprefab2);
-						Boum2.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z - 1f);
+						Boum2.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z) - transform.forward;
 
 						Transform Boum3 = Instantiate (createprefab3);
-						Boum3.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z - 1f);
+						Boum3.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z) - transform.forward;
 
 						bLocky = true;
 
@@ -282,17 +282,17 @@ public class TirGrenadej3 : MonoBehaviour {
 
 
 						Transform Boum1 = Instantiate (createprefab);
-						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z - 1f);
+						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z) - transform.forward;
 						Boum1.transform.rotation = GoTo.transform.rotation;
 						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * -fSpeed);
 
 
 						Transform Boum2 = Instantiate (createprefab2);
-						Boum2.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z - 1f);
+						Boum2.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z) - transform.forward;
 
 						Transform Boum3 = Instantiate (createprefab3);
-						Boum3.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z - 1f);
+						Boum3.position = new Vector3 (transform.position.x, transform.position.y + 0.0172f, transform.position.z) - transform.forward;
 
 						bLocky = true;
 

@@ -142,19 +142,19 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                         CarControl.fDelayImu = 0f;
 
                         Transform clone;
-                        // The mine spawns one unit back on world z, not along the car's facing,
+                        // The mine spawns one unit back along the car's facing,
                         // and sits 0.0172 above the bomb height. Its effects below use the same
                         // offset.
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z - 1), GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.GetComponent<Transform>().rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         // Negative force sends the mine backward at plain fSpeed, with no
                         // multiplier.
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 
                         Transform clone2;
-                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z - 1), createprefab2.rotation);
+                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z) - transform.forward, createprefab2.rotation);
                         Transform clone3;
-                        clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z - 1), createprefab3.rotation);
+                        clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z) - transform.forward, createprefab3.rotation);
                         bLocky = true;
                         CarControl.iNbBombes--;
                         rb.GetComponent<Rigidbody>().AddForce(0f, fForceSaut, 0f);
@@ -229,14 +229,14 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                         CarControl.fDelayImu = 0f;
 
                         Transform clone;
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z - 1), GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.GetComponent<Transform>().rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 
                         Transform clone2;
-                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z - 1), createprefab2.rotation);
+                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z) - transform.forward, createprefab2.rotation);
                         Transform clone3;
-                        clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z - 1), createprefab3.rotation);
+                        clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z) - transform.forward, createprefab3.rotation);
                         bLocky = true;
                         CarControl.iNbBombes--;
                         rb.GetComponent<Rigidbody>().AddForce(0f, fForceSaut, 0f);

@@ -130,16 +130,16 @@ public class Tirgrenadej4 : MonoBehaviour
                         CarControlj4.fDelayImu = 0f;
 
                         Transform clone;
-                        // The mine sits one unit back on world z and 0.2172 up, and its effects
-                        // sit 0.0172 up, whatever the car's facing.
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z - 1), GoTo.GetComponent<Transform>().rotation);
+                        // The mine sits one unit back along the car's facing and 0.2172 up, and
+                        // its effects sit 0.0172 up.
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.GetComponent<Transform>().rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 
                         Transform clone2;
-                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z - 1), createprefab2.rotation);
+                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z) - transform.forward, createprefab2.rotation);
                         Transform clone3;
-                        clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z - 1), createprefab3.rotation);
+                        clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z) - transform.forward, createprefab3.rotation);
                         bLocky = true;
                         CarControlj4.iNbBombes--;
                         // Here the mine score is counted before the recoil force. Both run in the
@@ -215,14 +215,14 @@ public class Tirgrenadej4 : MonoBehaviour
                         CarControlj4.fDelayImu = 0f;
 
                         Transform clone;
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z - 1), GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.GetComponent<Transform>().rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 
                         Transform clone2;
-                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z - 1), createprefab2.rotation);
+                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z) - transform.forward, createprefab2.rotation);
                         Transform clone3;
-                        clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z - 1), createprefab3.rotation);
+                        clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y + 0.0172f, this.transform.position.z) - transform.forward, createprefab3.rotation);
                         bLocky = true;
                         CarControlj4.iNbBombes--;
 

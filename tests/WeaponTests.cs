@@ -172,6 +172,19 @@ public class WeaponTests
         Assert.Empty(Engine.Errors);
     }
 
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)]
+    [InlineData(3)]
+    [InlineData(4)]
+    public void YDropsTheMineBehindTheCarWhicheverWayItFaces(int player)
+    {
+        Match((player, 60f * player - 150f, 0f, 180f));
+        Tap(player, "Y");
+        Vector3 offset = Clone("MineJ" + player).transform.position - Game.Get("LanceMineJ" + player).transform.position;
+        Assert.True(Vector3.Dot(offset, Car(player).Root.transform.forward) < -0.9f);
+    }
+
     [Fact]
     public void NoBombsNothingKamikazeTheBigBombTerrainSlowsABombThatHitsNothingGoesAtTheEndOfItsLife()
     {
