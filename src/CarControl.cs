@@ -246,13 +246,16 @@ public class CarControl : MonoBehaviour {
 
             v3LocalForceToAdd = v3ForceToAdd;
 
-            // Only positive x and z are capped at 80. Negative components pass unchanged, so a
-            // push toward -x or -z is not limited.
+            // x and z are capped at 80 either way, so a push toward -x or -z is limited too.
             if (v3LocalForceToAdd.x > 80)
                 v3LocalForceToAdd.x = 80;
+            if (v3LocalForceToAdd.x < -80)
+                v3LocalForceToAdd.x = -80;
 
             if (v3LocalForceToAdd.z > 80)
                 v3LocalForceToAdd.z = 80;
+            if (v3LocalForceToAdd.z < -80)
+                v3LocalForceToAdd.z = -80;
 
             // The upward part is fixed at 1600000, the same force the jump uses. Horizontal is
             // velocity times 300000, so a capped 80 gives 24000000.

@@ -173,12 +173,15 @@ public class CarControl2 : MonoBehaviour
             GetComponent<Rigidbody>().isKinematic = true;
             GetComponent<Rigidbody>().isKinematic = false;
               Vector3 v3Force2 = v3ForceToAdd;
-            // Only the positive side of x and z is clamped to 80; large negative components pass
-            // through unclamped. With x = 100 the force is 80 * 300000 = 24000000.
+            // x and z are clamped to -80..80. With x = 100 the force is 80 * 300000 = 24000000.
             if (v3Force2.x > 80)
                 v3Force2.x = 80;
+            if (v3Force2.x < -80)
+                v3Force2.x = -80;
             if (v3Force2.z > 80)
                 v3Force2.z = 80;
+            if (v3Force2.z < -80)
+                v3Force2.z = -80;
 
             // The vertical part of the knockback is always 1600000, the same as a jump, whatever
             // the hit's strength.

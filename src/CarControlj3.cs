@@ -176,15 +176,23 @@ public class CarControlj3 : MonoBehaviour
             GetComponent<Rigidbody>().isKinematic = true;
             GetComponent<Rigidbody>().isKinematic = false;
             Vector3 v3Force = v3ForceToAdd;
-            // Only the positive side of x and z is capped at 80; negative components pass through
-            // unclamped. With x = 100, the horizontal force is 80 * 300000 = 24000000.
+            // x and z are capped at 80 either way. With x = 100, the horizontal force is
+            // 80 * 300000 = 24000000.
             if (v3Force.x > 80f)
             {
                 v3Force.x = 80f;
             }
+            if (v3Force.x < -80f)
+            {
+                v3Force.x = -80f;
+            }
             if (v3Force.z > 80f)
             {
                 v3Force.z = 80f;
+            }
+            if (v3Force.z < -80f)
+            {
+                v3Force.z = -80f;
             }
             // The vertical part is fixed at 1600000, the same lift as a normal jump, whatever the
             // impact.

@@ -174,12 +174,16 @@ public class CarControlj4 : MonoBehaviour
             GetComponent<Rigidbody>().isKinematic = true;
             GetComponent<Rigidbody>().isKinematic = false;
             var v = v3ForceToAdd;
-            // Only the upper bound is clamped, per axis. For example, x = 120 becomes 80, giving a
-            // push of 80 * 300000 = 24,000,000 on x.
+            // Each axis is clamped to -80..80. For example, x = 120 becomes 80, giving a push of
+            // 80 * 300000 = 24,000,000 on x.
             if (v.x > 80)
                 v.x = 80;
+            if (v.x < -80)
+                v.x = -80;
             if (v.z > 80)
                 v.z = 80;
+            if (v.z < -80)
+                v.z = -80;
             GetComponent<Rigidbody>().AddForce(v.x * 300000, 1600000, v.z * 300000);
             bHavetoFly = false;
             bTobeSure = true;

@@ -346,6 +346,35 @@ public class MatchTests
         Assert.InRange(Car(2).Rigidbody.velocity.y, 14f, 16f);
     }
 
+    /// <summary>A hitter on nitro and boost, at 120 toward -z, throws the other car as hard as 80 would: 80 x 300000 / 2000 a step.</summary>
+    [Theory]
+    [InlineData(2, 1)]
+    [InlineData(1, 2)]
+    [InlineData(4, 3)]
+    [InlineData(3, 4)]
+    public void KnockBackTowardMinusZIsCappedToo(int hitter, int victim)
+    {
+        LoadMatch();
+        PastCountdown();
+        Transform fast = Car(hitter).Root.transform;
+        fast.position = new Vector3(200f, Scenes.Ground, 400f);
+        fast.eulerAngles = new Vector3(0f, 180f, 0f);
+        GamePad.SetTriggers(Pad(hitter), 0f, 1f);
+        Engine.Run(1f);
+        Controls[hitter - 1].GetField("BoostActif").SetValue(null, true);
+        GamePad.SetButton(Pad(hitter), "RightShoulder", true);
+        Engine.Run(0.3f);
+        Assert.Equal(-120f, Car(hitter).Rigidbody.velocity.z, 1);
+        Car(victim).Root.transform.position = fast.position + new Vector3(0f, 0f, -11f);
+        float hardest = 0f;
+        for (int i = 0; i < 5; i++)
+        {
+            Engine.Frame();
+            hardest = Math.Min(hardest, Car(victim).Rigidbody.velocity.z);
+        }
+        Assert.Equal(-240f, hardest, 1);
+    }
+
     [Theory]
     [InlineData(70, "FumeeBlanche")]
     [InlineData(45, "FumeeNoire")]
