@@ -454,8 +454,9 @@ public class CarControl : MonoBehaviour {
                 Life_Gestion = Life_Joueur_Editor;
                 creationTime = 0;
                 Torepop = false;
-                // Respawn always restores 3 bombs, not iNombreBombeInitiale.
-                iNbBombes = 3;
+                // Respawn restores the starting bombs and stands the car still.
+                iNbBombes = iNombreBombeInitiale;
+                moveSpeed = 0;
                 CollSolText = false;
                 this.transform.LookAt(TargetRespawn.position);
 

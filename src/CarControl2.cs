@@ -408,8 +408,9 @@ public class CarControl2 : MonoBehaviour
                 creationTime = 0;
                 Torepop = false;
                 CollSolText = false;
-                // Respawn resets bombs to a fixed 3, not to iNombreBombeInitiale as Awake does.
-                iNbBombes = 3;
+                // Respawn resets bombs to iNombreBombeInitiale as Awake does, and the speed to 0.
+                iNbBombes = iNombreBombeInitiale;
+                moveSpeed = 0;
                 transform.LookAt(TargetRespawn.position);
             }
         }

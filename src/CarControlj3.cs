@@ -383,8 +383,7 @@ public class CarControlj3 : MonoBehaviour
             if (Torepop)
             {
                 // Toggling kinematic clears leftover velocity before the car is placed back at its
-                // spawn point. Life, shield time and bomb count are reset together. The bomb count
-                // is always reset to 3 here, not to iNombreBombeInitiale.
+                // spawn point. Life, shield time, bomb count and speed are reset together.
                 GetComponent<Rigidbody>().isKinematic = true;
                 GetComponent<Rigidbody>().isKinematic = false;
                 Boubou.SetActive(true);
@@ -395,7 +394,8 @@ public class CarControlj3 : MonoBehaviour
                 creationTime = 0f;
                 Torepop = false;
                 CollSolText = false;
-                iNbBombes = 3;
+                iNbBombes = iNombreBombeInitiale;
+                moveSpeed = 0;
 
                 transform.LookAt(TargetRespawn.position);
 

@@ -386,7 +386,8 @@ public class CarControlj4 : MonoBehaviour
                 fDelayImu = fDelayEditorImu;
                 creationTime = 0;
                 Torepop = false;
-                iNbBombes = 3;
+                iNbBombes = iNombreBombeInitiale;
+                moveSpeed = 0;
                 CollSolText = false;
                 transform.LookAt(TargetRespawn.position);
             }

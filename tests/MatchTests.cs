@@ -319,6 +319,24 @@ public class MatchTests
         Assert.True(Car(2).Rigidbody.velocity.magnitude > 0f);
     }
 
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)]
+    [InlineData(3)]
+    [InlineData(4)]
+    public void ACarKilledAtFullSpeedComesBackStandingStill(int player)
+    {
+        LoadMatch();
+        PastCountdown();
+        GamePad.SetTriggers(Pad(player), 0f, 1f);
+        Engine.Run(1.5f);
+        GamePad.SetTriggers(Pad(player), 0f, 0f);
+        Car(player).Root.transform.position += new Vector3(0f, 700f, 0f);
+        Engine.Run(5.2f);
+        Assert.Equal(100, (int)Controls[player - 1].GetField("Life_Gestion").GetValue(null));
+        Assert.Equal(Vector3.zero, Vector3.Scale(Car(player).Rigidbody.velocity, new Vector3(1f, 0f, 1f)));
+    }
+
     [Fact]
     public void KnockBackThrowsOnlyTheSlowerCarAndNotTwiceWithinItsCooldown()
     {
