@@ -148,8 +148,7 @@ public static partial class Scenes
             ahead = wagon.transform;
         }
 
-        // The AI car: CarControlia takes Point[0] twice a lap (i runs 0..Length, then back to 0), so the
-        // start line before Point[0] is a waypoint trigger too.
+        // The AI car, on the "ParcourIA" waypoints.
         GameObject ai = Make("VoitureIA");
         Box(ai, new Vector3(-240f, Ground, -60f), new Vector3(4f, 2f, 8f), false);
         ai.AddComponent<Rigidbody>();
@@ -159,7 +158,6 @@ public static partial class Scenes
         driver.NomTag = "ParcourIA";
         driver.moveSpeed = 1500f;
         driver.rotationspeed = 3f;
-        Box(Make("DepartIA", null, "ParcourIA"), new Vector3(-240f, Ground, 0f), new Vector3(12f, 6f, 12f), true);
 
         // The homing bomb between lanes 2 and 3, north: its trigger is its range, a solid body rests it on the floor.
         GameObject bomb = Make("BombeIA");

@@ -15,7 +15,8 @@ public class CarControlia : MonoBehaviour {
 	private int i;
 
 	public    void      Awake () {
-		i = 0;
+		// Index of the next point: Point[0] is the first target.
+		i = 1;
 		if(!lookAtTarget)
 		{
 			// Needs at least one entry in Point when no target is assigned, otherwise this throws.
@@ -50,8 +51,8 @@ public class CarControlia : MonoBehaviour {
         if(coll.gameObject.tag == NomTag && Timer > 0.5f)
 		{	
 			
-			// Cycles through the points with i running 0 to Length; when i equals Length it goes
-			// back to point 0.
+			// Cycles through the points with i running 1 to Length; when i equals Length it goes
+			// back to point 0, and the next is point 1.
 			if(i != Point.Length)
             {
                 lookAtTarget = Point[i];
@@ -59,8 +60,8 @@ public class CarControlia : MonoBehaviour {
             }
             else
             {
-                i = 0;
-                lookAtTarget = Point[i];
+                i = 1;
+                lookAtTarget = Point[0];
             }
             Timer = 0;
         }

@@ -266,6 +266,8 @@ public class PickupTests
             Engine.Frame();
             Note(rails, train.lookAtTarget.name);
             Note(road, ai.lookAtTarget.name);
+            // A waypoint reached is never the target again: the car is never in its target's trigger.
+            Assert.True(Vector3.Distance(ai.transform.position, ai.lookAtTarget.position) > 6f);
             for (int w = 1; w < 3; w++) Assert.InRange(Vector3.Distance(wagons[w].position, wagons[w - 1].position), 10f, 20f);
         }
         Assert.Equal(new[] { "Rail1", "Rail2", "Rail3", "Rail0", "Rail1", "Rail2" }, rails);
