@@ -43,8 +43,8 @@ public class CameraTracker : MonoBehaviour
 			
 
 					// Squared y difference over 50 reaching 4 means about 14 degrees or more
-					// apart; no wraparound, so 359 against 1 also counts.
-					if((((transform.eulerAngles.y-lookAtTarget.eulerAngles.y)*(transform.eulerAngles.y-lookAtTarget.eulerAngles.y))/50 >=4.0f)){
+					// apart, taken the short way round, so 359 against 1 is 2 degrees.
+					if((((Mathf.DeltaAngle(transform.eulerAngles.y, lookAtTarget.eulerAngles.y))*(Mathf.DeltaAngle(transform.eulerAngles.y, lookAtTarget.eulerAngles.y)))/50 >=4.0f)){
 						IHAVETOTURNMYCAM = true;
 					
 					}else {
