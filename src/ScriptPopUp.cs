@@ -134,37 +134,41 @@ public class ScriptPopUp : MonoBehaviour
             TextJ4Affiche = false;
             PoserJ4 = 0;
         }
-        // Queued events are taken from the top of the stack, so the newest pending event is shown
-        // first, not the oldest.
+        // Queued events are taken from the front of the queue, so the oldest pending event is
+        // shown first, and the rest move up.
         if (TextJ1Affiche == false && iCompteurJ1 != 0)
         {
-            // Replays go through PopUpKill2, which only handles the killer's side, so a queued
-            // death is shown to the killer's player; when Killeur is 0 nothing is shown and the
-            // entry is dropped.
-            PopUpKill2(SaveJoueur1[iCompteurJ1 - 1].Killeur, SaveJoueur1[iCompteurJ1 - 1].Dead, SaveJoueur1[iCompteurJ1 - 1].Type, 1);
+            // Replays go through PopUpKill2, which shows a queued death on this player's side and
+            // a queued kill on the killer's.
+            PopUpKill2(SaveJoueur1[0].Killeur, SaveJoueur1[0].Dead, SaveJoueur1[0].Type, 1);
             iCompteurJ1--;
+            System.Array.Copy(SaveJoueur1, 1, SaveJoueur1, 0, iCompteurJ1);
         }
         if (TextJ2Affiche == false && iCompteurJ2 != 0)
         {
-            PopUpKill2(SaveJoueur2[iCompteurJ2 - 1].Killeur, SaveJoueur2[iCompteurJ2 - 1].Dead, SaveJoueur2[iCompteurJ2 - 1].Type, 2);
+            PopUpKill2(SaveJoueur2[0].Killeur, SaveJoueur2[0].Dead, SaveJoueur2[0].Type, 2);
             iCompteurJ2--;
+            System.Array.Copy(SaveJoueur2, 1, SaveJoueur2, 0, iCompteurJ2);
         }
         if (TextJ3Affiche == false && iCompteurJ3 != 0)
         {
-            PopUpKill2(SaveJoueur3[iCompteurJ3 - 1].Killeur, SaveJoueur3[iCompteurJ3 - 1].Dead, SaveJoueur3[iCompteurJ3 - 1].Type, 3);
+            PopUpKill2(SaveJoueur3[0].Killeur, SaveJoueur3[0].Dead, SaveJoueur3[0].Type, 3);
             iCompteurJ3--;
+            System.Array.Copy(SaveJoueur3, 1, SaveJoueur3, 0, iCompteurJ3);
         }
         if (TextJ4Affiche == false && iCompteurJ4 != 0)
         {
-            PopUpKill2(SaveJoueur4[iCompteurJ4 - 1].Killeur, SaveJoueur4[iCompteurJ4 - 1].Dead, SaveJoueur4[iCompteurJ4 - 1].Type, 4);
+            PopUpKill2(SaveJoueur4[0].Killeur, SaveJoueur4[0].Dead, SaveJoueur4[0].Type, 4);
             iCompteurJ4--;
+            System.Array.Copy(SaveJoueur4, 1, SaveJoueur4, 0, iCompteurJ4);
         }
     }
     /// <summary>
     /// Reports one event to both players: the dead player gets a death pop-up naming the killer,
-    /// and the killer gets a kill pop-up naming the victim.
+    /// and the killer gets a kill pop-up naming the victim. With bCoteKilleur false, only the dead
+    /// player's side is reported.
     /// </summary>
-    public static void PopUpKill(int Killeur, int Dead, int TypeKill)
+    public static void PopUpKill(int Killeur, int Dead, int TypeKill, bool bCoteKilleur = true)
     {
         // In each Dead array, slots 0 to 2 are the other three players in ascending order and slot
         // 3 is suicide (Killeur 0).
@@ -287,6 +291,8 @@ public class ScriptPopUp : MonoBehaviour
                 iCompteurJ4++;
             }
         }
+        if (!bCoteKilleur)
+            return;
         // This runs after the death block, so if the same player is both killer and dead their
         // flag is already set and the event is queued a second time.
         if (Killeur == 1)
@@ -396,11 +402,16 @@ public class ScriptPopUp : MonoBehaviour
         }
     }
     /// <summary>
-    /// Shows the killer's pop-up or queues it. NumJoueur is not read; the player comes from
-    /// Killeur.
+    /// Shows an event queued for player NumJoueur: the death pop-up when NumJoueur is the dead
+    /// player, else the killer's pop-up, or queues it.
     /// </summary>
     public static void PopUpKill2(int Killeur, int Dead, int TypeKill, int NumJoueur)
     {
+        if (Dead == NumJoueur)
+        {
+            PopUpKill(Killeur, Dead, TypeKill, false);
+            return;
+        }
         // A Killeur of 0 or above 4 matches no branch and the event is dropped.
         if (Killeur == 1)
         {

@@ -460,6 +460,14 @@ public class MatchTests
         Engine.Run(0.2f);
         Assert.False(Game.On("PopUpJ1Suicide") || Game.On("PopUpJ2TueParJ1"));
         Assert.True(Game.On("PopUpJ1TueJ2"));
+        // Queued in turn while that shows, a death and a suicide come on player 1's side, in that order.
+        ScriptPopUp.PopUpKill(3, 1, 1);
+        ScriptPopUp.PopUpKill(0, 1, 5);
+        Engine.Run(5.1f);
+        Assert.True(Game.On("PopUpJ1TueParJ3"));
+        Assert.False(Game.On("PopUpJ1Suicide"));
+        Engine.Run(5.1f);
+        Assert.True(Game.On("PopUpJ1Suicide"));
 
         Input.SendKey("a");
         Engine.Frame();
