@@ -126,10 +126,9 @@ public class GestionMenu : MonoBehaviour
 				
 				j = SonPlay.Length;
 				
-				// Random.Range(int,int) excludes the max, so i runs 1..Length-1 and SonPlay[i-1]
-				// never picks the last element. With Length 1 the range is empty, i is 1, and
-				// index 0 is used.
-				i = Random.Range(1,j);
+				// Random.Range(int,int) excludes the max, so i runs 1..Length and SonPlay[i-1]
+				// can pick any element.
+				i = Random.Range(1,j+1);
 				
 				Transform ParticulesAEclater;
 				
@@ -153,7 +152,7 @@ public class GestionMenu : MonoBehaviour
 				
 				j = SonPlay.Length;
 				
-				i = Random.Range(1,j);
+				i = Random.Range(1,j+1);
 				
 				Transform ParticulesAEclater;
 				
@@ -178,7 +177,7 @@ public class GestionMenu : MonoBehaviour
 				
 				j = SonPlay.Length;
 				
-				i = Random.Range(1,j);
+				i = Random.Range(1,j+1);
 				
 				Transform ParticulesAEclater;
 				
@@ -293,7 +292,7 @@ public class GestionMenu : MonoBehaviour
 						
 						j = SonLeave.Length;
 						
-						i = Random.Range(1,j);
+						i = Random.Range(1,j+1);
 						
 						Transform ParticulesAEclater;
 						
@@ -427,7 +426,7 @@ public class GestionMenu : MonoBehaviour
 								
 								j = SonGameModeGameOfCrown.Length;
 								
-								i = Random.Range(1,j);
+								i = Random.Range(1,j+1);
 								
 								Transform ParticulesAEclater;
 								
@@ -446,7 +445,7 @@ public class GestionMenu : MonoBehaviour
 								
 								j = SonModeGameDeath.Length;
 								
-								i = Random.Range(1,j);
+								i = Random.Range(1,j+1);
 								
 								Transform ParticulesAEclater;
 								
@@ -501,7 +500,7 @@ public class GestionMenu : MonoBehaviour
 										
 										j = Infinity.Length;
 										
-										i = Random.Range(1,j);
+										i = Random.Range(1,j+1);
 										
 										Transform ParticulesAEclater;
 										
@@ -531,7 +530,7 @@ public class GestionMenu : MonoBehaviour
 											
 											j = Infinity.Length;
 											
-											i = Random.Range(1,j);
+											i = Random.Range(1,j+1);
 											
 											Transform ParticulesAEclater;
 											
@@ -581,7 +580,7 @@ public class GestionMenu : MonoBehaviour
 								
 								j = Infinity.Length;
 								
-								i = Random.Range(1,j);
+								i = Random.Range(1,j+1);
 								
 								Transform ParticulesAEclater;
 								
@@ -620,7 +619,7 @@ public class GestionMenu : MonoBehaviour
 								
 								j = Infinity.Length;
 								
-								i = Random.Range(1,j);
+								i = Random.Range(1,j+1);
 								
 								Transform ParticulesAEclater;
 								
@@ -668,7 +667,7 @@ public class GestionMenu : MonoBehaviour
 									
 									j = Infinity.Length;
 									
-									i = Random.Range(1,j);
+									i = Random.Range(1,j+1);
 									
 									Transform ParticulesAEclater;
 									
@@ -711,7 +710,7 @@ public class GestionMenu : MonoBehaviour
 								
 								j = Infinity.Length;
 								
-								i = Random.Range(1,j);
+								i = Random.Range(1,j+1);
 								
 								Transform ParticulesAEclater;
 								

@@ -137,9 +137,11 @@ public class ScriptsAiguille : MonoBehaviour
 		}else
 		{
 			// Leaving the main menu snaps the hand back to entry 0 so the mapping starts from a
-			// known angle.
-			transform.rotation = new Quaternion(0,0,0,0);
+			// known angle, with no turn left planned.
+			transform.rotation = Quaternion.identity;
 			AnciennePosAiguille = 0;
+			changement = false;
+			tempsDeplacement = 0;
 		}
 	}
 }
