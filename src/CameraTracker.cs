@@ -44,7 +44,8 @@ public class CameraTracker : MonoBehaviour
 
 					// Squared y difference over 50 reaching 4 means about 14 degrees or more
 					// apart, taken the short way round, so 359 against 1 is 2 degrees.
-					if((((Mathf.DeltaAngle(transform.eulerAngles.y, lookAtTarget.eulerAngles.y))*(Mathf.DeltaAngle(transform.eulerAngles.y, lookAtTarget.eulerAngles.y)))/50 >=4.0f)){
+					float fEcartY = Mathf.DeltaAngle(transform.eulerAngles.y, lookAtTarget.eulerAngles.y);
+					if(((fEcartY*fEcartY)/50 >=4.0f)){
 						IHAVETOTURNMYCAM = true;
 					
 					}else {

@@ -372,11 +372,8 @@ public class MatchTests
     [InlineData(3, 4)]
     public void KnockBackTowardMinusZIsCappedToo(int hitter, int victim)
     {
-        LoadMatch();
-        PastCountdown();
+        WeaponTests.Match((hitter, 200f, 400f, 180f));
         Transform fast = Car(hitter).Root.transform;
-        fast.position = new Vector3(200f, Scenes.Ground, 400f);
-        fast.eulerAngles = new Vector3(0f, 180f, 0f);
         GamePad.SetTriggers(Pad(hitter), 0f, 1f);
         Engine.Run(1f);
         Controls[hitter - 1].GetField("BoostActif").SetValue(null, true);

@@ -13,7 +13,7 @@ public class WeaponTests
     static GameObject Clone(string name) { return Game.Get(name + "(Clone)"); }
 
     /// <summary>The match past its countdown, with the cars placed as given: player, x, z (and yaw) each.</summary>
-    static void Match(params (int player, float x, float z, float yaw)[] places)
+    internal static void Match(params (int player, float x, float z, float yaw)[] places)
     {
         MatchTests.LoadMatch();
         MatchTests.PastCountdown();
