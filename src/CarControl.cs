@@ -347,8 +347,8 @@ public class CarControl : MonoBehaviour {
 
 
         // Nitro picked up elsewhere is added through the static fAdditionNitro and then zeroed, so
-        // each pickup counts once. The cap is applied after the addition, but the passive regen
-        // further down is added after the cap.
+        // each pickup counts once. The cap is applied after the addition, and again after the
+        // passive regen further down.
         fQuantityNitro = fQuantityNitro + fAdditionNitro;
 
         fAdditionNitro = 0;
@@ -525,9 +525,12 @@ public class CarControl : MonoBehaviour {
                 
                 if (GamePad.GetState(PlayerIndex.One).Buttons.RightShoulder == ButtonState.Released)
                 {
-                    // Nitro regenerates whenever the shoulder button is up, even on steps where it
-                    // is already at the maximum.
+                    // Nitro regenerates whenever the shoulder button is up, up to the maximum.
                     fQuantityNitro = fQuantityNitro + fVitesseRegenNitro;
+                    if (fQuantityNitro > fQuantityMaxNitro)
+                    {
+                        fQuantityNitro = fQuantityMaxNitro;
+                    }
                 }
 
 

@@ -478,9 +478,12 @@ public class CarControl2 : MonoBehaviour
                 if (mGamePad4.Buttons.RightShoulder == ButtonState.Released)
                 {
 
-                    // Nitro refills every step the shoulder is up, until the clamp at the next
-                    // step's start.
+                    // Nitro refills every step the shoulder is up, up to the maximum.
                     fQuantityNitro += fVitesseRegenNitro;
+                    if (fQuantityNitro > fQuantityMaxNitro)
+                    {
+                        fQuantityNitro = fQuantityMaxNitro;
+                    }
                 }
 
                 GamePadState mGamePad5 = XInputDotNetPure.GamePad.GetState(PlayerIndex.Two);

@@ -446,12 +446,15 @@ public class CarControlj3 : MonoBehaviour
                     }
 
                 }
-                // Nitro refills on every grounded step while the shoulder button is up. Spending
-                // needs more than 2 left; the cap at fQuantityMaxNitro is applied only at the
-                // start of the next step.
+                // Nitro refills on every grounded step while the shoulder button is up, up to
+                // fQuantityMaxNitro. Spending needs more than 2 left.
                 if (GamePad.GetState(PlayerIndex.Three).Buttons.RightShoulder == ButtonState.Released)
                 {
                     fQuantityNitro += fVitesseRegenNitro;
+                    if (fQuantityNitro > fQuantityMaxNitro)
+                    {
+                        fQuantityNitro = fQuantityMaxNitro;
+                    }
                 }
                 if (GamePad.GetState(PlayerIndex.Three).Buttons.RightShoulder == ButtonState.Pressed && fQuantityNitro > 2 && !GestionDeLaGame.bPasbouger)
                 {

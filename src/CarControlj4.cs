@@ -292,8 +292,8 @@ public class CarControlj4 : MonoBehaviour
 
 
         fRecupQuantity = fQuantityNitro;
-        // Nitro granted from outside is added once and then zeroed. The clamp runs before this
-        // step's regeneration below, so the amount can exceed the maximum until the next step.
+        // Nitro granted from outside is added once and then zeroed, then clamped; this step's
+        // regeneration below is clamped too.
         fQuantityNitro += fAdditionNitro;
         fAdditionNitro = 0f;
 
@@ -445,6 +445,8 @@ public class CarControlj4 : MonoBehaviour
                 if (GamePad.GetState(PlayerIndex.Four).Buttons.RightShoulder == ButtonState.Released)
                 {
                     fQuantityNitro += fVitesseRegenNitro;
+                    if (fQuantityNitro > fQuantityMaxNitro)
+                        fQuantityNitro = fQuantityMaxNitro;
                 }
 
                 // Nitro needs more than 2 units in the tank. While the shoulder button is held,
