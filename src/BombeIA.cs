@@ -36,9 +36,9 @@ public class BombeIA : MonoBehaviour {
 			Vector3 forward = transform.forward;
 			       
 			Timer += Time.deltaTime / TimerMax * 1;
-			 		// Speed is scaled by deltaTime and then used as a velocity, so the actual
-			 		// speed depends on frame rate.
-			 		forward *= moveSpeed * Time.deltaTime;
+			 		// Speed is scaled by the physics step, not the frame time, and then used as a
+			 		// velocity, so the actual speed does not depend on frame rate.
+			 		forward *= moveSpeed * Time.fixedDeltaTime;
 
 					forward.y = 0;
 			

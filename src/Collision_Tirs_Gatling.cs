@@ -62,9 +62,10 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                 // OKLM takes the bullet's yaw and roll but keeps a fixed pitch, so it follows the
                 // bullet's heading without tilting.
                 OKLM.GetComponent<Transform>().eulerAngles = new Vector3(0.7109f, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
-                // The force is added from Update, so it is applied once per rendered frame. The
-                // push the bullet gets depends on the frame rate.
-                GetComponent<Rigidbody>().AddForce(transform.forward * 300000);
+                // The force is added from Update, once per rendered frame, so it is scaled by the
+                // frame's share of a physics step: the push the bullet gets does not depend on the
+                // frame rate.
+                GetComponent<Rigidbody>().AddForce(transform.forward * 300000 * Time.deltaTime / Time.fixedDeltaTime);
 
             }
         }
