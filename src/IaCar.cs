@@ -72,7 +72,7 @@ public class IACar : MonoBehaviour {
 
             // Turning rate is a fraction of the remaining angle each frame, giving an eased turn.
             transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * rotationspeed);
-            forward *= moveSpeed * Time.deltaTime;
+            forward *= moveSpeed * Time.fixedDeltaTime;
 
             forward.y = 0;
             Vector3 velocity = gameObject.GetComponent<Rigidbody>().velocity;
@@ -90,7 +90,7 @@ public class IACar : MonoBehaviour {
             Quaternion rotation = Quaternion.LookRotation(lookAtTarget.position - transform.position, Vector3.up);
 
             transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * rotationspeed);
-            forward *= moveSpeed * Time.deltaTime;
+            forward *= moveSpeed * Time.fixedDeltaTime;
 
             forward.y = 0;
 
