@@ -21,7 +21,7 @@ public class BonusLife : MonoBehaviour {
 			float y = Random.Range(190.2f,466.6f);
 			// Spawns one life at a random x/z inside the fixed area at height 2629, then restarts
 			// the count.
-			Transform MyLife = (Transform)Instantiate(Life);
+			Transform MyLife = Instantiate(Life);
 			MyLife.position = new Vector3(x,2629f,y);
 			TimerLife = 0f;
 		}

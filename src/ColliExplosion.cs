@@ -68,7 +68,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         // Both effects take the projectile's position, so they appear where the
                         // blast or shot landed, which can be away from the car's centre.
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
@@ -103,7 +103,7 @@ public class ColliExplosion : MonoBehaviour {
                         Colli_Grenades.vStealCrown(1, 2);
 
 						// The vibration prefab follows the victim, here player 2.
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath2);
+						Transform vibraa = Instantiate(VibraDeath2);
 						// Lifted 0.2 units above the projectile so it does not start at the same
 						// point as the death particles.
 						vibraa.position = new Vector3(transform.position.x,transform.position.y+0.2f, transform.position.z);
@@ -129,7 +129,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur1.NbrKill = MenuDeScores.ScoresJoueur1.NbrKill + 1;
                         CarControl.KillJoueur3 = CarControl.KillJoueur3 + 1;
@@ -144,7 +144,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(1, 3);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath3);
+						Transform vibraa = Instantiate(VibraDeath3);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
 
@@ -166,7 +166,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur1.NbrKill = MenuDeScores.ScoresJoueur1.NbrKill + 1;
                         CarControl.KillJoueur4 = CarControl.KillJoueur4 + 1;
@@ -181,7 +181,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(1, 4);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath4);
+						Transform vibraa = Instantiate(VibraDeath4);
 						vibraa.position = new Vector3(transform.position.x, transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
 
@@ -208,7 +208,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur2.NbrKill = MenuDeScores.ScoresJoueur2.NbrKill + 1;
                         CarControl2.KillJoueur1 = CarControl2.KillJoueur1 + 1;
@@ -223,7 +223,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(2, 1);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath);
+						Transform vibraa = Instantiate(VibraDeath);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -244,7 +244,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur2.NbrKill = MenuDeScores.ScoresJoueur2.NbrKill + 1;
                         CarControl2.KillJoueur3 = CarControl2.KillJoueur3 + 1;
@@ -260,7 +260,7 @@ public class ColliExplosion : MonoBehaviour {
                         Colli_Grenades.vStealCrown(2, 3);
 
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath3);
+						Transform vibraa = Instantiate(VibraDeath3);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -281,7 +281,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur2.NbrKill = MenuDeScores.ScoresJoueur2.NbrKill + 1;
                         CarControl2.KillJoueur4 = CarControl2.KillJoueur4 + 1;
@@ -296,7 +296,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(2, 4);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath4);
+						Transform vibraa = Instantiate(VibraDeath4);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -322,7 +322,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur3.NbrKill = MenuDeScores.ScoresJoueur3.NbrKill + 1;
                         CarControlj3.KillJoueur1 = CarControlj3.KillJoueur1 + 1;
@@ -337,7 +337,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(3, 1);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath);
+						Transform vibraa = Instantiate(VibraDeath);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -358,7 +358,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur3.NbrKill = MenuDeScores.ScoresJoueur3.NbrKill + 1;
                         CarControlj3.KillJoueur2 = CarControlj3.KillJoueur2 + 1;
@@ -373,7 +373,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(3, 2);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath2);
+						Transform vibraa = Instantiate(VibraDeath2);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
 
@@ -395,7 +395,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur3.NbrKill = MenuDeScores.ScoresJoueur3.NbrKill + 1;
                         CarControlj3.KillJoueur4 = CarControlj3.KillJoueur4 + 1;
@@ -410,7 +410,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(3, 4);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath4);
+						Transform vibraa = Instantiate(VibraDeath4);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -436,7 +436,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur4.NbrKill = MenuDeScores.ScoresJoueur4.NbrKill + 1;
                         CarControlj4.KillJoueur1 = CarControlj4.KillJoueur1 + 1;
@@ -451,7 +451,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(4, 1);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath);
+						Transform vibraa = Instantiate(VibraDeath);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
 
@@ -473,7 +473,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur4.NbrKill = MenuDeScores.ScoresJoueur4.NbrKill + 1;
                         CarControlj4.KillJoueur3 = CarControlj4.KillJoueur3 + 1;
@@ -488,7 +488,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(4, 3);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath3);
+						Transform vibraa = Instantiate(VibraDeath3);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -509,7 +509,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur4.NbrKill = MenuDeScores.ScoresJoueur4.NbrKill + 1;
                         CarControlj4.KillJoueur2 = CarControlj4.KillJoueur2 + 1;
@@ -524,7 +524,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(4, 2);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath2);
+						Transform vibraa = Instantiate(VibraDeath2);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
 
@@ -553,7 +553,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur1.NbrKill = MenuDeScores.ScoresJoueur1.NbrKill + 1;
                         CarControl.KillJoueur2 = CarControl.KillJoueur2 + 1;
@@ -570,7 +570,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(1, 2);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath2);
+						Transform vibraa = Instantiate(VibraDeath2);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
 
@@ -592,7 +592,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur1.NbrKill = MenuDeScores.ScoresJoueur1.NbrKill + 1;
                         CarControl.KillJoueur3 = CarControl.KillJoueur3 + 1;
@@ -607,7 +607,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(1, 3);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath3);
+						Transform vibraa = Instantiate(VibraDeath3);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -628,7 +628,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur1.NbrKill = MenuDeScores.ScoresJoueur1.NbrKill + 1;
                         CarControl.KillJoueur4 = CarControl.KillJoueur4 + 1;
@@ -643,7 +643,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(1, 4);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath4);
+						Transform vibraa = Instantiate(VibraDeath4);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -670,7 +670,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur2.NbrKill = MenuDeScores.ScoresJoueur2.NbrKill + 1;
                         CarControl2.KillJoueur1 = CarControl2.KillJoueur1 + 1;
@@ -685,7 +685,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(2, 1);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath);
+						Transform vibraa = Instantiate(VibraDeath);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
 
@@ -707,7 +707,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur2.NbrKill = MenuDeScores.ScoresJoueur2.NbrKill + 1;
                         CarControl2.KillJoueur3 = CarControl2.KillJoueur3 + 1;
@@ -722,7 +722,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(2, 3);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath3);
+						Transform vibraa = Instantiate(VibraDeath3);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -743,7 +743,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur2.NbrKill = MenuDeScores.ScoresJoueur2.NbrKill + 1;
                         CarControl2.KillJoueur4 = CarControl2.KillJoueur4 + 1;
@@ -758,7 +758,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(2, 4);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath4);
+						Transform vibraa = Instantiate(VibraDeath4);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -784,7 +784,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur3.NbrKill = MenuDeScores.ScoresJoueur3.NbrKill + 1;
                         CarControlj3.KillJoueur1 = CarControlj3.KillJoueur1 + 1;
@@ -799,7 +799,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(3, 1);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath);
+						Transform vibraa = Instantiate(VibraDeath);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -820,7 +820,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur3.NbrKill = MenuDeScores.ScoresJoueur3.NbrKill + 1;
                         CarControlj3.KillJoueur2 = CarControlj3.KillJoueur2 + 1;
@@ -835,7 +835,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(3, 2);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath2);
+						Transform vibraa = Instantiate(VibraDeath2);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -856,7 +856,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur3.NbrKill = MenuDeScores.ScoresJoueur3.NbrKill + 1;
                         CarControlj3.KillJoueur4 = CarControlj3.KillJoueur4 + 1;
@@ -871,7 +871,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(3, 4);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath4);
+						Transform vibraa = Instantiate(VibraDeath4);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -897,7 +897,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur4.NbrKill = MenuDeScores.ScoresJoueur4.NbrKill + 1;
                         CarControlj4.KillJoueur1 = CarControlj4.KillJoueur1 + 1;
@@ -912,7 +912,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(4, 1);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath);
+						Transform vibraa = Instantiate(VibraDeath);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -933,7 +933,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur4.NbrKill = MenuDeScores.ScoresJoueur4.NbrKill + 1;
                         CarControlj4.KillJoueur3 = CarControlj4.KillJoueur3 + 1;
@@ -948,7 +948,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(4, 3);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath3);
+						Transform vibraa = Instantiate(VibraDeath3);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -969,7 +969,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur4.NbrKill = MenuDeScores.ScoresJoueur4.NbrKill + 1;
                         CarControlj4.KillJoueur2 = CarControlj4.KillJoueur2 + 1;
@@ -984,7 +984,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(4, 2);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath2);
+						Transform vibraa = Instantiate(VibraDeath2);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1011,7 +1011,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur1.NbrKill = MenuDeScores.ScoresJoueur1.NbrKill + 1;
                         CarControl.KillJoueur2 = CarControl.KillJoueur2 + 1;
@@ -1026,7 +1026,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(1, 2);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath2);
+						Transform vibraa = Instantiate(VibraDeath2);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
 
@@ -1048,7 +1048,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur1.NbrKill = MenuDeScores.ScoresJoueur1.NbrKill + 1;
                         CarControl.KillJoueur3 = CarControl.KillJoueur3 + 1;
@@ -1063,7 +1063,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(1, 3);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath3);
+						Transform vibraa = Instantiate(VibraDeath3);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1084,7 +1084,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur1.NbrKill = MenuDeScores.ScoresJoueur1.NbrKill + 1;
                         CarControl.KillJoueur4 = CarControl.KillJoueur4 + 1;
@@ -1099,7 +1099,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(1, 4);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath4);
+						Transform vibraa = Instantiate(VibraDeath4);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1125,7 +1125,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur2.NbrKill = MenuDeScores.ScoresJoueur2.NbrKill + 1;
                         CarControl2.KillJoueur1 = CarControl2.KillJoueur1 + 1;
@@ -1140,7 +1140,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(2, 1);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath);
+						Transform vibraa = Instantiate(VibraDeath);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
 
@@ -1162,7 +1162,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur2.NbrKill = MenuDeScores.ScoresJoueur2.NbrKill + 1;
                         CarControl2.KillJoueur3 = CarControl2.KillJoueur3 + 1;
@@ -1177,7 +1177,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(2, 3);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath3);
+						Transform vibraa = Instantiate(VibraDeath3);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1198,7 +1198,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur2.NbrKill = MenuDeScores.ScoresJoueur2.NbrKill + 1;
                         CarControl2.KillJoueur4 = CarControl2.KillJoueur4 + 1;
@@ -1213,7 +1213,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(2, 4);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath4);
+						Transform vibraa = Instantiate(VibraDeath4);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1239,7 +1239,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur3.NbrKill = MenuDeScores.ScoresJoueur3.NbrKill + 1;
                         CarControlj3.KillJoueur1 = CarControlj3.KillJoueur1 + 1;
@@ -1254,7 +1254,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(3, 1);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath);
+						Transform vibraa = Instantiate(VibraDeath);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1275,7 +1275,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur3.NbrKill = MenuDeScores.ScoresJoueur3.NbrKill + 1;
                         CarControlj3.KillJoueur2 = CarControlj3.KillJoueur2 + 1;
@@ -1290,7 +1290,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(3, 2);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath2);
+						Transform vibraa = Instantiate(VibraDeath2);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1311,7 +1311,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                         MenuDeScores.ScoresJoueur3.NbrKill = MenuDeScores.ScoresJoueur3.NbrKill + 1;
                         CarControlj3.KillJoueur4 = CarControlj3.KillJoueur4 + 1;
@@ -1326,7 +1326,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(3, 4);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath4);
+						Transform vibraa = Instantiate(VibraDeath4);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1352,7 +1352,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
 
                         MenuDeScores.ScoresJoueur4.NbrKill = MenuDeScores.ScoresJoueur4.NbrKill + 1;
@@ -1368,7 +1368,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(4, 1);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath);
+						Transform vibraa = Instantiate(VibraDeath);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1389,7 +1389,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
 
                         MenuDeScores.ScoresJoueur4.NbrKill = MenuDeScores.ScoresJoueur4.NbrKill + 1;
@@ -1405,7 +1405,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(4, 3);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath3);
+						Transform vibraa = Instantiate(VibraDeath3);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }
@@ -1426,7 +1426,7 @@ public class ColliExplosion : MonoBehaviour {
                     {
                         Transform particu;
 
-                        particu = (Transform)Transform.Instantiate(createPrefab);
+                        particu = Instantiate(createPrefab);
                         particu.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
 
                         MenuDeScores.ScoresJoueur4.NbrKill = MenuDeScores.ScoresJoueur4.NbrKill + 1;
@@ -1442,7 +1442,7 @@ public class ColliExplosion : MonoBehaviour {
                         ENVOISLESONMONGROS.vFAISPETERLESONMASALOPE(1);
                         Colli_Grenades.vStealCrown(4, 2);
 						
-						Transform vibraa = (Transform)Transform.Instantiate(VibraDeath2);
+						Transform vibraa = Instantiate(VibraDeath2);
 						vibraa.position = new Vector3(transform.position.x ,transform.position.y+0.2f, transform.position.z);
 						/// </Pour Pop up et sons>
                     }

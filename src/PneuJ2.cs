@@ -31,7 +31,7 @@ public class PneuJ2 : MonoBehaviour
 			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Two).Triggers.Left > 0
 			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				Transform clone ;
-				clone = Instantiate (createprefab2) as Transform;
+				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 				fDelay =5;
 
@@ -44,7 +44,7 @@ public class PneuJ2 : MonoBehaviour
 			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				
 				Transform clone ;
-				clone = Instantiate (createprefab2) as Transform;
+				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 				fDelay =5;
 				
@@ -54,7 +54,7 @@ public class PneuJ2 : MonoBehaviour
 			    && fDelay < 0  && !GestionDeLaGame.bPasbouger) {
 				
 				Transform clone ;
-				clone = Instantiate (createprefab) as Transform;
+				clone = Instantiate (createprefab);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 				fDelay =5;
 			}

@@ -28,7 +28,7 @@ public class PneuJ4 : MonoBehaviour
 			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Four).Triggers.Left > 0 
 			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				Transform clone ;
-				clone = Instantiate (createprefab2) as Transform;
+				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 				fDelay =5;
 				
@@ -42,7 +42,7 @@ public class PneuJ4 : MonoBehaviour
 		   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
-			clone = Instantiate (createprefab2) as Transform;
+			clone = Instantiate (createprefab2);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 			fDelay =5;
 			
@@ -52,7 +52,7 @@ public class PneuJ4 : MonoBehaviour
 		    && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
-			clone = Instantiate (createprefab) as Transform;
+			clone = Instantiate (createprefab);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 			fDelay =5;
 		}

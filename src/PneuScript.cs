@@ -34,7 +34,7 @@ public  class PneuScript : MonoBehaviour
 			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.One).Triggers.Left > 0 
 			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				Transform clone ;
-				clone = Instantiate (createprefab2) as Transform;
+				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 				fDelay =5;
 
@@ -47,7 +47,7 @@ public  class PneuScript : MonoBehaviour
 		   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
-			clone = Instantiate (createprefab2) as Transform;
+			clone = Instantiate (createprefab2);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 			fDelay =5;
 			
@@ -57,7 +57,7 @@ public  class PneuScript : MonoBehaviour
 		    && fDelay < 0 && !GestionDeLaGame.bPasbouger ) {
 			
 				Transform clone ;
-				clone = Instantiate (createprefab) as Transform;
+				clone = Instantiate (createprefab);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 				fDelay =5;
 		}

@@ -14,7 +14,7 @@ public class TIRTONCONFETTIGROSFDP : MonoBehaviour
         // Makes one clone every frame while the flag stays true, not one per burst.
         if (GestionDeLaGame.TirConfettis)
         {
-            Transform ConfettiClone = Instantiate(Confetti) as Transform;
+            Transform ConfettiClone = Instantiate(Confetti);
             ConfettiClone.position = transform.position;
             ConfettiClone.rotation = transform.rotation;
         }

@@ -28,7 +28,7 @@ public class Pneuj3 : MonoBehaviour
 			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Three).Triggers.Left > 0 
 			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				Transform clone ;
-				clone = Instantiate (createprefab2) as Transform;
+				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 				fDelay =5;
 				
@@ -41,7 +41,7 @@ public class Pneuj3 : MonoBehaviour
 		   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
-			clone = Instantiate (createprefab2) as Transform;
+			clone = Instantiate (createprefab2);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 			fDelay =5;
 
@@ -51,7 +51,7 @@ public class Pneuj3 : MonoBehaviour
 		    && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
-			clone = Instantiate (createprefab) as Transform;
+			clone = Instantiate (createprefab);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 			fDelay =5;
 		}
