@@ -29,10 +29,10 @@ public class BombeIA : MonoBehaviour {
 			// LookAt then zeroing the x angle keeps the bomb from pitching up or down toward the
 			// target.
 			transform.LookAt (Target.position);
-			            GetComponent<Transform> ().eulerAngles = new Vector3 (0, GetComponent<Transform> ().eulerAngles.y, GetComponent<Transform> ().eulerAngles.z);
+			            transform.eulerAngles = new Vector3 (0, transform.eulerAngles.y, transform.eulerAngles.z);
 						    // Snaps this object to TargetPosition every frame before moving, so
 						    // TargetPosition must be assigned once locked.
-						    GetComponent<Transform> ().position = TargetPosition.position;
+						    transform.position = TargetPosition.position;
 			Vector3 forward = transform.forward;
 			       
 			Timer += Time.deltaTime / TimerMax * 1;

@@ -83,7 +83,7 @@ public class CaisseLife : MonoBehaviour {
 		// Growth is counted in frames, not seconds, so how long the regrow takes depends on frame
 		// rate. The check on scale stops it once the full size is reached.
 		if(scale <= VitesseScale && EffectBonus && TypeBonus != "Crown"){
-			gameObject.GetComponent<Transform>().localScale = new Vector3(scale*PalierScale, scale*PalierScale, scale*PalierScale);
+			transform.localScale = new Vector3(scale*PalierScale, scale*PalierScale, scale*PalierScale);
 			scale++;
 
 		}
@@ -221,7 +221,7 @@ public class CaisseLife : MonoBehaviour {
 				// The crown keeps its scale because its respawn path in Update never grows it
 				// back.
 				if(TypeBonus != "Crown"){
-					gameObject.GetComponent<Transform>().localScale = new Vector3(0, 0, 0);
+					transform.localScale = new Vector3(0, 0, 0);
 				}
 
 				TimerBonus = 0;
@@ -337,7 +337,7 @@ public class CaisseLife : MonoBehaviour {
 				TimerBonus = 0;
 
 				if(TypeBonus != "Crown"){
-					gameObject.GetComponent<Transform>().localScale = new Vector3(0, 0, 0);
+					transform.localScale = new Vector3(0, 0, 0);
 				}
 
 				scale = 0;
@@ -446,7 +446,7 @@ public class CaisseLife : MonoBehaviour {
 				TimerBonus = 0;
 
 				if(TypeBonus != "Crown"){
-					gameObject.GetComponent<Transform>().localScale = new Vector3(0, 0, 0);
+					transform.localScale = new Vector3(0, 0, 0);
 				}
 				
 				scale = 0;
@@ -558,7 +558,7 @@ public class CaisseLife : MonoBehaviour {
 				TimerBonus = 0;
 
 				if(TypeBonus != "Crown"){
-					gameObject.GetComponent<Transform>().localScale = new Vector3(0, 0, 0);
+					transform.localScale = new Vector3(0, 0, 0);
 				}
 				
 				scale = 0;

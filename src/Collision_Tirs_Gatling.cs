@@ -61,7 +61,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                 transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * 1000f);
                 // OKLM takes the bullet's yaw and roll but keeps a fixed pitch, so it follows the
                 // bullet's heading without tilting.
-                OKLM.GetComponent<Transform>().eulerAngles = new Vector3(0.7109f, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                OKLM.transform.eulerAngles = new Vector3(0.7109f, transform.eulerAngles.y, transform.eulerAngles.z);
                 // The force is added from Update, once per rendered frame, so it is scaled by the
                 // frame's share of a physics step: the push the bullet gets does not depend on the
                 // frame rate.

@@ -16,12 +16,12 @@ public class ScaleUpForFXBombe : MonoBehaviour {
 	
 	void Update ()
 	{
-		GetComponent<Transform>().localScale = GetComponent<Transform>().localScale * Quickness;
+		transform.localScale = transform.localScale * Quickness;
 		// Once the x scale passes fLimite, it is set to exactly 100 on every axis, whatever
 		// fLimite is.
-		if(GetComponent<Transform>().localScale.x > fLimite)
+		if(transform.localScale.x > fLimite)
 		{
-			GetComponent<Transform>().localScale = new Vector3(100, 100, 100);
+			transform.localScale = new Vector3(100, 100, 100);
 		}
 	}
 }

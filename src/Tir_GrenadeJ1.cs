@@ -92,7 +92,7 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
 
                         Transform clone;
 
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
                         // Rebuilds the same rotation from its own components, so the clone keeps
                         // GoTo's rotation unchanged.
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
@@ -101,7 +101,7 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * fSpeed  * 2.5f);
 
                         Transform clone2;
-                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), GoTo.transform.rotation);
                         Transform clone3;
                         clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), createprefab3.rotation);
 
@@ -145,7 +145,7 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                         // The mine spawns one unit back along the car's facing,
                         // and sits 0.0172 above the bomb height. Its effects below use the same
                         // offset.
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.transform.rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         // Negative force sends the mine backward at plain fSpeed, with no
                         // multiplier.
@@ -179,14 +179,14 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
 
                         Transform clone;
 
-                        clone = Instantiate(BombeMaxi, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(BombeMaxi, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         // The big bomb flies at twice fSpeed, slower than the 2.5 factor used for
                         // the normal forward bomb.
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * fSpeed * 2f);
 
                         Transform clone2;
-                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), GoTo.transform.rotation);
                         Transform clone3;
                         clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), createprefab3.rotation);
 
@@ -229,7 +229,7 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                         CarControl.fDelayImu = 0f;
 
                         Transform clone;
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.transform.rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 

@@ -85,13 +85,13 @@ public class Tirgrenadej4 : MonoBehaviour
 
                         Transform clone;
 
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         // Here the normal forward bomb uses 2x fSpeed, where player 1 uses 2.5x.
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * fSpeed *2f);
 
                         Transform clone2;
-                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), GoTo.transform.rotation);
                         Transform clone3;
                         clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), createprefab3.rotation);
 
@@ -132,7 +132,7 @@ public class Tirgrenadej4 : MonoBehaviour
                         Transform clone;
                         // The mine sits one unit back along the car's facing and 0.2172 up, and
                         // its effects sit 0.0172 up.
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.transform.rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 
@@ -168,14 +168,14 @@ public class Tirgrenadej4 : MonoBehaviour
 
                         // Spawned 0.8 above the car, higher than the 0.2 used for normal bombs,
                         // and launched at 2.5x fSpeed.
-                        clone = Instantiate(BombeMaxi, new Vector3(this.transform.position.x, this.transform.position.y + 0.8f, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(BombeMaxi, new Vector3(this.transform.position.x, this.transform.position.y + 0.8f, this.transform.position.z), GoTo.transform.rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * fSpeed *2.5f);
 
                        
 
                         Transform clone2;
-                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                        clone2 = Instantiate(createprefab2, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), GoTo.transform.rotation);
                        
                         Transform clone3;
                         clone3 = Instantiate(createprefab3, new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), createprefab3.rotation);
@@ -215,7 +215,7 @@ public class Tirgrenadej4 : MonoBehaviour
                         CarControlj4.fDelayImu = 0f;
 
                         Transform clone;
-                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.GetComponent<Transform>().rotation);
+                        clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.transform.rotation);
                         clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 

@@ -60,7 +60,7 @@ public class Tirj2 : MonoBehaviour {
                 GetComponent<AudioSource>().Play();
                 Transform clone;
 
-                clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
                 clone.GetComponent<Rigidbody>().AddForce(transform.forward * (fSpeed * 1.8f));
 
                 Transform clone2;
@@ -90,7 +90,7 @@ public class Tirj2 : MonoBehaviour {
 
                 // Below the threshold, FatTir is fired instead of the normal shot, at the same
                 // 1.8x speed.
-                clone = Instantiate(FatTir, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                clone = Instantiate(FatTir, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
                 clone.GetComponent<Rigidbody>().AddForce(transform.forward * (fSpeed * 1.8f));
                 
                 Transform clone2;

@@ -54,7 +54,7 @@ public class Tirj3 : MonoBehaviour {
                 GetComponent<AudioSource>().Play();
                 Transform clone;
 
-                clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
                 clone.GetComponent<Rigidbody>().AddForce(transform.forward * (fSpeed *1.8f));
 
                 Transform clone2;
@@ -82,7 +82,7 @@ public class Tirj3 : MonoBehaviour {
                 GetComponent<AudioSource>().Play();
                 Transform clone;
 
-                clone = Instantiate(FatTir, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.GetComponent<Transform>().rotation);
+                clone = Instantiate(FatTir, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
                 clone.GetComponent<Rigidbody>().AddForce(transform.forward * (fSpeed * 1.8f));
 
                 Transform clone2;

@@ -62,7 +62,7 @@ public class Tirj4 : MonoBehaviour
                 Transform Instance;
                 Instance = Instantiate(createprefab);
                 Instance.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
-                Instance.rotation = GoTo.GetComponent<Transform>().rotation;
+                Instance.rotation = GoTo.transform.rotation;
                 // Force is along this object's forward while rotation comes from GoTo, so both
                 // must face the same way for the shot to travel nose first.
                 Instance.GetComponent<Rigidbody>().AddForce( transform.forward*(fSpeed*1.8f));
@@ -106,7 +106,7 @@ public class Tirj4 : MonoBehaviour
                 Transform Instance;
                 Instance = Instantiate(FatTir);
                 Instance.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
-                Instance.rotation = GoTo.GetComponent<Transform>().rotation;
+                Instance.rotation = GoTo.transform.rotation;
                 Instance.GetComponent<Rigidbody>().AddForce( transform.forward*(fSpeed*1.8f));
 
                 //EFFET DE TIR
