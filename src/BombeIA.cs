@@ -35,7 +35,7 @@ public class BombeIA : MonoBehaviour {
 						    transform.position = TargetPosition.position;
 			Vector3 forward = transform.forward;
 			       
-			Timer += Time.deltaTime / TimerMax * 1;
+			Timer += Time.deltaTime / TimerMax;
 			 		// Speed is scaled by the physics step, not the frame time, and then used as a
 			 		// velocity, so the actual speed does not depend on frame rate.
 			 		forward *= moveSpeed * Time.fixedDeltaTime;
@@ -54,7 +54,7 @@ public class BombeIA : MonoBehaviour {
 	void OnTriggerEnter(Collider coll) {
 		// Loock is never reset here, so the first matching tag keeps the target for good.
 		if (coll.gameObject.tag == NomTag && Loock == false) {
-			Target = coll.transform.transform;
+			Target = coll.transform;
 			Loock = true;
 			
 		}

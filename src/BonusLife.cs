@@ -14,7 +14,7 @@ public class BonusLife : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Dividing by 60 scales the timer so 0.1 equals 6 seconds.
-		TimerLife += (Time.deltaTime/ SecondsFullTrap) * 1f;	// timer a 60 sec
+		TimerLife += Time.deltaTime/ SecondsFullTrap;	// timer a 60 sec
 		if(TimerLife > 0.1)
 		{
 			float x = Random.Range(57.8f,263.2f);

@@ -50,8 +50,8 @@ public class Collision_Tirs_Gatling : MonoBehaviour
             {
                 // The body is switched to kinematic and back within the same frame, before the
                 // steering is applied.
-                GetComponent<Rigidbody>().isKinematic = (true);
-                GetComponent<Rigidbody>().isKinematic = (false);
+                GetComponent<Rigidbody>().isKinematic = true;
+                GetComponent<Rigidbody>().isKinematic = false;
                 // Vector3.up keeps the bullet upright while it turns toward the locked bonus.
                 var targetRotation = Quaternion.LookRotation(lookAtTarget.position - transform.position, Vector3.up);
 
@@ -112,7 +112,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControl2.Life_Gestion = 0;
-                    };
+                    }
                     // DegatEffectuer and DegatSubit count hits, not health points. They go up by 1
                     // however much life was removed.
                     MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + 1;
@@ -201,7 +201,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControlj3.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur1.TirToucher = MenuDeScores.ScoresJoueur1.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur3.DegatSubit = MenuDeScores.ScoresJoueur3.DegatSubit + 1;
@@ -264,7 +264,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControlj4.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur1.TirToucher = MenuDeScores.ScoresJoueur1.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur4.DegatSubit = MenuDeScores.ScoresJoueur4.DegatSubit + 1;
@@ -327,7 +327,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
             }
 
 
-        };
+        }
         // Dans J2
         if (this.gameObject.tag == "BulletJ2")
         {
@@ -343,7 +343,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControl.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur2.DegatEffectuer = MenuDeScores.ScoresJoueur2.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur2.TirToucher = MenuDeScores.ScoresJoueur2.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur1.DegatSubit = MenuDeScores.ScoresJoueur1.DegatSubit + 1;
@@ -409,7 +409,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControlj3.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur2.DegatEffectuer = MenuDeScores.ScoresJoueur2.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur2.TirToucher = MenuDeScores.ScoresJoueur2.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur3.DegatSubit = MenuDeScores.ScoresJoueur3.DegatSubit + 1;
@@ -471,7 +471,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControlj4.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur2.DegatEffectuer = MenuDeScores.ScoresJoueur2.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur2.TirToucher = MenuDeScores.ScoresJoueur2.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur4.DegatSubit = MenuDeScores.ScoresJoueur4.DegatSubit + 1;
@@ -531,7 +531,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
 
             }
             
-        };
+        }
 
         //////////////// ICI LES TIRS de J4
         if (this.gameObject.tag == "Bulletj4")
@@ -546,7 +546,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControl2.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur4.DegatEffectuer = MenuDeScores.ScoresJoueur4.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur4.TirToucher = MenuDeScores.ScoresJoueur4.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur2.DegatSubit = MenuDeScores.ScoresJoueur2.DegatSubit + 1;
@@ -610,7 +610,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControlj3.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur4.DegatEffectuer = MenuDeScores.ScoresJoueur4.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur4.TirToucher = MenuDeScores.ScoresJoueur4.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur3.DegatSubit = MenuDeScores.ScoresJoueur3.DegatSubit + 1;
@@ -674,7 +674,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControl.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur4.DegatEffectuer = MenuDeScores.ScoresJoueur4.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur4.TirToucher = MenuDeScores.ScoresJoueur4.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur1.DegatSubit = MenuDeScores.ScoresJoueur1.DegatSubit + 1;
@@ -737,7 +737,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                 Destroy(this.gameObject);
 
             }
-        };
+        }
 
         ///////////// ICI LES TIRS DE J3
         if (this.gameObject.tag == "Bulletj3")
@@ -752,7 +752,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControl2.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur3.DegatEffectuer = MenuDeScores.ScoresJoueur3.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur3.TirToucher = MenuDeScores.ScoresJoueur3.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur2.DegatSubit = MenuDeScores.ScoresJoueur2.DegatSubit + 1;
@@ -818,7 +818,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControl.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur3.DegatEffectuer = MenuDeScores.ScoresJoueur3.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur3.TirToucher = MenuDeScores.ScoresJoueur3.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur1.DegatSubit = MenuDeScores.ScoresJoueur1.DegatSubit + 1;
@@ -881,7 +881,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     else
                     {
                         CarControlj4.Life_Gestion = 0;
-                    };
+                    }
                     MenuDeScores.ScoresJoueur3.DegatEffectuer = MenuDeScores.ScoresJoueur3.DegatEffectuer + 1;
                     MenuDeScores.ScoresJoueur3.TirToucher = MenuDeScores.ScoresJoueur3.TirToucher + 1f;
                     MenuDeScores.ScoresJoueur4.DegatSubit = MenuDeScores.ScoresJoueur4.DegatSubit + 1;
@@ -941,7 +941,7 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                 Destroy(this.gameObject);
 
             }
-        };
+        }
 
     }
     /// <summary>

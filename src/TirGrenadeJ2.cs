@@ -111,9 +111,6 @@ public class TirGrenadeJ2 : MonoBehaviour {
 						Transform Boum1 = Instantiate (createprefab);
 						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f, transform.position.z);
 						Boum1.transform.rotation = GoTo.transform.rotation;
-						// Rebuilds the same rotation from its own components, so the bomb keeps
-						// GoTo's rotation.
-						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						// Front bombs get twice fSpeed along the car's forward axis: 2000 by
 						// default gives a force of 4000.
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * fSpeed * 2f);
@@ -185,7 +182,6 @@ public class TirGrenadeJ2 : MonoBehaviour {
 						// the offset turns with the car.
 						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z) - transform.forward;
 						Boum1.transform.rotation = GoTo.transform.rotation;
-						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						// A negative fSpeed throws the mine backwards along the car's forward axis
 						// at plain speed, half the front bomb's force.
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * -fSpeed);
@@ -245,7 +241,6 @@ public class TirGrenadeJ2 : MonoBehaviour {
 						Transform Boum1 = Instantiate (BombeMaxi);
 						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.8f, transform.position.z);
 						Boum1.transform.rotation = GoTo.transform.rotation;
-						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * fSpeed * 2f);
 
 
@@ -310,7 +305,6 @@ public class TirGrenadeJ2 : MonoBehaviour {
 						Transform Boum1 = Instantiate (createprefab);
 						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z) - transform.forward;
 						Boum1.transform.rotation = GoTo.transform.rotation;
-						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * -fSpeed);
 
 

@@ -100,8 +100,6 @@ public class TirGrenadej3 : MonoBehaviour {
 						Transform Boum1 = Instantiate (createprefab);
 						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f, transform.position.z);
 						Boum1.transform.rotation = GoTo.transform.rotation;
-						// Rebuilds the same rotation, so the bomb keeps GoTo's rotation.
-						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * fSpeed * 2f);
 
 
@@ -164,7 +162,6 @@ public class TirGrenadej3 : MonoBehaviour {
 						// Mines spawn one unit back along the car's heading.
 						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z) - transform.forward;
 						Boum1.transform.rotation = GoTo.transform.rotation;
-						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						// Negative force sends the mine backwards at fSpeed, half the front bomb's
 						// push.
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * -fSpeed);
@@ -219,7 +216,6 @@ public class TirGrenadej3 : MonoBehaviour {
 						Transform Boum1 = Instantiate (BombeMaxi);
 						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.8f, transform.position.z);
 						Boum1.transform.rotation = GoTo.transform.rotation;
-						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						// This player's big bomb flies at 2.5 times fSpeed: 5000 with the default
 						// 2000.
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * fSpeed * 2.5f);
@@ -284,7 +280,6 @@ public class TirGrenadej3 : MonoBehaviour {
 						Transform Boum1 = Instantiate (createprefab);
 						Boum1.position = new Vector3 (transform.position.x, transform.position.y + 0.2f + 0.0172f, transform.position.z) - transform.forward;
 						Boum1.transform.rotation = GoTo.transform.rotation;
-						Boum1.transform.rotation = new Quaternion (Boum1.transform.rotation.x, Boum1.transform.rotation.y, Boum1.transform.rotation.z, Boum1.transform.rotation.w);
 						Boum1.GetComponent<Rigidbody> ().AddForce (transform.forward * -fSpeed);
 
 

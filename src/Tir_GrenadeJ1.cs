@@ -93,9 +93,6 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                         Transform clone;
 
                         clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
-                        // Rebuilds the same rotation from its own components, so the clone keeps
-                        // GoTo's rotation unchanged.
-                        clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         // The forward bomb gets 2.5 times fSpeed, so 5000 with the default 2000.
                         // It is pushed along this object's forward axis, not GoTo's.
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * fSpeed  * 2.5f);
@@ -146,7 +143,6 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                         // and sits 0.0172 above the bomb height. Its effects below use the same
                         // offset.
                         clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.transform.rotation);
-                        clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         // Negative force sends the mine backward at plain fSpeed, with no
                         // multiplier.
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
@@ -180,7 +176,6 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                         Transform clone;
 
                         clone = Instantiate(BombeMaxi, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
-                        clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         // The big bomb flies at twice fSpeed, slower than the 2.5 factor used for
                         // the normal forward bomb.
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * fSpeed * 2f);
@@ -230,7 +225,6 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
 
                         Transform clone;
                         clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.transform.rotation);
-                        clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 
                         Transform clone2;

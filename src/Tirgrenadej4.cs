@@ -86,7 +86,6 @@ public class Tirgrenadej4 : MonoBehaviour
                         Transform clone;
 
                         clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f, this.transform.position.z), GoTo.transform.rotation);
-                        clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         // Here the normal forward bomb uses 2x fSpeed, where player 1 uses 2.5x.
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * fSpeed *2f);
 
@@ -133,7 +132,6 @@ public class Tirgrenadej4 : MonoBehaviour
                         // The mine sits one unit back along the car's facing and 0.2172 up, and
                         // its effects sit 0.0172 up.
                         clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.transform.rotation);
-                        clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 
                         Transform clone2;
@@ -169,7 +167,6 @@ public class Tirgrenadej4 : MonoBehaviour
                         // Spawned 0.8 above the car, higher than the 0.2 used for normal bombs,
                         // and launched at 2.5x fSpeed.
                         clone = Instantiate(BombeMaxi, new Vector3(this.transform.position.x, this.transform.position.y + 0.8f, this.transform.position.z), GoTo.transform.rotation);
-                        clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * fSpeed *2.5f);
 
                        
@@ -216,7 +213,6 @@ public class Tirgrenadej4 : MonoBehaviour
 
                         Transform clone;
                         clone = Instantiate(createprefab, new Vector3(this.transform.position.x, this.transform.position.y + 0.2f + 0.0172f, this.transform.position.z) - transform.forward, GoTo.transform.rotation);
-                        clone.transform.rotation = new Quaternion(clone.transform.rotation.x, clone.transform.rotation.y, clone.transform.rotation.z, clone.transform.rotation.w);
                         clone.GetComponent<Rigidbody>().AddForce(transform.forward * -fSpeed);
 
                         Transform clone2;
