@@ -13,7 +13,7 @@ public class BombeIA : MonoBehaviour {
 	private float Timer;
 	public float moveSpeed;
 	public float rotationspeed;
-	private bool Loock;
+	private bool bLocked;
 	public string NomTag;
 	public string NomTag2;
 	public string NomTag3;
@@ -25,7 +25,7 @@ public class BombeIA : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (Loock == true) {
+		if (bLocked == true) {
 			// LookAt then zeroing the x angle keeps the bomb from pitching up or down toward the
 			// target.
 			transform.LookAt (Target.position);
@@ -52,20 +52,20 @@ public class BombeIA : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter(Collider coll) {
-		// Loock is never reset here, so the first matching tag keeps the target for good.
-		if (coll.gameObject.tag == NomTag && Loock == false) {
+		// bLocked is never reset here, so the first matching tag keeps the target for good.
+		if (coll.gameObject.tag == NomTag && bLocked == false) {
 			Target = coll.transform;
-			Loock = true;
+			bLocked = true;
 			
 		}
-		else if (coll.gameObject.tag == NomTag2 && Loock == false) {
+		else if (coll.gameObject.tag == NomTag2 && bLocked == false) {
 			Target = coll.transform;
-			Loock = true;
+			bLocked = true;
 			
 		}
-		else if (coll.gameObject.tag == NomTag3 && Loock == false) {
+		else if (coll.gameObject.tag == NomTag3 && bLocked == false) {
 			Target = coll.transform;
-			Loock = true;
+			bLocked = true;
 			
 		}
 

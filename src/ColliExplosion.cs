@@ -23,7 +23,7 @@ public class ColliExplosion : MonoBehaviour {
     /// explosion branch both the life loss and the damage stats read this field, so changing it
     /// keeps them matched.
     /// </summary>
-    private int doexplosi = 8;
+    private int iDegatsExplosion = 8;
 
     /// <summary>
     /// Runs for every projectile that carries this script. The projectile's own tag picks the
@@ -53,15 +53,15 @@ public class ColliExplosion : MonoBehaviour {
                     // Statistics are written before life drops, and they use the full damage
                     // rather than the life actually lost. A car at 3 hit by an explosion still
                     // adds 8 to DegatEffectuer and DegatSubit.
-                    MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + iDegatsExplosion;
                     // TirToucher counts every accepted hit, kill or not. Hits refused by the life
                     // or fDelayImu test are not counted.
                     MenuDeScores.ScoresJoueur1.TirToucher = MenuDeScores.ScoresJoueur1.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur2.DegatSubit = MenuDeScores.ScoresJoueur2.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur2.DegatSubit = MenuDeScores.ScoresJoueur2.DegatSubit + iDegatsExplosion;
 
                     // Life is not clamped at zero: 5 - 8 leaves -3, and the test below counts any
                     // value under 1 as dead.
-                    CarControl2.Life_Gestion = CarControl2.Life_Gestion - doexplosi;
+                    CarControl2.Life_Gestion = CarControl2.Life_Gestion - iDegatsExplosion;
                     // Any result of 0 or below is a kill. At 8 per explosion and 2 per missile or
                     // mine, a car at 8 dies from one explosion or from four missile or mine hits.
                     if (CarControl2.Life_Gestion < 1)
@@ -120,11 +120,11 @@ public class ColliExplosion : MonoBehaviour {
                 // shows popup (1, 3, 3) and spawns VibraDeath3.
                 if (CarControlj3.Life_Gestion > 0 && CarControlj3.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur1.TirToucher = MenuDeScores.ScoresJoueur1.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur3.DegatSubit = MenuDeScores.ScoresJoueur3.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur3.DegatSubit = MenuDeScores.ScoresJoueur3.DegatSubit + iDegatsExplosion;
 
-                    CarControlj3.Life_Gestion = CarControlj3.Life_Gestion - doexplosi;
+                    CarControlj3.Life_Gestion = CarControlj3.Life_Gestion - iDegatsExplosion;
                     if (CarControlj3.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -157,11 +157,11 @@ public class ColliExplosion : MonoBehaviour {
                 // shows popup (1, 4, 3) and spawns VibraDeath4.
                 if (CarControlj4.Life_Gestion > 0 && CarControlj4.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur1.TirToucher = MenuDeScores.ScoresJoueur1.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur4.DegatSubit = MenuDeScores.ScoresJoueur4.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur4.DegatSubit = MenuDeScores.ScoresJoueur4.DegatSubit + iDegatsExplosion;
 
-                    CarControlj4.Life_Gestion = CarControlj4.Life_Gestion - doexplosi;
+                    CarControlj4.Life_Gestion = CarControlj4.Life_Gestion - iDegatsExplosion;
                     if (CarControlj4.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -199,11 +199,11 @@ public class ColliExplosion : MonoBehaviour {
             {
                 if (CarControl.Life_Gestion > 0 && CarControl.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur2.DegatEffectuer = MenuDeScores.ScoresJoueur2.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur2.DegatEffectuer = MenuDeScores.ScoresJoueur2.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur2.TirToucher = MenuDeScores.ScoresJoueur2.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur1.DegatSubit = MenuDeScores.ScoresJoueur1.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur1.DegatSubit = MenuDeScores.ScoresJoueur1.DegatSubit + iDegatsExplosion;
 
-                    CarControl.Life_Gestion = CarControl.Life_Gestion - doexplosi;
+                    CarControl.Life_Gestion = CarControl.Life_Gestion - iDegatsExplosion;
                     if (CarControl.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -235,11 +235,11 @@ public class ColliExplosion : MonoBehaviour {
                 // shows popup (2, 3, 3) and spawns VibraDeath3.
                 if (CarControlj3.Life_Gestion > 0 && CarControlj3.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur2.DegatEffectuer = MenuDeScores.ScoresJoueur2.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur2.DegatEffectuer = MenuDeScores.ScoresJoueur2.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur2.TirToucher = MenuDeScores.ScoresJoueur2.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur3.DegatSubit = MenuDeScores.ScoresJoueur3.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur3.DegatSubit = MenuDeScores.ScoresJoueur3.DegatSubit + iDegatsExplosion;
 
-                    CarControlj3.Life_Gestion = CarControlj3.Life_Gestion - doexplosi;
+                    CarControlj3.Life_Gestion = CarControlj3.Life_Gestion - iDegatsExplosion;
                     if (CarControlj3.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -272,11 +272,11 @@ public class ColliExplosion : MonoBehaviour {
                 // shows popup (2, 4, 3) and spawns VibraDeath4.
                 if (CarControlj4.Life_Gestion > 0 && CarControlj4.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur2.DegatEffectuer = MenuDeScores.ScoresJoueur2.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur2.DegatEffectuer = MenuDeScores.ScoresJoueur2.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur2.TirToucher = MenuDeScores.ScoresJoueur2.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur4.DegatSubit = MenuDeScores.ScoresJoueur4.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur4.DegatSubit = MenuDeScores.ScoresJoueur4.DegatSubit + iDegatsExplosion;
 
-                    CarControlj4.Life_Gestion = CarControlj4.Life_Gestion - doexplosi;
+                    CarControlj4.Life_Gestion = CarControlj4.Life_Gestion - iDegatsExplosion;
                     if (CarControlj4.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -313,11 +313,11 @@ public class ColliExplosion : MonoBehaviour {
             {
                 if (CarControl.Life_Gestion > 0 && CarControl.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur3.DegatEffectuer = MenuDeScores.ScoresJoueur3.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur3.DegatEffectuer = MenuDeScores.ScoresJoueur3.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur3.TirToucher = MenuDeScores.ScoresJoueur3.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur1.DegatSubit = MenuDeScores.ScoresJoueur1.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur1.DegatSubit = MenuDeScores.ScoresJoueur1.DegatSubit + iDegatsExplosion;
 
-                    CarControl.Life_Gestion = CarControl.Life_Gestion - doexplosi;
+                    CarControl.Life_Gestion = CarControl.Life_Gestion - iDegatsExplosion;
                     if (CarControl.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -349,11 +349,11 @@ public class ColliExplosion : MonoBehaviour {
                 // on CarControlj3.KillJoueur2 and spawns VibraDeath2.
                 if (CarControl2.Life_Gestion > 0 && CarControl2.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur3.DegatEffectuer = MenuDeScores.ScoresJoueur3.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur3.DegatEffectuer = MenuDeScores.ScoresJoueur3.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur3.TirToucher = MenuDeScores.ScoresJoueur3.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur2.DegatSubit = MenuDeScores.ScoresJoueur2.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur2.DegatSubit = MenuDeScores.ScoresJoueur2.DegatSubit + iDegatsExplosion;
 
-                    CarControl2.Life_Gestion = CarControl2.Life_Gestion - doexplosi;
+                    CarControl2.Life_Gestion = CarControl2.Life_Gestion - iDegatsExplosion;
                     if (CarControl2.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -386,11 +386,11 @@ public class ColliExplosion : MonoBehaviour {
                 // shows popup (3, 4, 3) and spawns VibraDeath4.
                 if (CarControlj4.Life_Gestion > 0 && CarControlj4.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur3.DegatEffectuer = MenuDeScores.ScoresJoueur3.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur3.DegatEffectuer = MenuDeScores.ScoresJoueur3.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur3.TirToucher = MenuDeScores.ScoresJoueur3.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur4.DegatSubit = MenuDeScores.ScoresJoueur4.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur4.DegatSubit = MenuDeScores.ScoresJoueur4.DegatSubit + iDegatsExplosion;
 
-                    CarControlj4.Life_Gestion = CarControlj4.Life_Gestion - doexplosi;
+                    CarControlj4.Life_Gestion = CarControlj4.Life_Gestion - iDegatsExplosion;
                     if (CarControlj4.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -427,11 +427,11 @@ public class ColliExplosion : MonoBehaviour {
             {
                 if (CarControl.Life_Gestion > 0 && CarControl.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur4.DegatEffectuer = MenuDeScores.ScoresJoueur4.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur4.DegatEffectuer = MenuDeScores.ScoresJoueur4.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur4.TirToucher = MenuDeScores.ScoresJoueur4.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur1.DegatSubit = MenuDeScores.ScoresJoueur1.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur1.DegatSubit = MenuDeScores.ScoresJoueur1.DegatSubit + iDegatsExplosion;
 
-                    CarControl.Life_Gestion = CarControl.Life_Gestion - doexplosi;
+                    CarControl.Life_Gestion = CarControl.Life_Gestion - iDegatsExplosion;
                     if (CarControl.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -464,11 +464,11 @@ public class ColliExplosion : MonoBehaviour {
                 // shows popup (4, 3, 3) and spawns VibraDeath3.
                 if (CarControlj3.Life_Gestion > 0 && CarControlj3.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur4.DegatEffectuer = MenuDeScores.ScoresJoueur4.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur4.DegatEffectuer = MenuDeScores.ScoresJoueur4.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur4.TirToucher = MenuDeScores.ScoresJoueur4.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur3.DegatSubit = MenuDeScores.ScoresJoueur3.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur3.DegatSubit = MenuDeScores.ScoresJoueur3.DegatSubit + iDegatsExplosion;
 
-                    CarControlj3.Life_Gestion = CarControlj3.Life_Gestion - doexplosi;
+                    CarControlj3.Life_Gestion = CarControlj3.Life_Gestion - iDegatsExplosion;
                     if (CarControlj3.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -500,11 +500,11 @@ public class ColliExplosion : MonoBehaviour {
                 // CarControlj4.KillJoueur2, shows popup (4, 2, 3) and spawns VibraDeath2.
                 if (CarControl2.Life_Gestion > 0 && CarControl2.fDelayImu < 0)
                 {
-                    MenuDeScores.ScoresJoueur4.DegatEffectuer = MenuDeScores.ScoresJoueur4.DegatEffectuer + doexplosi;
+                    MenuDeScores.ScoresJoueur4.DegatEffectuer = MenuDeScores.ScoresJoueur4.DegatEffectuer + iDegatsExplosion;
                     MenuDeScores.ScoresJoueur4.TirToucher = MenuDeScores.ScoresJoueur4.TirToucher + 1;
-                    MenuDeScores.ScoresJoueur2.DegatSubit = MenuDeScores.ScoresJoueur2.DegatSubit + doexplosi;
+                    MenuDeScores.ScoresJoueur2.DegatSubit = MenuDeScores.ScoresJoueur2.DegatSubit + iDegatsExplosion;
 
-                    CarControl2.Life_Gestion = CarControl2.Life_Gestion - doexplosi;
+                    CarControl2.Life_Gestion = CarControl2.Life_Gestion - iDegatsExplosion;
                     if (CarControl2.Life_Gestion < 1)
                     {
                         Transform particu;
@@ -542,7 +542,7 @@ public class ColliExplosion : MonoBehaviour {
             {
                 if (CarControl2.Life_Gestion > 0 && CarControl2.fDelayImu < 0)
                 {
-                    // Missile hits use a literal 2 rather than doexplosi. The stats and the life
+                    // Missile hits use a literal 2 rather than iDegatsExplosion. The stats and the life
                     // line each hold their own 2, so tuning means changing all three together.
                     MenuDeScores.ScoresJoueur1.DegatEffectuer = MenuDeScores.ScoresJoueur1.DegatEffectuer + 2;
                     MenuDeScores.ScoresJoueur1.TirToucher = MenuDeScores.ScoresJoueur1.TirToucher + 1;

@@ -17,10 +17,10 @@ public class Collision_Tirs_Gatling : MonoBehaviour
     public Transform createPrefabConfetti4;
     public GameObject OKLM;
     /// <summary>
-    /// Only set together with Loock, so Update never reads it while it is still null.
+    /// Only set together with bLocked, so Update never reads it while it is still null.
     /// </summary>
     private Transform lookAtTarget;
-    private bool Loock = false;
+    private bool bLocked = false;
     public Transform VibraGat;
     public Transform VibraGat2;
     public Transform VibraGat3;
@@ -43,9 +43,9 @@ public class Collision_Tirs_Gatling : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Loock is only set by OnTriggerEnter, so bullets that never pass a qualifying bonus fly
+        // bLocked is only set by OnTriggerEnter, so bullets that never pass a qualifying bonus fly
         // straight.
-        if (Loock)
+        if (bLocked)
         {
             {
                 // The body is switched to kinematic and back within the same frame, before the
@@ -954,28 +954,28 @@ public class Collision_Tirs_Gatling : MonoBehaviour
         {
             // Once a bullet has locked on, later triggers are ignored. The first qualifying bonus
             // stays the target for the rest of the bullet's life.
-            if (Loock == false)
+            if (bLocked == false)
             {
                 // The speed test uses the MagnitudeVoiture of the car whose number matches the
                 // bonus tag. It does not use the bullet's own speed. A bonus only draws the bullet
                 // while that car is above 15.
                 if (other.gameObject.tag == "BonusJoueur1" && CarControl.MagnitudeVoiture > 15f)
                 {
-                    Loock = true;
+                    bLocked = true;
                     lookAtTarget = other.transform;
                 }
                 else
                 {
                     if (other.gameObject.tag == "BonusJoueur3" && CarControlj3.MagnitudeVoiture > 15f)
                     {
-                        Loock = true;
+                        bLocked = true;
                         lookAtTarget = other.transform;
                     }
                     else
                     {
                         if (other.gameObject.tag == "BonusJoueur4" && CarControlj4.MagnitudeVoiture > 15f)
                         {
-                            Loock = true;
+                            bLocked = true;
                             lookAtTarget = other.transform;
                         }
                     }
@@ -985,27 +985,27 @@ public class Collision_Tirs_Gatling : MonoBehaviour
 
         else if (this.gameObject.tag == "Bullet")
         {
-            if (Loock == false)
+            if (bLocked == false)
             {
                 // Player 1's bullets test player 2's bonus first, then player 3's, then player
                 // 4's.
                 if (other.gameObject.tag == "BonusJoueur2" && CarControl2.MagnitudeVoiture > 15f)
                 {
-                    Loock = true;
+                    bLocked = true;
                     lookAtTarget = other.transform;
                 }
                 else
                 {
                     if (other.gameObject.tag == "BonusJoueur3" && CarControlj3.MagnitudeVoiture > 15f)
                     {
-                        Loock = true;
+                        bLocked = true;
                         lookAtTarget = other.transform;
                     }
                     else
                     {
                         if (other.gameObject.tag == "BonusJoueur4" && CarControlj4.MagnitudeVoiture > 15f)
                         {
-                            Loock = true;
+                            bLocked = true;
                             lookAtTarget = other.transform;
                         }
                     }
@@ -1014,26 +1014,26 @@ public class Collision_Tirs_Gatling : MonoBehaviour
         }
         else if (this.gameObject.tag == "Bulletj3")
         {
-            if (Loock == false)
+            if (bLocked == false)
             {
                 // Player 3's bullets test player 2's bonus, then player 1's, then player 4's.
                 if (other.gameObject.tag == "BonusJoueur2" && CarControl2.MagnitudeVoiture > 15f)
                 {
-                    Loock = true;
+                    bLocked = true;
                     lookAtTarget = other.transform;
                 }
                 else
                 {
                     if (other.gameObject.tag == "BonusJoueur1" && CarControl.MagnitudeVoiture > 15f)
                     {
-                        Loock = true;
+                        bLocked = true;
                         lookAtTarget = other.transform;
                     }
                     else
                     {
                         if (other.gameObject.tag == "BonusJoueur4" && CarControlj4.MagnitudeVoiture > 15f)
                         {
-                            Loock = true;
+                            bLocked = true;
                             lookAtTarget = other.transform;
                         }
                     }
@@ -1042,26 +1042,26 @@ public class Collision_Tirs_Gatling : MonoBehaviour
         }
         else if (this.gameObject.tag == "Bulletj4")
         {
-            if (Loock == false)
+            if (bLocked == false)
             {
                 // Player 4's bullets test player 2's bonus, then player 3's, then player 1's.
                 if (other.gameObject.tag == "BonusJoueur2" && CarControl2.MagnitudeVoiture > 15f)
                 {
-                    Loock = true;
+                    bLocked = true;
                     lookAtTarget = other.transform;
                 }
                 else
                 {
                     if (other.gameObject.tag == "BonusJoueur3" && CarControlj3.MagnitudeVoiture > 15f)
                     {
-                        Loock = true;
+                        bLocked = true;
                         lookAtTarget = other.transform;
                     }
                     else
                     {
                     if (other.gameObject.tag == "BonusJoueur1" && CarControl.MagnitudeVoiture > 15f)
                        {
-                            Loock = true;
+                            bLocked = true;
                             lookAtTarget = other.transform;
                        }
                     }

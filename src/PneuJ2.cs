@@ -9,7 +9,7 @@ public class PneuJ2 : MonoBehaviour
 	
 	public Transform createprefab;
 	public Transform createprefab2;
-	private int fDelay;
+	private int iDelay;
 	// Use this for initialization
 	
 	void Start () {
@@ -23,17 +23,17 @@ public class PneuJ2 : MonoBehaviour
 	{
 		// Counts down once per frame; a drop needs it below zero, so after setting 5 the next drop
 		// waits six frames.
-		fDelay--;
+		iDelay--;
 		
 		if (XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Two).Triggers.Right > 0) {
 			// Both triggers held spawns createprefab2, and the reset delay then blocks the other
 			// two checks this frame.
 			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Two).Triggers.Left > 0
-			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+			   && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				Transform clone ;
 				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-				fDelay =5;
+				iDelay =5;
 
 			}
 		}
@@ -41,22 +41,22 @@ public class PneuJ2 : MonoBehaviour
 
 			// Holding the shoulder (the nitro) drops createprefab2.
 			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Two).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Pressed 
-			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+			   && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				
 				Transform clone ;
 				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-				fDelay =5;
+				iDelay =5;
 				
 			}
 			// Only reached with the delay still negative, so one frame never spawns two prefabs.
 			if (XInputDotNetPure.GamePad.GetState (XInputDotNetPure.PlayerIndex.Two).Triggers.Right > 0
-			    && fDelay < 0  && !GestionDeLaGame.bPasbouger) {
+			    && iDelay < 0  && !GestionDeLaGame.bPasbouger) {
 				
 				Transform clone ;
 				clone = Instantiate (createprefab);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-				fDelay =5;
+				iDelay =5;
 			}
 		}
 		

@@ -8,7 +8,7 @@ public class PneuJ4 : MonoBehaviour
 
 	public Transform createprefab;
 	public Transform createprefab2;
-	private int fDelay;
+	private int iDelay;
 	// Use this for initialization
 	
 	void Start () {
@@ -20,17 +20,17 @@ public class PneuJ4 : MonoBehaviour
 	void Update ()
 	{
 		// Below zero allows a drop; setting 5 makes the next one wait six frames.
-		fDelay--;
+		iDelay--;
 		
 		if (XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Four).Triggers.Right > 0) {
 			// Both triggers held spawns createprefab2 first, and the reset delay then skips the
 			// checks below.
 			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Four).Triggers.Left > 0 
-			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+			   && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				Transform clone ;
 				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-				fDelay =5;
+				iDelay =5;
 				
 			}
 		}
@@ -39,22 +39,22 @@ public class PneuJ4 : MonoBehaviour
 		
 		// Holding the shoulder (the nitro) drops createprefab2.
 		if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Four).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Pressed 
-		   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+		   && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
 			clone = Instantiate (createprefab2);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-			fDelay =5;
+			iDelay =5;
 			
 		}
 		// Reached only if nothing above spawned this frame, since each spawn resets the delay.
 		if (XInputDotNetPure.GamePad.GetState (XInputDotNetPure.PlayerIndex.Four).Triggers.Right > 0 
-		    && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+		    && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
 			clone = Instantiate (createprefab);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-			fDelay =5;
+			iDelay =5;
 		}
 		}
 		

@@ -10,7 +10,7 @@ public  class PneuScript : MonoBehaviour
 
 	public Transform createprefab;
 	public Transform createprefab2;
-	private int fDelay;
+	private int iDelay;
 
 	// Use this for initialization
 
@@ -26,17 +26,17 @@ public  class PneuScript : MonoBehaviour
 	void Update ()
 	{
 		// A drop needs this below zero; after setting 5 the next drop comes six frames later.
-		fDelay--;
+		iDelay--;
 				
 		if (XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.One).Triggers.Right > 0) {
 			// Both triggers held takes priority and spawns createprefab2, blocking the later
 			// checks via the delay.
 			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.One).Triggers.Left > 0 
-			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+			   && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				Transform clone ;
 				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-				fDelay =5;
+				iDelay =5;
 
 			}
 		}
@@ -44,22 +44,22 @@ public  class PneuScript : MonoBehaviour
 			
 		// Holding the shoulder (the nitro) drops createprefab2.
 		if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.One).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Pressed 
-		   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+		   && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
 			clone = Instantiate (createprefab2);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-			fDelay =5;
+			iDelay =5;
 			
 		}
 		// Only one prefab per frame, because any earlier spawn already reset the delay.
 		if (XInputDotNetPure.GamePad.GetState (XInputDotNetPure.PlayerIndex.One).Triggers.Right > 0
-		    && fDelay < 0 && !GestionDeLaGame.bPasbouger ) {
+		    && iDelay < 0 && !GestionDeLaGame.bPasbouger ) {
 			
 				Transform clone ;
 				clone = Instantiate (createprefab);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-				fDelay =5;
+				iDelay =5;
 		}
 		}
 		

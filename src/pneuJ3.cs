@@ -8,7 +8,7 @@ public class Pneuj3 : MonoBehaviour
 	
 	public Transform createprefab;
 	public Transform createprefab2;
-	private int fDelay;
+	private int iDelay;
 	// Use this for initialization
 	
 	void Start () {
@@ -21,16 +21,16 @@ public class Pneuj3 : MonoBehaviour
 	void Update ()
 	{
 		// Below zero allows a drop; setting 5 spaces drops six frames apart.
-		fDelay--;
+		iDelay--;
 		
 		if (XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Three).Triggers.Right > 0) {
 			// Both triggers held spawns createprefab2 first, and the reset delay skips the rest.
 			if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Three).Triggers.Left > 0 
-			   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+			   && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 				Transform clone ;
 				clone = Instantiate (createprefab2);
 				clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-				fDelay =5;
+				iDelay =5;
 				
 			}
 		}
@@ -38,22 +38,22 @@ public class Pneuj3 : MonoBehaviour
 			
 		// Holding the shoulder (the nitro) drops createprefab2.
 		if(XInputDotNetPure.GamePad.GetState(XInputDotNetPure.PlayerIndex.Three).Buttons.RightShoulder == XInputDotNetPure.ButtonState.Pressed 
-		   && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+		   && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
 			clone = Instantiate (createprefab2);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-			fDelay =5;
+			iDelay =5;
 
 		}
 		// Reached only if nothing spawned earlier this frame.
 		if (XInputDotNetPure.GamePad.GetState (XInputDotNetPure.PlayerIndex.Three).Triggers.Right > 0 
-		    && fDelay < 0 && !GestionDeLaGame.bPasbouger) {
+		    && iDelay < 0 && !GestionDeLaGame.bPasbouger) {
 			
 			Transform clone ;
 			clone = Instantiate (createprefab);
 			clone.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-			fDelay =5;
+			iDelay =5;
 		}
 		}
 		
