@@ -67,11 +67,11 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
 
             // Releases are cleared before the fire checks, so a release and a new press on the
             // same frame are not possible; a press must be seen on a later frame.
-            if (GamePad.GetState(0).Buttons.X == ButtonState.Released)
+            if (GamePad.GetState(PlayerIndex.One).Buttons.X == ButtonState.Released)
             {
                 bLockx = false;
             }
-            if (GamePad.GetState(0).Buttons.Y == ButtonState.Released)
+            if (GamePad.GetState(PlayerIndex.One).Buttons.Y == ButtonState.Released)
             {
                 bLocky = false;
             }
@@ -84,7 +84,7 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                 // mine mode X does nothing.
                 if (BombeArriere == false)
                 {
-                    if (GamePad.GetState(0).Buttons.X == ButtonState.Pressed && CarControl.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLockx == false)
+                    if (GamePad.GetState(PlayerIndex.One).Buttons.X == ButtonState.Pressed && CarControl.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLockx == false)
                     {
 
                         // Every shot zeroes fDelayImu on CarControl.
@@ -134,7 +134,7 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                 if (BombeArriere == true)
                 {
 
-                    if (GamePad.GetState(0).Buttons.Y == ButtonState.Pressed && CarControl.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLocky == false)
+                    if (GamePad.GetState(PlayerIndex.One).Buttons.Y == ButtonState.Pressed && CarControl.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLocky == false)
                     {
                         CarControl.fDelayImu = 0f;
 
@@ -168,7 +168,7 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                 {
                     // The big bomb only needs iNbBiggyBombes above 0, but each throw takes 3. A
                     // count of 1 or 2 still fires and goes negative.
-                    if (GamePad.GetState(0).Buttons.X == ButtonState.Pressed && CarControl.iNbBiggyBombes > 0 && GestionDeLaGame.bPasbouger == false && bLockx == false)
+                    if (GamePad.GetState(PlayerIndex.One).Buttons.X == ButtonState.Pressed && CarControl.iNbBiggyBombes > 0 && GestionDeLaGame.bPasbouger == false && bLockx == false)
                     {
 
                         CarControl.fDelayImu = 0f;
@@ -219,7 +219,7 @@ public class Tir_GrenadeJ1 : MonoBehaviour {
                 {
                     // In special mode, mines still draw on the normal iNbBombes stock. Only the
                     // forward shot uses the big-bomb stock.
-                    if (GamePad.GetState(0).Buttons.Y == ButtonState.Pressed && CarControl.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLocky == false)
+                    if (GamePad.GetState(PlayerIndex.One).Buttons.Y == ButtonState.Pressed && CarControl.iNbBombes > 0 && GestionDeLaGame.bPasbouger == false && bLocky == false)
                     {
                         CarControl.fDelayImu = 0f;
 
