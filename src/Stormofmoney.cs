@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// This class is empty, and its name does not match the file name.
+/// This class is empty.
 /// </summary>
 public class Stormofmoney : MonoBehaviour {
 
