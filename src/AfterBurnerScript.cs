@@ -21,12 +21,12 @@ public class AfterBurnerScript : MonoBehaviour {
 		
 		// While GestionDeLaGame.bPasbouger is true, no flames show at all.
 		if(stateBouton.RightShoulder == ButtonState.Pressed && CarControl.fRecupQuantity >2 && GestionDeLaGame.bPasbouger == false){
-			gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(true);
-			gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(true);
+			transform.FindChild("AfterburnerNitro").gameObject.SetActive(true);
+			transform.FindChild("Afterburner2Nitro").gameObject.SetActive(true);
 		}
 		else{
-			gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(false);
-			gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(false);
+			transform.FindChild("AfterburnerNitro").gameObject.SetActive(false);
+			transform.FindChild("Afterburner2Nitro").gameObject.SetActive(false);
 		}
 		
 		
@@ -38,25 +38,25 @@ public class AfterBurnerScript : MonoBehaviour {
 			// the shoulder is held.
 			if(GamePad.GetState (PlayerIndex.One).Buttons.RightShoulder == ButtonState.Released || CarControl.fRecupQuantity <2){
 				if(GestionDeLaGame.bPasbouger == false){
-					gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(true);
-					gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(true);
+					transform.FindChild("Afterburner").gameObject.SetActive(true);
+					transform.FindChild("Afterburner2").gameObject.SetActive(true);
 				}
 				else{
-					gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(false);
-					gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(false);
+					transform.FindChild("Afterburner").gameObject.SetActive(false);
+					transform.FindChild("Afterburner2").gameObject.SetActive(false);
 				}
 				
 			}
 			else{
 				// Every path sets both children, so the flames never stay lit from an earlier
 				// frame.
-				gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(false);
-				gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(false);
+				transform.FindChild("Afterburner").gameObject.SetActive(false);
+				transform.FindChild("Afterburner2").gameObject.SetActive(false);
 			}
 			
 		}else{
-			gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(false);
-			gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(false);
+			transform.FindChild("Afterburner").gameObject.SetActive(false);
+			transform.FindChild("Afterburner2").gameObject.SetActive(false);
 		}
 	}
 }

@@ -21,11 +21,11 @@ public class AfterBurnerScriptJ2 : MonoBehaviour {
         // Nitro shows only with the boost button held, more than 2 nitro left and cars not frozen.
         if (Buttonss.RightShoulder == ButtonState.Pressed && CarControl2.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
         {
-            gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(true);
-            gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(true);
+            transform.FindChild("AfterburnerNitro").gameObject.SetActive(true);
+            transform.FindChild("Afterburner2Nitro").gameObject.SetActive(true);
         } else {
-            gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(false);
-            gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(false);
+            transform.FindChild("AfterburnerNitro").gameObject.SetActive(false);
+            transform.FindChild("Afterburner2Nitro").gameObject.SetActive(false);
         }
 
 
@@ -34,13 +34,13 @@ public class AfterBurnerScriptJ2 : MonoBehaviour {
         // with boost held, neither pair shows.
         if (padState.Triggers.Right > 0 && (GamePad.GetState(PlayerIndex.Two).Buttons.RightShoulder == ButtonState.Released || CarControl2.fRecupQuantity < 2) && !GestionDeLaGame.bPasbouger)
         {
-            gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(true);
-            gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(true);
+            transform.FindChild("Afterburner").gameObject.SetActive(true);
+            transform.FindChild("Afterburner2").gameObject.SetActive(true);
         }
         else
         {
-            gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(false);
-            gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(false);
+            transform.FindChild("Afterburner").gameObject.SetActive(false);
+            transform.FindChild("Afterburner2").gameObject.SetActive(false);
         }
       
     }

@@ -20,11 +20,11 @@ public class AfterBurnerScriptj3 : MonoBehaviour {
         // Nitro shows only with boost held, more than 2 nitro left and cars not frozen.
         if (Buttonss.RightShoulder == ButtonState.Pressed && CarControlj3.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
         {
-            gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(true);
-            gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(true);
+            transform.FindChild("AfterburnerNitro").gameObject.SetActive(true);
+            transform.FindChild("Afterburner2Nitro").gameObject.SetActive(true);
         } else {
-            gameObject.GetComponent<Transform>().FindChild("AfterburnerNitro").gameObject.SetActive(false);
-            gameObject.GetComponent<Transform>().FindChild("Afterburner2Nitro").gameObject.SetActive(false);
+            transform.FindChild("AfterburnerNitro").gameObject.SetActive(false);
+            transform.FindChild("Afterburner2Nitro").gameObject.SetActive(false);
         }
 
 
@@ -33,13 +33,13 @@ public class AfterBurnerScriptj3 : MonoBehaviour {
         // boost held, both pairs stay hidden.
         if (padState.Triggers.Right > 0 && (GamePad.GetState(PlayerIndex.Three).Buttons.RightShoulder == ButtonState.Released || CarControlj3.fRecupQuantity < 2) && !GestionDeLaGame.bPasbouger)
         {
-            gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(true);
-            gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(true);
+            transform.FindChild("Afterburner").gameObject.SetActive(true);
+            transform.FindChild("Afterburner2").gameObject.SetActive(true);
         }
         else
         {
-            gameObject.GetComponent<Transform>().FindChild("Afterburner").gameObject.SetActive(false);
-            gameObject.GetComponent<Transform>().FindChild("Afterburner2").gameObject.SetActive(false);
+            transform.FindChild("Afterburner").gameObject.SetActive(false);
+            transform.FindChild("Afterburner2").gameObject.SetActive(false);
         }
       
     }

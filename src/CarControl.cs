@@ -282,7 +282,7 @@ public class CarControl : MonoBehaviour {
 
             if (leftStick.Left.X>0)
             {
-                GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y+35f, GetComponent<Transform>().eulerAngles.z);
+                transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y+35f, transform.eulerAngles.z);
             }
             else
             {
@@ -291,7 +291,7 @@ public class CarControl : MonoBehaviour {
 
                 if (leftStick2.Left.X<0)
                 {
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y-35f, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y-35f, transform.eulerAngles.z);
                 }
             }
 
@@ -317,7 +317,7 @@ public class CarControl : MonoBehaviour {
 
             if(leftStick.Left.X >0)
             {
-                 GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y + 15f, GetComponent<Transform>().eulerAngles.z);
+                 transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y + 15f, transform.eulerAngles.z);
             }
             else
             {
@@ -325,7 +325,7 @@ public class CarControl : MonoBehaviour {
                 GamePadThumbSticks leftStick2 = state2.ThumbSticks;
                 if (leftStick2.Left.X < 0)
                 {
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y - 15f, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y - 15f, transform.eulerAngles.z);
                 }
                 
             }
@@ -447,7 +447,7 @@ public class CarControl : MonoBehaviour {
                 gameObject.GetComponent<Rigidbody>().isKinematic = true;
                 gameObject.GetComponent<Rigidbody>().isKinematic = false;
                 Boubou.SetActive(true);
-                gameObject.GetComponent<Transform>().position = initPos;
+                transform.position = initPos;
                 // Respawn restarts the invulnerability timer and shows Boubou, which FixedUpdate
                 // hides again once fDelayImu reaches 0.
                 fDelayImu = fDelayEditorImu;
@@ -700,54 +700,54 @@ public class CarControl : MonoBehaviour {
                 // to stop the car flipping. In the air the limit is 15 degrees and it is corrected
                 // 1 degree a step. The checks on both sides of 180 or 190 tell tilt one way from
                 // the other in Unity's 0 to 360 euler values.
-                if (GetComponent<Transform>().eulerAngles.z > 45f && GetComponent<Transform>().eulerAngles.z < 180f)
+                if (transform.eulerAngles.z > 45f && transform.eulerAngles.z < 180f)
                 {
-                    float zangl = GetComponent<Transform>().eulerAngles.z - 10;
+                    float zangl = transform.eulerAngles.z - 10;
 
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y, zangl);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zangl);
 
                 }
 
-                if (GetComponent<Transform>().eulerAngles.z < 320f && GetComponent<Transform>().eulerAngles.z > 179f)
+                if (transform.eulerAngles.z < 320f && transform.eulerAngles.z > 179f)
                 {
-                    float zangl = GetComponent<Transform>().eulerAngles.z + 10;
+                    float zangl = transform.eulerAngles.z + 10;
 
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y, zangl);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zangl);
 
                 }
 
-                if (GetComponent<Transform>().eulerAngles.x > 45f && GetComponent<Transform>().eulerAngles.x < 190f)
+                if (transform.eulerAngles.x > 45f && transform.eulerAngles.x < 190f)
                 {
-                    float zangl = GetComponent<Transform>().eulerAngles.x - 10;
+                    float zangl = transform.eulerAngles.x - 10;
 
-                    GetComponent<Transform>().eulerAngles = new Vector3(zangl, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(zangl, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
 
-                if (GetComponent<Transform>().eulerAngles.x < 320f && GetComponent<Transform>().eulerAngles.x > 189f)
+                if (transform.eulerAngles.x < 320f && transform.eulerAngles.x > 189f)
                 {
-                    float zangl = GetComponent<Transform>().eulerAngles.x + 10;
+                    float zangl = transform.eulerAngles.x + 10;
 
-                    GetComponent<Transform>().eulerAngles = new Vector3(zangl, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(zangl, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
 
             }
             else
             {
-                if (GetComponent<Transform>().eulerAngles.x > 15f && GetComponent<Transform>().eulerAngles.x < 190f)
+                if (transform.eulerAngles.x > 15f && transform.eulerAngles.x < 190f)
                 {
-                    float zangl = GetComponent<Transform>().eulerAngles.x - 1;
+                    float zangl = transform.eulerAngles.x - 1;
 
-                    GetComponent<Transform>().eulerAngles = new Vector3(zangl, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(zangl, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
 
-                if (GetComponent<Transform>().eulerAngles.x < 345f && GetComponent<Transform>().eulerAngles.x > 189f)
+                if (transform.eulerAngles.x < 345f && transform.eulerAngles.x > 189f)
                 {
-                    float zangl = GetComponent<Transform>().eulerAngles.x + 1;
+                    float zangl = transform.eulerAngles.x + 1;
 
-                    GetComponent<Transform>().eulerAngles = new Vector3(zangl, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(zangl, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
             }

@@ -214,19 +214,19 @@ public class CarControl2 : MonoBehaviour
         // only one colour.
         if (Life_Gestion < Life_Joueur_Editor / 3 && fDelayFbsmoke > 0.8f)
         {
-            Transform FeedbackSmoke = Instantiate(FeedbackSmokered) as Transform;
+            Transform FeedbackSmoke = Instantiate(FeedbackSmokered);
             FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
         else if (Life_Gestion < Life_Joueur_Editor / 2 && fDelayFbsmoke > 0.8f)
         {
-            Transform FeedbackSmoke = Instantiate(FeedbackSmokeBlack) as Transform;
+            Transform FeedbackSmoke = Instantiate(FeedbackSmokeBlack);
             FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
         else if (Life_Gestion < Life_Joueur_Editor / 2 + Life_Joueur_Editor / 4 && fDelayFbsmoke > 0.8f)
         {
-            Transform FeedbackSmoke = Instantiate(FeedbackSmokeWhite) as Transform;
+            Transform FeedbackSmoke = Instantiate(FeedbackSmokeWhite);
             FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
@@ -244,7 +244,7 @@ public class CarControl2 : MonoBehaviour
 
             if (stick.Left.X > 0)
             {
-                GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y + 35, GetComponent<Transform>().eulerAngles.z);
+                transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y + 35, transform.eulerAngles.z);
             }
             else
             {
@@ -253,7 +253,7 @@ public class CarControl2 : MonoBehaviour
 
                 if (stickb.Left.X < 0)
                 {
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y - 35, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y - 35, transform.eulerAngles.z);
                 }
             }
             // A forward bounce reverses the speed to -2050, which is larger than the reverse limit
@@ -272,7 +272,7 @@ public class CarControl2 : MonoBehaviour
 
             if (stick.Left.X > 0)
             {
-                GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y + 15, GetComponent<Transform>().eulerAngles.z);
+                transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y + 15, transform.eulerAngles.z);
             }
             else
             {
@@ -281,7 +281,7 @@ public class CarControl2 : MonoBehaviour
 
                 if (stickb.Left.X < 0)
                 {
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y - 15, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y - 15, transform.eulerAngles.z);
                 }
             }
             moveSpeed = 1250;
@@ -652,41 +652,41 @@ public class CarControl2 : MonoBehaviour
                 // On the ground, roll or pitch past 45 degrees (either side, with 320 as -40) is
                 // pushed back 10 degrees a step so the car rights itself; in the air the limit is
                 // 15 and it corrects 1 degree a step.
-                if (GetComponent<Transform>().eulerAngles.z > 45 && GetComponent<Transform>().eulerAngles.z < 180)
+                if (transform.eulerAngles.z > 45 && transform.eulerAngles.z < 180)
                 {
-                    float zDump = GetComponent<Transform>().eulerAngles.z - 10;
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y, zDump);
+                    float zDump = transform.eulerAngles.z - 10;
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zDump);
                 }
-                if (GetComponent<Transform>().eulerAngles.z < 320 && GetComponent<Transform>().eulerAngles.z > 179)
+                if (transform.eulerAngles.z < 320 && transform.eulerAngles.z > 179)
                 {
-                    float zDump = GetComponent<Transform>().eulerAngles.z + 10;
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y, zDump);
+                    float zDump = transform.eulerAngles.z + 10;
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zDump);
                 }
 
 
 
-                if (GetComponent<Transform>().eulerAngles.x > 45 && GetComponent<Transform>().eulerAngles.x < 190)
+                if (transform.eulerAngles.x > 45 && transform.eulerAngles.x < 190)
                 {
-                    float xDump = GetComponent<Transform>().eulerAngles.x - 10;
-                    GetComponent<Transform>().eulerAngles = new Vector3(xDump, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    float xDump = transform.eulerAngles.x - 10;
+                    transform.eulerAngles = new Vector3(xDump, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
-                if (GetComponent<Transform>().eulerAngles.x < 320 && GetComponent<Transform>().eulerAngles.x > 189)
+                if (transform.eulerAngles.x < 320 && transform.eulerAngles.x > 189)
                 {
-                    float xDump = GetComponent<Transform>().eulerAngles.x + 10;
-                    GetComponent<Transform>().eulerAngles = new Vector3(xDump, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    float xDump = transform.eulerAngles.x + 10;
+                    transform.eulerAngles = new Vector3(xDump, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
             }
             else
             {
-                if (GetComponent<Transform>().eulerAngles.x > 15 && GetComponent<Transform>().eulerAngles.x < 190)
+                if (transform.eulerAngles.x > 15 && transform.eulerAngles.x < 190)
                 {
-                    float xDump = GetComponent<Transform>().eulerAngles.x - 1;
-                    GetComponent<Transform>().eulerAngles = new Vector3(xDump, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    float xDump = transform.eulerAngles.x - 1;
+                    transform.eulerAngles = new Vector3(xDump, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
-                if (GetComponent<Transform>().eulerAngles.x < 345 && GetComponent<Transform>().eulerAngles.x > 189)
+                if (transform.eulerAngles.x < 345 && transform.eulerAngles.x > 189)
                 {
-                    float xDump = GetComponent<Transform>().eulerAngles.x + 1;
-                    GetComponent<Transform>().eulerAngles = new Vector3(xDump, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    float xDump = transform.eulerAngles.x + 1;
+                    transform.eulerAngles = new Vector3(xDump, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
             }
 

@@ -30,7 +30,7 @@ public class CarControlia : MonoBehaviour {
        
 
         // Time since the last waypoint was taken; one second of time adds 1 here.
-        Timer += Time.deltaTime / TimerMax * 1;
+        Timer += Time.deltaTime / TimerMax;
 
             Quaternion targetRotation        = Quaternion.LookRotation (lookAtTarget.position - transform.position, Vector3.up);
 		    transform.rotation      = Quaternion.Slerp (transform.rotation, targetRotation, Time.deltaTime * rotationspeed);

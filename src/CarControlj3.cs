@@ -244,7 +244,7 @@ public class CarControlj3 : MonoBehaviour
             if (state.ThumbSticks.Left.X > 0f)
             {
 
-                GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y + 35, GetComponent<Transform>().eulerAngles.z);
+                transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y + 35, transform.eulerAngles.z);
 
             }
             else
@@ -253,7 +253,7 @@ public class CarControlj3 : MonoBehaviour
                 if (state2.ThumbSticks.Left.X < 0f)
                 {
 
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y - 35, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y - 35, transform.eulerAngles.z);
 
                 }
             }
@@ -274,7 +274,7 @@ public class CarControlj3 : MonoBehaviour
             if (state.ThumbSticks.Left.X > 0f)
             {
 
-                GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y + 15, GetComponent<Transform>().eulerAngles.z);
+                transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y + 15, transform.eulerAngles.z);
 
             }
             else
@@ -283,7 +283,7 @@ public class CarControlj3 : MonoBehaviour
                 if (state2.ThumbSticks.Left.X < 0f)
                 {
 
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y - 15, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y - 15, transform.eulerAngles.z);
 
                 }
             }
@@ -388,7 +388,7 @@ public class CarControlj3 : MonoBehaviour
                 GetComponent<Rigidbody>().isKinematic = false;
                 Boubou.SetActive(true);
 
-                GetComponent<Transform>().position = initPos;
+                transform.position = initPos;
                 fDelayImu = fDelayEditorImu;
                 Life_Gestion = Life_Joueur_Editor;
                 creationTime = 0f;
@@ -608,60 +608,60 @@ public class CarControlj3 : MonoBehaviour
             // way from a tilt the other way.
             if (bOnterrain)
             {
-                if (GetComponent<Transform>().eulerAngles.z > 45f)
+                if (transform.eulerAngles.z > 45f)
                 {
-                    if (GetComponent<Transform>().eulerAngles.z < 180f)
+                    if (transform.eulerAngles.z < 180f)
                     {
-                        float ValeurdeRotation = GetComponent<Transform>().eulerAngles.z - 10f;
-                        GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y, ValeurdeRotation);
+                        float ValeurdeRotation = transform.eulerAngles.z - 10f;
+                        transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, ValeurdeRotation);
 
                     }
                 }
-                if (GetComponent<Transform>().eulerAngles.z < 320)
+                if (transform.eulerAngles.z < 320)
                 {
-                    if (GetComponent<Transform>().eulerAngles.z > 179f)
+                    if (transform.eulerAngles.z > 179f)
                     {
-                        float ValeurdeRotation = GetComponent<Transform>().eulerAngles.z + 10f;
-                        GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y, ValeurdeRotation);
+                        float ValeurdeRotation = transform.eulerAngles.z + 10f;
+                        transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, ValeurdeRotation);
 
                     }
                 }
-                if (GetComponent<Transform>().eulerAngles.x > 45f)
+                if (transform.eulerAngles.x > 45f)
                 {
-                    if (GetComponent<Transform>().eulerAngles.x < 190f)
+                    if (transform.eulerAngles.x < 190f)
                     {
-                        float ValeurdeRotationx = GetComponent<Transform>().eulerAngles.x - 10f;
-                        GetComponent<Transform>().eulerAngles = new Vector3(ValeurdeRotationx, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                        float ValeurdeRotationx = transform.eulerAngles.x - 10f;
+                        transform.eulerAngles = new Vector3(ValeurdeRotationx, transform.eulerAngles.y, transform.eulerAngles.z);
 
                     }
                 }
-                if (GetComponent<Transform>().eulerAngles.x < 320)
+                if (transform.eulerAngles.x < 320)
                 {
-                    if (GetComponent<Transform>().eulerAngles.x > 189f)
+                    if (transform.eulerAngles.x > 189f)
                     {
-                        float ValeurdeRotationx = GetComponent<Transform>().eulerAngles.x + 10f;
-                        GetComponent<Transform>().eulerAngles = new Vector3(ValeurdeRotationx, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                        float ValeurdeRotationx = transform.eulerAngles.x + 10f;
+                        transform.eulerAngles = new Vector3(ValeurdeRotationx, transform.eulerAngles.y, transform.eulerAngles.z);
 
                     }
                 }
             }
             else
             {
-                if (GetComponent<Transform>().eulerAngles.x > 15f)
+                if (transform.eulerAngles.x > 15f)
                 {
-                    if (GetComponent<Transform>().eulerAngles.x < 190f)
+                    if (transform.eulerAngles.x < 190f)
                     {
-                        float ValeurdeRotationx = GetComponent<Transform>().eulerAngles.x - 1f;
-                        GetComponent<Transform>().eulerAngles = new Vector3(ValeurdeRotationx, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                        float ValeurdeRotationx = transform.eulerAngles.x - 1f;
+                        transform.eulerAngles = new Vector3(ValeurdeRotationx, transform.eulerAngles.y, transform.eulerAngles.z);
 
                     }
                 }
-                if (GetComponent<Transform>().eulerAngles.x < 345)
+                if (transform.eulerAngles.x < 345)
                 {
-                    if (GetComponent<Transform>().eulerAngles.x > 189f)
+                    if (transform.eulerAngles.x > 189f)
                     {
-                        float ValeurdeRotationx = GetComponent<Transform>().eulerAngles.x + 1f;
-                        GetComponent<Transform>().eulerAngles = new Vector3(ValeurdeRotationx, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                        float ValeurdeRotationx = transform.eulerAngles.x + 1f;
+                        transform.eulerAngles = new Vector3(ValeurdeRotationx, transform.eulerAngles.y, transform.eulerAngles.z);
 
                     }
                 }

@@ -208,20 +208,20 @@ public class CarControlj4 : MonoBehaviour
         // white below 9.
         if (Life_Gestion < Life_Joueur_Editor/3 && fDelayFbsmoke > 0.8f)
         {
-            Transform tempShoot = Instantiate(FeedbackSmokered) as Transform;
+            Transform tempShoot = Instantiate(FeedbackSmokered);
             tempShoot.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
 
         else if (Life_Gestion < Life_Joueur_Editor/2 && fDelayFbsmoke > 0.8f)
         {
-            Transform tempShoot = Instantiate(FeedbackSmokeBlack) as Transform;
+            Transform tempShoot = Instantiate(FeedbackSmokeBlack);
             tempShoot.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
         else if (Life_Gestion < (Life_Joueur_Editor/2) + (Life_Joueur_Editor/4) && fDelayFbsmoke > 0.8f)
         {
-            Transform tempShoot = Instantiate(FeedbackSmokeWhite) as Transform;
+            Transform tempShoot = Instantiate(FeedbackSmokeWhite);
             tempShoot.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
@@ -234,7 +234,7 @@ public class CarControlj4 : MonoBehaviour
 
             if (stickValueLeft.X > 0)
             {
-                GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y + 35f, GetComponent<Transform>().eulerAngles.z);
+                transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y + 35f, transform.eulerAngles.z);
             }
             else
             {
@@ -243,7 +243,7 @@ public class CarControlj4 : MonoBehaviour
                 GamePadThumbSticks.StickValue stickValueLeft1 = joySticks1.Left;
                 if (stickValueLeft1.X < 0)
                 {
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y - 35f, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y - 35f, transform.eulerAngles.z);
                 }
             }
             moveSpeed = -2050f;
@@ -267,7 +267,7 @@ public class CarControlj4 : MonoBehaviour
 
             if (stickValueLeft.X > 0)
             {
-                GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y + 15f, GetComponent<Transform>().eulerAngles.z);
+                transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y + 15f, transform.eulerAngles.z);
             }
             else
             {
@@ -276,7 +276,7 @@ public class CarControlj4 : MonoBehaviour
                 GamePadThumbSticks.StickValue stickValueLeft1 = joySticks1.Left;
                 if (stickValueLeft1.X < 0)
                 {
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y - 15f, GetComponent<Transform>().eulerAngles.z);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y - 15f, transform.eulerAngles.z);
                 }
             }
             moveSpeed = 1250f;
@@ -381,7 +381,7 @@ public class CarControlj4 : MonoBehaviour
                 GetComponent<Rigidbody>().isKinematic = true;
                 GetComponent<Rigidbody>().isKinematic = false;
                 Boubou.SetActive(true);
-                GetComponent<Transform>().position = initPos;
+                transform.position = initPos;
                 Life_Gestion = Life_Joueur_Editor;
                 fDelayImu = fDelayEditorImu;
                 creationTime = 0;
@@ -616,30 +616,30 @@ public class CarControlj4 : MonoBehaviour
                 // On the ground, tilts beyond 45 degrees of roll or pitch are pulled back 10
                 // degrees per step. The checks use Unity's 0 to 360 degree euler range, so values
                 // above 180 mean negative tilt.
-                if (GetComponent<Transform>().eulerAngles.z > 45 && GetComponent<Transform>().eulerAngles.z < 180)
+                if (transform.eulerAngles.z > 45 && transform.eulerAngles.z < 180)
                 {
 
-                    float l = GetComponent<Transform>().eulerAngles.z - 10;
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y, l);
+                    float l = transform.eulerAngles.z - 10;
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, l);
                 }
 
-                if (GetComponent<Transform>().eulerAngles.z < 320 && GetComponent<Transform>().eulerAngles.z > 179)
+                if (transform.eulerAngles.z < 320 && transform.eulerAngles.z > 179)
                 {
-                    float l = GetComponent<Transform>().eulerAngles.z + 10;
-                    GetComponent<Transform>().eulerAngles = new Vector3(GetComponent<Transform>().eulerAngles.x, GetComponent<Transform>().eulerAngles.y, l);
+                    float l = transform.eulerAngles.z + 10;
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, l);
                 }
 
 
-                if (GetComponent<Transform>().eulerAngles.x > 45 && GetComponent<Transform>().eulerAngles.x < 190)
+                if (transform.eulerAngles.x > 45 && transform.eulerAngles.x < 190)
                 {
-                    float l = GetComponent<Transform>().eulerAngles.x - 10;
-                    GetComponent<Transform>().eulerAngles = new Vector3(l, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    float l = transform.eulerAngles.x - 10;
+                    transform.eulerAngles = new Vector3(l, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
 
-                if (GetComponent<Transform>().eulerAngles.x < 320 && GetComponent<Transform>().eulerAngles.x > 189)
+                if (transform.eulerAngles.x < 320 && transform.eulerAngles.x > 189)
                 {
-                    float l = GetComponent<Transform>().eulerAngles.x + 10;
-                    GetComponent<Transform>().eulerAngles = new Vector3(l, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    float l = transform.eulerAngles.x + 10;
+                    transform.eulerAngles = new Vector3(l, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
 
             }
@@ -649,17 +649,17 @@ public class CarControlj4 : MonoBehaviour
 
                 // In the air, the correction is gentler: 1 degree per step, with a 15 degree
                 // tolerance for pitch only.
-                if (GetComponent<Transform>().eulerAngles.x > 15 && GetComponent<Transform>().eulerAngles.x < 190)
+                if (transform.eulerAngles.x > 15 && transform.eulerAngles.x < 190)
                 {
-                    float l = GetComponent<Transform>().eulerAngles.x - 1;
-                    GetComponent<Transform>().eulerAngles = new Vector3(l, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    float l = transform.eulerAngles.x - 1;
+                    transform.eulerAngles = new Vector3(l, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
 
-                if (GetComponent<Transform>().eulerAngles.x < 345 && GetComponent<Transform>().eulerAngles.x > 189)
+                if (transform.eulerAngles.x < 345 && transform.eulerAngles.x > 189)
                 {
-                    float x = GetComponent<Transform>().eulerAngles.x + 1;
-                    GetComponent<Transform>().eulerAngles = new Vector3(x, GetComponent<Transform>().eulerAngles.y, GetComponent<Transform>().eulerAngles.z);
+                    float x = transform.eulerAngles.x + 1;
+                    transform.eulerAngles = new Vector3(x, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
 
             }

@@ -14,6 +14,6 @@ public class FollowMeBitch : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        GetComponent<Transform>().position = Tofollow.GetComponent<Transform>().position;
+        transform.position = Tofollow.transform.position;
 	}
 }

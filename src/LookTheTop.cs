@@ -11,7 +11,7 @@ public class LookTheTop : MonoBehaviour {
 	void Update () {
         // Fixes the local rotation every frame, so the object always points the same way relative
         // to its parent.
-        GetComponent<Transform>().localEulerAngles = new Vector3(270, 0, 0);
+        transform.localEulerAngles = new Vector3(270, 0, 0);
 	
 	}
 }
