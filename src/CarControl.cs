@@ -49,7 +49,7 @@ public class CarControl : MonoBehaviour {
     public static bool bOnterrain;
     public float ValeurBonusVitesse;
     public static bool BoostActif;
-    private float TimerBosst = 0f;
+    private float TimerBoost = 0f;
 
 
     public float fDelayEditorImu = 3f;
@@ -216,20 +216,20 @@ public class CarControl : MonoBehaviour {
         // smoke wins. fDelayFbsmoke grows 0.5 a step, so smoke spawns every other step.
         if (Life_Gestion < Life_Joueur_Editor / 3 && fDelayFbsmoke > 0.8f)
         {
-            Transform FBSmoke = Instantiate(FeedbackSmokered);
-            FBSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
+            Transform FeedbackSmoke = Instantiate(FeedbackSmokered);
+            FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
         else if (Life_Gestion < Life_Joueur_Editor / 2 && fDelayFbsmoke > 0.8f)
         {
-            Transform FBSmoke = Instantiate(FeedbackSmokeBlack);
-            FBSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
+            Transform FeedbackSmoke = Instantiate(FeedbackSmokeBlack);
+            FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
         else if (Life_Gestion < Life_Joueur_Editor / 2 + Life_Joueur_Editor / 4 && fDelayFbsmoke > 0.8f)
         {
-            Transform FBSmoke = Instantiate(FeedbackSmokeWhite);
-            FBSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
+            Transform FeedbackSmoke = Instantiate(FeedbackSmokeWhite);
+            FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
 
@@ -242,24 +242,24 @@ public class CarControl : MonoBehaviour {
             GetComponent<Rigidbody>().isKinematic = true;
             GetComponent<Rigidbody>().isKinematic = false;
 
-            Vector3 v3LocalForceToAdd;
+            Vector3 v3Force;
 
-            v3LocalForceToAdd = v3ForceToAdd;
+            v3Force = v3ForceToAdd;
 
             // x and z are capped at 80 either way, so a push toward -x or -z is limited too.
-            if (v3LocalForceToAdd.x > 80)
-                v3LocalForceToAdd.x = 80;
-            if (v3LocalForceToAdd.x < -80)
-                v3LocalForceToAdd.x = -80;
+            if (v3Force.x > 80)
+                v3Force.x = 80;
+            if (v3Force.x < -80)
+                v3Force.x = -80;
 
-            if (v3LocalForceToAdd.z > 80)
-                v3LocalForceToAdd.z = 80;
-            if (v3LocalForceToAdd.z < -80)
-                v3LocalForceToAdd.z = -80;
+            if (v3Force.z > 80)
+                v3Force.z = 80;
+            if (v3Force.z < -80)
+                v3Force.z = -80;
 
             // The upward part is fixed at 1600000, the same force the jump uses. Horizontal is
             // velocity times 300000, so a capped 80 gives 24000000.
-            GetComponent<Rigidbody>().AddForce(v3LocalForceToAdd.x * 300000f, 1600000F, v3LocalForceToAdd.z * 300000f);
+            GetComponent<Rigidbody>().AddForce(v3Force.x * 300000f, 1600000F, v3Force.z * 300000f);
 
             bHavetoFly = false;
             bTobeSure = true;
@@ -367,11 +367,11 @@ public class CarControl : MonoBehaviour {
         if (BoostActif == true)
         {
             // Time.deltaTime / 60 against 0.03 makes the boost last about 1.8 seconds: 0.03 * 60.
-            TimerBosst = TimerBosst + (Time.deltaTime / 60);
+            TimerBoost = TimerBoost + (Time.deltaTime / 60);
 
-            if (TimerBosst > 0.03f)
+            if (TimerBoost > 0.03f)
             {
-                TimerBosst = 0;
+                TimerBoost = 0;
 
                 BoostActif = false;
 
@@ -466,7 +466,7 @@ public class CarControl : MonoBehaviour {
 
         Vector3 AcceleratorDirection = transform.forward;
 
-        float fMultiplicateurvitesse = 1f;
+        float Drift = 1f;
 
         if (Life_Gestion > 0)
         {
@@ -500,7 +500,7 @@ public class CarControl : MonoBehaviour {
                     }
                 }
 
-                // Both triggers held count as a handbrake. fMultiplicateurvitesse becomes 2, which
+                // Both triggers held count as a handbrake. Drift becomes 2, which
                 // blocks every speed change below and skips writing the velocity, leaving the
                 // physics free to slide.
                 if (GamePad.GetState(PlayerIndex.One).Triggers.Right > 0f)
@@ -509,7 +509,7 @@ public class CarControl : MonoBehaviour {
                     {
                         if (GestionDeLaGame.bPasbouger == false)
                         {
-                            fMultiplicateurvitesse = 2f;
+                            Drift = 2f;
                             moveSpeed *= 0.92f;
                             if (TimerSonFrein > 1.5 && FreinDispo == true)
                             {
@@ -546,7 +546,7 @@ public class CarControl : MonoBehaviour {
                         SonVitesse.GetComponent<AudioSource>().Play();
                         TimerSon = 0;
                     }
-                    if (fMultiplicateurvitesse == 1)
+                    if (Drift == 1)
                     {
                         if (moveSpeed < maxspeedNitro)
                         {
@@ -559,7 +559,7 @@ public class CarControl : MonoBehaviour {
                 }
                 else if (GamePad.GetState(PlayerIndex.One).Triggers.Right > 0f && GestionDeLaGame.bPasbouger == false)
                 {
-                    if (fMultiplicateurvitesse == 1)
+                    if (Drift == 1)
                     {
                         if (moveSpeed < maxspeed)
                         {
@@ -581,14 +581,14 @@ public class CarControl : MonoBehaviour {
                 }
                 else if (GamePad.GetState(PlayerIndex.One).Triggers.Left > 0f && GestionDeLaGame.bPasbouger == false) //Reculer
                 {
-                    if (fMultiplicateurvitesse == 1)
+                    if (Drift == 1)
                     {
 
                         // Reversing from above 360 first brakes by multiplying by 0.72. Below that
                         // it subtracts 150 per step down to -maxspeed.
                         if (moveSpeed > 360f)
                         {
-                            if (fMultiplicateurvitesse == 1)
+                            if (Drift == 1)
                             {
                                 moveSpeed *= 0.72f;
                             }
@@ -620,33 +620,33 @@ public class CarControl : MonoBehaviour {
                 }
             }
 
-            float vitchange = 0f;
-            float vitefuck = 0;
+            float steerAngle = 0f;
+            float extraSteer = 0;
 
             // When rolling backward without the brake, the steering is inverted and widened by 12
             // degrees. Going forward it narrows with speed: +3 below 80, 0 below 100, and -3
             // above.
             if (moveSpeed < -50f && GamePad.GetState(PlayerIndex.One).Triggers.Left <= 0f)
             {
-                vitefuck = 12;
-                vitchange = -(maxSteeringAngle + vitefuck) * GamePad.GetState(PlayerIndex.One).ThumbSticks.Left.X;
+                extraSteer = 12;
+                steerAngle = -(maxSteeringAngle + extraSteer) * GamePad.GetState(PlayerIndex.One).ThumbSticks.Left.X;
             }
             else
             {
                 if (MagnitudeVoiture < 80)
                 {
-                    vitefuck = 3 + 0;
-                    vitchange = (maxSteeringAngle + vitefuck) * GamePad.GetState(PlayerIndex.One).ThumbSticks.Left.X;
+                    extraSteer = 3 + 0;
+                    steerAngle = (maxSteeringAngle + extraSteer) * GamePad.GetState(PlayerIndex.One).ThumbSticks.Left.X;
                 }
                 else if (MagnitudeVoiture < 100f)
                 {
-                    vitefuck = 0;
-                    vitchange = (maxSteeringAngle + vitefuck) * GamePad.GetState(PlayerIndex.One).ThumbSticks.Left.X;
+                    extraSteer = 0;
+                    steerAngle = (maxSteeringAngle + extraSteer) * GamePad.GetState(PlayerIndex.One).ThumbSticks.Left.X;
                 }
                 else
                 {
-                    vitefuck = -3;
-                    vitchange = (maxSteeringAngle + vitefuck) * GamePad.GetState(PlayerIndex.One).ThumbSticks.Left.X;
+                    extraSteer = -3;
+                    steerAngle = (maxSteeringAngle + extraSteer) * GamePad.GetState(PlayerIndex.One).ThumbSticks.Left.X;
                 }
             }
 
@@ -667,7 +667,7 @@ public class CarControl : MonoBehaviour {
             // The vertical velocity is kept from the rigidbody so gravity and jumps still act.
             // Only the horizontal velocity is overwritten each step.
             AcceleratorDirection.y = gameObject.GetComponent<Rigidbody>().velocity.y;
-            if (fMultiplicateurvitesse == 1)
+            if (Drift == 1)
             {
                 gameObject.GetComponent<Rigidbody>().velocity = AcceleratorDirection; // apply speed on the car
             }
@@ -678,8 +678,8 @@ public class CarControl : MonoBehaviour {
             {
                 if (axleInfo.steering)
                 {
-                    axleInfo.leftWheel.steerAngle = vitchange;
-                    axleInfo.rightWheel.steerAngle = vitchange;
+                    axleInfo.leftWheel.steerAngle = steerAngle;
+                    axleInfo.rightWheel.steerAngle = steerAngle;
                 }
                 if (axleInfo.motor)
                 {
@@ -702,33 +702,33 @@ public class CarControl : MonoBehaviour {
                 // the other in Unity's 0 to 360 euler values.
                 if (transform.eulerAngles.z > 45f && transform.eulerAngles.z < 180f)
                 {
-                    float zangl = transform.eulerAngles.z - 10;
+                    float zAngle = transform.eulerAngles.z - 10;
 
-                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zangl);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zAngle);
 
                 }
 
                 if (transform.eulerAngles.z < 320f && transform.eulerAngles.z > 179f)
                 {
-                    float zangl = transform.eulerAngles.z + 10;
+                    float zAngle = transform.eulerAngles.z + 10;
 
-                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zangl);
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zAngle);
 
                 }
 
                 if (transform.eulerAngles.x > 45f && transform.eulerAngles.x < 190f)
                 {
-                    float zangl = transform.eulerAngles.x - 10;
+                    float xAngle = transform.eulerAngles.x - 10;
 
-                    transform.eulerAngles = new Vector3(zangl, transform.eulerAngles.y, transform.eulerAngles.z);
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
 
                 if (transform.eulerAngles.x < 320f && transform.eulerAngles.x > 189f)
                 {
-                    float zangl = transform.eulerAngles.x + 10;
+                    float xAngle = transform.eulerAngles.x + 10;
 
-                    transform.eulerAngles = new Vector3(zangl, transform.eulerAngles.y, transform.eulerAngles.z);
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
 
@@ -737,17 +737,17 @@ public class CarControl : MonoBehaviour {
             {
                 if (transform.eulerAngles.x > 15f && transform.eulerAngles.x < 190f)
                 {
-                    float zangl = transform.eulerAngles.x - 1;
+                    float xAngle = transform.eulerAngles.x - 1;
 
-                    transform.eulerAngles = new Vector3(zangl, transform.eulerAngles.y, transform.eulerAngles.z);
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
 
                 if (transform.eulerAngles.x < 345f && transform.eulerAngles.x > 189f)
                 {
-                    float zangl = transform.eulerAngles.x + 1;
+                    float xAngle = transform.eulerAngles.x + 1;
 
-                    transform.eulerAngles = new Vector3(zangl, transform.eulerAngles.y, transform.eulerAngles.z);
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
             }

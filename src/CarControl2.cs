@@ -46,7 +46,7 @@ public class CarControl2 : MonoBehaviour
     public static bool bOnterrain;
     public float ValeurBonusVitesse;
     public static bool BoostActif;
-    private float TimerBosst;
+    private float TimerBoost;
     public float fQuantityNitro;
     public float fDegressionNitro;
     public float fVitesseRegenNitro;
@@ -172,20 +172,20 @@ public class CarControl2 : MonoBehaviour
         {
             GetComponent<Rigidbody>().isKinematic = true;
             GetComponent<Rigidbody>().isKinematic = false;
-              Vector3 v3Force2 = v3ForceToAdd;
+              Vector3 v3Force = v3ForceToAdd;
             // x and z are clamped to -80..80. With x = 100 the force is 80 * 300000 = 24000000.
-            if (v3Force2.x > 80)
-                v3Force2.x = 80;
-            if (v3Force2.x < -80)
-                v3Force2.x = -80;
-            if (v3Force2.z > 80)
-                v3Force2.z = 80;
-            if (v3Force2.z < -80)
-                v3Force2.z = -80;
+            if (v3Force.x > 80)
+                v3Force.x = 80;
+            if (v3Force.x < -80)
+                v3Force.x = -80;
+            if (v3Force.z > 80)
+                v3Force.z = 80;
+            if (v3Force.z < -80)
+                v3Force.z = -80;
 
             // The vertical part of the knockback is always 1600000, the same as a jump, whatever
             // the hit's strength.
-            GetComponent<Rigidbody>().AddForce((v3Force2.x) * 300000, 1600000, (v3Force2.z) * 300000);
+            GetComponent<Rigidbody>().AddForce((v3Force.x) * 300000, 1600000, (v3Force.z) * 300000);
             bHavetoFly = false;
             bTobeSure = true;
             fdelayTobesure = 0;
@@ -314,11 +314,11 @@ public class CarControl2 : MonoBehaviour
         {
             // Dividing by 60 and stopping at 0.03 ends the boost after about 1.8 seconds (0.03 *
             // 60).
-            TimerBosst += Time.deltaTime / 60f;
+            TimerBoost += Time.deltaTime / 60f;
            
-                if (TimerBosst > 0.03f)
+                if (TimerBoost > 0.03f)
             {
-                TimerBosst = 0;
+                TimerBoost = 0;
                 BoostActif = false;
 
             }
@@ -415,8 +415,8 @@ public class CarControl2 : MonoBehaviour
             }
         }
 
-        Vector3 d = transform.forward;
-        float fPasMove = 1;
+        Vector3 AcceleratorDirection = transform.forward;
+        float Drift = 1;
 
         if (Life_Gestion > 0)
         {
@@ -457,10 +457,10 @@ public class CarControl2 : MonoBehaviour
                     GamePadState mGamePad12 = XInputDotNetPure.GamePad.GetState(PlayerIndex.Two);
                     if (mGamePad12.Triggers.Left > 0 && GestionDeLaGame.bPasbouger == false)
                     {
-                        // Both triggers together brake: fPasMove = 2 stops the speed changes below
+                        // Both triggers together brake: Drift = 2 stops the speed changes below
                         // and stops velocity being written at the end of the step, so the physics
                         // slows the car.
-                        fPasMove = 2;
+                        Drift = 2;
                         moveSpeed *= 0.92f;
                         if (TimerSonFrein > 1.5 && FreinDispo)
                         {
@@ -497,7 +497,7 @@ public class CarControl2 : MonoBehaviour
                         SonVitesse.GetComponent<AudioSource>().Play();
                         TimerSon = 0;
                     }
-                    if (fPasMove == 1 && moveSpeed < maxspeedNitro)
+                    if (Drift == 1 && moveSpeed < maxspeedNitro)
                         moveSpeed += fvitesseNitro;
                     motor = maxMotorTorque;
                 }
@@ -506,7 +506,7 @@ public class CarControl2 : MonoBehaviour
                     GamePadState mGamePad6 = XInputDotNetPure.GamePad.GetState(PlayerIndex.Two);
                     if (mGamePad6.Triggers.Right > 0 && GestionDeLaGame.bPasbouger == false)
                     {
-                        if (fPasMove == 1)
+                        if (Drift == 1)
                         {
 
                             if (moveSpeed < maxspeed)
@@ -531,14 +531,14 @@ public class CarControl2 : MonoBehaviour
                         GamePadState mGamePad7 = XInputDotNetPure.GamePad.GetState(PlayerIndex.Two);
                         if (mGamePad7.Triggers.Left > 0 && GestionDeLaGame.bPasbouger == false)
                         {
-                            if (fPasMove == 1)
+                            if (Drift == 1)
                             {
                                 // Above 360 the left trigger slows by 28% each step; only below
                                 // that does it go into reverse, at 150 per step, down to
                                 // -maxspeed.
                                 if (moveSpeed > 360)
                                 {
-                                    if (fPasMove == 1)
+                                    if (Drift == 1)
                                     {
                                         moveSpeed *= 0.72f;
                                     }
@@ -575,15 +575,15 @@ public class CarControl2 : MonoBehaviour
 
 
 
-            float n;
-            float angleBnk;
+            float steerAngle;
+            float extraSteer;
 
             // In reverse the stick is negated so the car turns the way the stick points, and it
             // gets 12 extra degrees of lock.
             if (moveSpeed < -50 && XInputDotNetPure.GamePad.GetState(PlayerIndex.Two).Triggers.Left <= 0)
             {
-                angleBnk = 12;
-                n = -(maxSteeringAngle + angleBnk) * XInputDotNetPure.GamePad.GetState(PlayerIndex.Two).ThumbSticks.Left.X;
+                extraSteer = 12;
+                steerAngle = -(maxSteeringAngle + extraSteer) * XInputDotNetPure.GamePad.GetState(PlayerIndex.Two).ThumbSticks.Left.X;
             }
 
             else
@@ -591,19 +591,19 @@ public class CarControl2 : MonoBehaviour
                 // Lock shrinks as speed grows: +3 degrees below 80, none up to 100, -3 above.
                 if (MagnitudeVoiture < 80)
                 {
-                    angleBnk = 3;
-                    n = (maxSteeringAngle + angleBnk) * XInputDotNetPure.GamePad.GetState(PlayerIndex.Two).ThumbSticks.Left.X;
+                    extraSteer = 3;
+                    steerAngle = (maxSteeringAngle + extraSteer) * XInputDotNetPure.GamePad.GetState(PlayerIndex.Two).ThumbSticks.Left.X;
                 }
                 else if (MagnitudeVoiture < 100)
                 {
-                    angleBnk = 0;
-                    n = (maxSteeringAngle + angleBnk) * XInputDotNetPure.GamePad.GetState(PlayerIndex.Two).ThumbSticks.Left.X;
+                    extraSteer = 0;
+                    steerAngle = (maxSteeringAngle + extraSteer) * XInputDotNetPure.GamePad.GetState(PlayerIndex.Two).ThumbSticks.Left.X;
 
                 }
                 else
                 {
-                    angleBnk = -3;
-                    n = (maxSteeringAngle + angleBnk) * XInputDotNetPure.GamePad.GetState(PlayerIndex.Two).ThumbSticks.Left.X;
+                    extraSteer = -3;
+                    steerAngle = (maxSteeringAngle + extraSteer) * XInputDotNetPure.GamePad.GetState(PlayerIndex.Two).ThumbSticks.Left.X;
 
                 }
             }
@@ -612,31 +612,30 @@ public class CarControl2 : MonoBehaviour
             {
                 // moveSpeed is divided by 30 to get a velocity; with 900 the car moves 30 units
                 // per second, times ValeurBonusVitesse when boosted.
-                d *= moveSpeed / 30 * ValeurBonusVitesse;
+                AcceleratorDirection *= moveSpeed / 30 * ValeurBonusVitesse;
             }
             else
             {
-                d *= moveSpeed / 30;
+                AcceleratorDirection *= moveSpeed / 30;
             }
 
 
-            d.y = 0;
+            AcceleratorDirection.y = 0;
 
-            Vector3 d2 = gameObject.GetComponent<Rigidbody>().velocity;
             // Horizontal speed is set directly while the vertical part is kept from the body, so
             // gravity and jumps still work.
-            d.y = d2.y;
+            AcceleratorDirection.y = gameObject.GetComponent<Rigidbody>().velocity.y;
 
-            if (fPasMove == 1)
-                gameObject.GetComponent<Rigidbody>().velocity = d;
+            if (Drift == 1)
+                gameObject.GetComponent<Rigidbody>().velocity = AcceleratorDirection;
 
 
             foreach (AxleInfo2 axleInfo in axleInfos2)
             {
                 if (axleInfo.steering)
                 {
-                    axleInfo.leftWheel.steerAngle = n;
-                    axleInfo.rightWheel.steerAngle = n;
+                    axleInfo.leftWheel.steerAngle = steerAngle;
+                    axleInfo.rightWheel.steerAngle = steerAngle;
                 }
                 if (axleInfo.motor)
                 {
@@ -654,39 +653,39 @@ public class CarControl2 : MonoBehaviour
                 // 15 and it corrects 1 degree a step.
                 if (transform.eulerAngles.z > 45 && transform.eulerAngles.z < 180)
                 {
-                    float zDump = transform.eulerAngles.z - 10;
-                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zDump);
+                    float zAngle = transform.eulerAngles.z - 10;
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zAngle);
                 }
                 if (transform.eulerAngles.z < 320 && transform.eulerAngles.z > 179)
                 {
-                    float zDump = transform.eulerAngles.z + 10;
-                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zDump);
+                    float zAngle = transform.eulerAngles.z + 10;
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zAngle);
                 }
 
 
 
                 if (transform.eulerAngles.x > 45 && transform.eulerAngles.x < 190)
                 {
-                    float xDump = transform.eulerAngles.x - 10;
-                    transform.eulerAngles = new Vector3(xDump, transform.eulerAngles.y, transform.eulerAngles.z);
+                    float xAngle = transform.eulerAngles.x - 10;
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
                 if (transform.eulerAngles.x < 320 && transform.eulerAngles.x > 189)
                 {
-                    float xDump = transform.eulerAngles.x + 10;
-                    transform.eulerAngles = new Vector3(xDump, transform.eulerAngles.y, transform.eulerAngles.z);
+                    float xAngle = transform.eulerAngles.x + 10;
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
             }
             else
             {
                 if (transform.eulerAngles.x > 15 && transform.eulerAngles.x < 190)
                 {
-                    float xDump = transform.eulerAngles.x - 1;
-                    transform.eulerAngles = new Vector3(xDump, transform.eulerAngles.y, transform.eulerAngles.z);
+                    float xAngle = transform.eulerAngles.x - 1;
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
                 if (transform.eulerAngles.x < 345 && transform.eulerAngles.x > 189)
                 {
-                    float xDump = transform.eulerAngles.x + 1;
-                    transform.eulerAngles = new Vector3(xDump, transform.eulerAngles.y, transform.eulerAngles.z);
+                    float xAngle = transform.eulerAngles.x + 1;
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
             }
 

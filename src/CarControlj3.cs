@@ -48,7 +48,7 @@ public class CarControlj3 : MonoBehaviour
 	public static bool bOnterrain;
 	public float ValeurBonusVitesse;
 	public static bool BoostActif;
-	float TimerBosst;
+	float TimerBoost;
 	float TimerSon = 1f;
 	float TimerSonFrein = 1f;
 	public float fQuantityNitro;
@@ -218,20 +218,20 @@ public class CarControlj3 : MonoBehaviour
         // rises 0.5 per step and must pass 0.8, so a puff spawns every second step at most.
         if (Life_Gestion < (Life_Joueur_Editor / 3) && fDelayFbsmoke > 0.8f)
         {
-            var obj = Instantiate(FeedbackSmokered);
-            obj.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
+            var FeedbackSmoke = Instantiate(FeedbackSmokered);
+            FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0f;
         }
         else if (Life_Gestion < (Life_Joueur_Editor / 2) && fDelayFbsmoke > 0.8f)
         {
-            var obj = Instantiate(FeedbackSmokeBlack);
-            obj.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
+            var FeedbackSmoke = Instantiate(FeedbackSmokeBlack);
+            FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0f;
         }
         else if (Life_Gestion < (Life_Joueur_Editor / 2) + (Life_Joueur_Editor / 4) && fDelayFbsmoke > 0.8f)
         {
-            var obj = Instantiate(FeedbackSmokeWhite);
-            obj.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
+            var FeedbackSmoke = Instantiate(FeedbackSmokeWhite);
+            FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0f;
         }
 
@@ -315,10 +315,10 @@ public class CarControlj3 : MonoBehaviour
         {
 
             // Time is divided by 60, so the 0.03 limit is reached after 1.8 seconds of boost.
-            TimerBosst += Time.deltaTime / 60;
-            if (TimerBosst > 0.03f)
+            TimerBoost += Time.deltaTime / 60;
+            if (TimerBoost > 0.03f)
             {
-                TimerBosst = 0f;
+                TimerBoost = 0f;
                 BoostActif = false;
             }
         }
@@ -402,7 +402,7 @@ public class CarControlj3 : MonoBehaviour
             }
         }
 
-        Vector3 rotation2 = transform.forward;
+        Vector3 AcceleratorDirection = transform.forward;
 
         float Drift = 1;
 
@@ -540,48 +540,48 @@ public class CarControlj3 : MonoBehaviour
                     motor = 0;
                 }
             }
-            float CurveSmooth = 0;
-            float CurveTurn = 0;
+            float steerAngle = 0;
+            float extraSteer = 0;
             // In reverse the steering sign is flipped so the stick turns the car the way the
             // driver expects. At low speed the steering angle is widened by 3 degrees; above 100
             // it is narrowed by 3.
             if (moveSpeed < -50f && GamePad.GetState(PlayerIndex.Three).Triggers.Left <= 0)
             {
-                CurveTurn = 12f;
-                CurveSmooth = -(maxSteeringAngle + CurveTurn) * (GamePad.GetState(PlayerIndex.Three).ThumbSticks.Left.X);
+                extraSteer = 12f;
+                steerAngle = -(maxSteeringAngle + extraSteer) * (GamePad.GetState(PlayerIndex.Three).ThumbSticks.Left.X);
 
             }
             else if (MagnitudeVoiture < 80f)
             {
-                CurveTurn = 3f;
-                CurveSmooth = (maxSteeringAngle + CurveTurn) * (GamePad.GetState(PlayerIndex.Three).ThumbSticks.Left.X);
+                extraSteer = 3f;
+                steerAngle = (maxSteeringAngle + extraSteer) * (GamePad.GetState(PlayerIndex.Three).ThumbSticks.Left.X);
             }
             else if (MagnitudeVoiture < 100f)
             {
-                CurveTurn = 0f;
-                CurveSmooth = (maxSteeringAngle + CurveTurn) * (GamePad.GetState(PlayerIndex.Three).ThumbSticks.Left.X);
+                extraSteer = 0f;
+                steerAngle = (maxSteeringAngle + extraSteer) * (GamePad.GetState(PlayerIndex.Three).ThumbSticks.Left.X);
             }
             else
             {
-                CurveTurn = -3f;
-                CurveSmooth = (maxSteeringAngle + CurveTurn) * (GamePad.GetState(PlayerIndex.Three).ThumbSticks.Left.X);
+                extraSteer = -3f;
+                steerAngle = (maxSteeringAngle + extraSteer) * (GamePad.GetState(PlayerIndex.Three).ThumbSticks.Left.X);
             }
             if (BoostActif)
             {
                 // The velocity is driven straight from moveSpeed along the car's facing. Moving
                 // 900 units gives a speed of 30. The vertical part is kept from the rigidbody, so
                 // gravity and jumps still act.
-                rotation2 *= (moveSpeed / 30) * ValeurBonusVitesse;
+                AcceleratorDirection *= (moveSpeed / 30) * ValeurBonusVitesse;
             }
             else
             {
-                rotation2 *= (moveSpeed / 30);
+                AcceleratorDirection *= (moveSpeed / 30);
             }
-            rotation2.y = 0;
-            rotation2.y = gameObject.GetComponent<Rigidbody>().velocity.y;
+            AcceleratorDirection.y = 0;
+            AcceleratorDirection.y = gameObject.GetComponent<Rigidbody>().velocity.y;
             if (Drift == 1)
             {
-                gameObject.GetComponent<Rigidbody>().velocity = rotation2;
+                gameObject.GetComponent<Rigidbody>().velocity = AcceleratorDirection;
             }
 
             foreach (AxleInfo3 axleInfo in axleInfos3)
@@ -589,8 +589,8 @@ public class CarControlj3 : MonoBehaviour
                 if (axleInfo.steering)
                 {
 
-                    axleInfo.leftWheel.steerAngle = CurveSmooth;
-                    axleInfo.rightWheel.steerAngle = CurveSmooth;
+                    axleInfo.leftWheel.steerAngle = steerAngle;
+                    axleInfo.rightWheel.steerAngle = steerAngle;
 
                 }
                 if (axleInfo.motor)
@@ -612,8 +612,8 @@ public class CarControlj3 : MonoBehaviour
                 {
                     if (transform.eulerAngles.z < 180f)
                     {
-                        float ValeurdeRotation = transform.eulerAngles.z - 10f;
-                        transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, ValeurdeRotation);
+                        float zAngle = transform.eulerAngles.z - 10f;
+                        transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zAngle);
 
                     }
                 }
@@ -621,8 +621,8 @@ public class CarControlj3 : MonoBehaviour
                 {
                     if (transform.eulerAngles.z > 179f)
                     {
-                        float ValeurdeRotation = transform.eulerAngles.z + 10f;
-                        transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, ValeurdeRotation);
+                        float zAngle = transform.eulerAngles.z + 10f;
+                        transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zAngle);
 
                     }
                 }
@@ -630,8 +630,8 @@ public class CarControlj3 : MonoBehaviour
                 {
                     if (transform.eulerAngles.x < 190f)
                     {
-                        float ValeurdeRotationx = transform.eulerAngles.x - 10f;
-                        transform.eulerAngles = new Vector3(ValeurdeRotationx, transform.eulerAngles.y, transform.eulerAngles.z);
+                        float xAngle = transform.eulerAngles.x - 10f;
+                        transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
 
                     }
                 }
@@ -639,8 +639,8 @@ public class CarControlj3 : MonoBehaviour
                 {
                     if (transform.eulerAngles.x > 189f)
                     {
-                        float ValeurdeRotationx = transform.eulerAngles.x + 10f;
-                        transform.eulerAngles = new Vector3(ValeurdeRotationx, transform.eulerAngles.y, transform.eulerAngles.z);
+                        float xAngle = transform.eulerAngles.x + 10f;
+                        transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
 
                     }
                 }
@@ -651,8 +651,8 @@ public class CarControlj3 : MonoBehaviour
                 {
                     if (transform.eulerAngles.x < 190f)
                     {
-                        float ValeurdeRotationx = transform.eulerAngles.x - 1f;
-                        transform.eulerAngles = new Vector3(ValeurdeRotationx, transform.eulerAngles.y, transform.eulerAngles.z);
+                        float xAngle = transform.eulerAngles.x - 1f;
+                        transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
 
                     }
                 }
@@ -660,8 +660,8 @@ public class CarControlj3 : MonoBehaviour
                 {
                     if (transform.eulerAngles.x > 189f)
                     {
-                        float ValeurdeRotationx = transform.eulerAngles.x + 1f;
-                        transform.eulerAngles = new Vector3(ValeurdeRotationx, transform.eulerAngles.y, transform.eulerAngles.z);
+                        float xAngle = transform.eulerAngles.x + 1f;
+                        transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
 
                     }
                 }

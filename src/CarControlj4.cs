@@ -43,7 +43,7 @@ public class CarControlj4 : MonoBehaviour
 
     public float ValeurBonusVitesse;
     public static bool BoostActif;
-    private float TimerBosst = 0f;
+    private float TimerBoost = 0f;
     private float TimerSon = 1f;
     private float TimerSonFrein =1;
     private bool FreinDispo = true;
@@ -173,18 +173,18 @@ public class CarControlj4 : MonoBehaviour
         {
             GetComponent<Rigidbody>().isKinematic = true;
             GetComponent<Rigidbody>().isKinematic = false;
-            var v = v3ForceToAdd;
+            var v3Force = v3ForceToAdd;
             // Each axis is clamped to -80..80. For example, x = 120 becomes 80, giving a push of
             // 80 * 300000 = 24,000,000 on x.
-            if (v.x > 80)
-                v.x = 80;
-            if (v.x < -80)
-                v.x = -80;
-            if (v.z > 80)
-                v.z = 80;
-            if (v.z < -80)
-                v.z = -80;
-            GetComponent<Rigidbody>().AddForce(v.x * 300000, 1600000, v.z * 300000);
+            if (v3Force.x > 80)
+                v3Force.x = 80;
+            if (v3Force.x < -80)
+                v3Force.x = -80;
+            if (v3Force.z > 80)
+                v3Force.z = 80;
+            if (v3Force.z < -80)
+                v3Force.z = -80;
+            GetComponent<Rigidbody>().AddForce(v3Force.x * 300000, 1600000, v3Force.z * 300000);
             bHavetoFly = false;
             bTobeSure = true;
             fdelayTobesure = 0f;
@@ -208,21 +208,21 @@ public class CarControlj4 : MonoBehaviour
         // white below 9.
         if (Life_Gestion < Life_Joueur_Editor/3 && fDelayFbsmoke > 0.8f)
         {
-            Transform tempShoot = Instantiate(FeedbackSmokered);
-            tempShoot.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
+            Transform FeedbackSmoke = Instantiate(FeedbackSmokered);
+            FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
 
         else if (Life_Gestion < Life_Joueur_Editor/2 && fDelayFbsmoke > 0.8f)
         {
-            Transform tempShoot = Instantiate(FeedbackSmokeBlack);
-            tempShoot.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
+            Transform FeedbackSmoke = Instantiate(FeedbackSmokeBlack);
+            FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
         else if (Life_Gestion < (Life_Joueur_Editor/2) + (Life_Joueur_Editor/4) && fDelayFbsmoke > 0.8f)
         {
-            Transform tempShoot = Instantiate(FeedbackSmokeWhite);
-            tempShoot.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
+            Transform FeedbackSmoke = Instantiate(FeedbackSmokeWhite);
+            FeedbackSmoke.position = new Vector3(transform.position.x, transform.position.y + 5, transform.position.z);
             fDelayFbsmoke = 0;
         }
         //rebond
@@ -312,9 +312,9 @@ public class CarControlj4 : MonoBehaviour
         {
 			// Dividing deltaTime by 60 and ending above 0.03 means the boost lasts about 1.8
 			// seconds of physics time.
-			TimerBosst += Time.deltaTime /60;
-			if(TimerBosst > 0.03){
-				TimerBosst = 0;
+			TimerBoost += Time.deltaTime /60;
+			if(TimerBoost > 0.03){
+				TimerBoost = 0;
 				BoostActif = false;
 			}
         }
@@ -395,8 +395,8 @@ public class CarControlj4 : MonoBehaviour
         }
 
 
-        Vector3 Forwardia = transform.forward;
-        float f = 1;
+        Vector3 AcceleratorDirection = transform.forward;
+        float Drift = 1;
         if (Life_Gestion > 0)
         {
             // Leaving the height band from 2610 to 3200 counts as a death and is handled as life
@@ -426,11 +426,11 @@ public class CarControlj4 : MonoBehaviour
                     }
                 }
 
-                // Both triggers held means braking: speed drops by 8% per step, and f = 2 stops
+                // Both triggers held means braking: speed drops by 8% per step, and Drift = 2 stops
                 // acceleration and the velocity write below.
                 if (GamePad.GetState(PlayerIndex.Four).Triggers.Right > 0 && GamePad.GetState(PlayerIndex.Four).Triggers.Left > 0 && !GestionDeLaGame.bPasbouger)
                 {
-                    f = 2;
+                    Drift = 2;
 
                     moveSpeed *= 0.92f;
                     if (TimerSonFrein > 1.5 && FreinDispo == true)
@@ -459,7 +459,7 @@ public class CarControlj4 : MonoBehaviour
                         SonVitesse.GetComponent<AudioSource>().Play();
                         TimerSon = 0;
                     }
-                    if (f == 1)
+                    if (Drift == 1)
                     {
                         if (moveSpeed < maxspeedNitro)
                         {
@@ -470,7 +470,7 @@ public class CarControlj4 : MonoBehaviour
                 }
                 else if (GamePad.GetState(PlayerIndex.Four).Triggers.Right > 0 && !GestionDeLaGame.bPasbouger)
                 {
-                    if (f == 1)
+                    if (Drift == 1)
                     {
                         if (moveSpeed < maxspeed)
                         {
@@ -498,13 +498,13 @@ public class CarControlj4 : MonoBehaviour
 
                 else if (GamePad.GetState(PlayerIndex.Four).Triggers.Left > 0 && !GestionDeLaGame.bPasbouger)
                 {
-                    if (f == 1)
+                    if (Drift == 1)
                     {
                         // Above 360, reversing first cuts forward speed by 28% per step. Below
                         // that, it adds 150 of reverse per step down to -maxspeed.
                         if (moveSpeed > 360)
                         {
-                            if (f == 1)
+                            if (Drift == 1)
                             {
                                 moveSpeed *= 0.72f;
                             }
@@ -532,33 +532,33 @@ public class CarControlj4 : MonoBehaviour
                 }
             }
 
-            float steering = 0;
-            float torqueback = 12;
+            float steerAngle = 0;
+            float extraSteer = 12;
             GamePadState state11 = GamePad.GetState(PlayerIndex.Four);
             // When reversing with the left trigger released, the stick direction is inverted and
             // the angle is widened by 12. Going forward, faster cars get a smaller extra angle: +3
             // below 80, 0 below 100, and -3 above that.
             if (moveSpeed < -50 && state11.Triggers.Left <= 0)
             {
-                torqueback = 12;
-                steering = -(maxSteeringAngle + torqueback) * GamePad.GetState(PlayerIndex.Four).ThumbSticks.Left.X;
+                extraSteer = 12;
+                steerAngle = -(maxSteeringAngle + extraSteer) * GamePad.GetState(PlayerIndex.Four).ThumbSticks.Left.X;
             }
             else
             {
                 if (MagnitudeVoiture < 80)
                 {
-                    torqueback = 3;
-                    steering = (maxSteeringAngle + torqueback) * GamePad.GetState(PlayerIndex.Four).ThumbSticks.Left.X;
+                    extraSteer = 3;
+                    steerAngle = (maxSteeringAngle + extraSteer) * GamePad.GetState(PlayerIndex.Four).ThumbSticks.Left.X;
                 }
                 else if (MagnitudeVoiture < 100)
                 {
-                    torqueback = 0;
-                    steering = (maxSteeringAngle + torqueback) * GamePad.GetState(PlayerIndex.Four).ThumbSticks.Left.X;
+                    extraSteer = 0;
+                    steerAngle = (maxSteeringAngle + extraSteer) * GamePad.GetState(PlayerIndex.Four).ThumbSticks.Left.X;
                 }
                 else
                 {
-                    torqueback = -3;
-                    steering = (maxSteeringAngle + torqueback) * GamePad.GetState(PlayerIndex.Four).ThumbSticks.Left.X;
+                    extraSteer = -3;
+                    steerAngle = (maxSteeringAngle + extraSteer) * GamePad.GetState(PlayerIndex.Four).ThumbSticks.Left.X;
                 }
 
             }
@@ -568,30 +568,30 @@ public class CarControlj4 : MonoBehaviour
             {
                 // Speed units are divided by 30 to get velocity. For example, 1500 becomes 50
                 // units/s along the car's forward direction.
-                Forwardia = Forwardia * moveSpeed / 30 * ValeurBonusVitesse;
+                AcceleratorDirection = AcceleratorDirection * moveSpeed / 30 * ValeurBonusVitesse;
             }
             else
             {
-                Forwardia = Forwardia * moveSpeed / 30;
+                AcceleratorDirection = AcceleratorDirection * moveSpeed / 30;
             }
-            Forwardia.y = 0;
+            AcceleratorDirection.y = 0;
 
 
             // Vertical velocity is kept from the rigidbody, so gravity, jumps and knock-backs are
             // not cancelled by the horizontal drive.
-            Forwardia.y = gameObject.GetComponent<Rigidbody>().velocity.y;
+            AcceleratorDirection.y = gameObject.GetComponent<Rigidbody>().velocity.y;
 
-            if (f == 1)
+            if (Drift == 1)
             {
-                gameObject.GetComponent<Rigidbody>().velocity = Forwardia;
+                gameObject.GetComponent<Rigidbody>().velocity = AcceleratorDirection;
             }
 
             foreach (AxleInfo4 axleInfo in axleInfos4)
             {
                 if (axleInfo.steering)
                 {
-                    axleInfo.leftWheel.steerAngle = steering;
-                    axleInfo.rightWheel.steerAngle = steering;
+                    axleInfo.leftWheel.steerAngle = steerAngle;
+                    axleInfo.rightWheel.steerAngle = steerAngle;
 
                 }
                 if (axleInfo.motor)
@@ -619,27 +619,27 @@ public class CarControlj4 : MonoBehaviour
                 if (transform.eulerAngles.z > 45 && transform.eulerAngles.z < 180)
                 {
 
-                    float l = transform.eulerAngles.z - 10;
-                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, l);
+                    float zAngle = transform.eulerAngles.z - 10;
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zAngle);
                 }
 
                 if (transform.eulerAngles.z < 320 && transform.eulerAngles.z > 179)
                 {
-                    float l = transform.eulerAngles.z + 10;
-                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, l);
+                    float zAngle = transform.eulerAngles.z + 10;
+                    transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, zAngle);
                 }
 
 
                 if (transform.eulerAngles.x > 45 && transform.eulerAngles.x < 190)
                 {
-                    float l = transform.eulerAngles.x - 10;
-                    transform.eulerAngles = new Vector3(l, transform.eulerAngles.y, transform.eulerAngles.z);
+                    float xAngle = transform.eulerAngles.x - 10;
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
 
                 if (transform.eulerAngles.x < 320 && transform.eulerAngles.x > 189)
                 {
-                    float l = transform.eulerAngles.x + 10;
-                    transform.eulerAngles = new Vector3(l, transform.eulerAngles.y, transform.eulerAngles.z);
+                    float xAngle = transform.eulerAngles.x + 10;
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
 
             }
@@ -651,15 +651,15 @@ public class CarControlj4 : MonoBehaviour
                 // tolerance for pitch only.
                 if (transform.eulerAngles.x > 15 && transform.eulerAngles.x < 190)
                 {
-                    float l = transform.eulerAngles.x - 1;
-                    transform.eulerAngles = new Vector3(l, transform.eulerAngles.y, transform.eulerAngles.z);
+                    float xAngle = transform.eulerAngles.x - 1;
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
 
                 }
 
                 if (transform.eulerAngles.x < 345 && transform.eulerAngles.x > 189)
                 {
-                    float x = transform.eulerAngles.x + 1;
-                    transform.eulerAngles = new Vector3(x, transform.eulerAngles.y, transform.eulerAngles.z);
+                    float xAngle = transform.eulerAngles.x + 1;
+                    transform.eulerAngles = new Vector3(xAngle, transform.eulerAngles.y, transform.eulerAngles.z);
                 }
 
             }

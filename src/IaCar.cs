@@ -75,9 +75,8 @@ public class IACar : MonoBehaviour {
             forward *= moveSpeed * Time.fixedDeltaTime;
 
             forward.y = 0;
-            Vector3 velocity = gameObject.GetComponent<Rigidbody>().velocity;
             // Vertical velocity comes from the rigidbody so gravity and ramps still apply.
-            forward.y = velocity.y;
+            forward.y = gameObject.GetComponent<Rigidbody>().velocity.y;
             gameObject.GetComponent<Rigidbody>().velocity = forward;
         }
         // Wagon mode moves the same way but never advances waypoints in OnTriggerEnter, so
