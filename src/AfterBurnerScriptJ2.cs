@@ -16,10 +16,10 @@ public class AfterBurnerScriptJ2 : MonoBehaviour {
     {
        
 
-        GamePadState padStatee = GamePad.GetState(PlayerIndex.Two);
-        var Buttonss = padStatee.Buttons;
+        GamePadState state = GamePad.GetState(PlayerIndex.Two);
+        var stateBouton = state.Buttons;
         // Nitro shows only with the boost button held, more than 2 nitro left and cars not frozen.
-        if (Buttonss.RightShoulder == ButtonState.Pressed && CarControl2.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
+        if (stateBouton.RightShoulder == ButtonState.Pressed && CarControl2.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
         {
             transform.FindChild("AfterburnerNitro").gameObject.SetActive(true);
             transform.FindChild("Afterburner2Nitro").gameObject.SetActive(true);

@@ -15,10 +15,10 @@ public class AfterBurnerScriptj3 : MonoBehaviour {
     {
        
 
-        GamePadState padStatee = GamePad.GetState(PlayerIndex.Three);
-        var Buttonss = padStatee.Buttons;
+        GamePadState state = GamePad.GetState(PlayerIndex.Three);
+        var stateBouton = state.Buttons;
         // Nitro shows only with boost held, more than 2 nitro left and cars not frozen.
-        if (Buttonss.RightShoulder == ButtonState.Pressed && CarControlj3.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
+        if (stateBouton.RightShoulder == ButtonState.Pressed && CarControlj3.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
         {
             transform.FindChild("AfterburnerNitro").gameObject.SetActive(true);
             transform.FindChild("Afterburner2Nitro").gameObject.SetActive(true);

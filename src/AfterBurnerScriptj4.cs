@@ -16,10 +16,10 @@ public class AfterBurnerScriptj4 : MonoBehaviour {
     {
        
 
-        GamePadState padStatee = GamePad.GetState(PlayerIndex.Four);
-        var Buttonss = padStatee.Buttons;
+        GamePadState state = GamePad.GetState(PlayerIndex.Four);
+        var stateBouton = state.Buttons;
         // Nitro shows only with boost held, more than 2 nitro left and cars not frozen.
-        if (Buttonss.RightShoulder == ButtonState.Pressed && CarControlj4.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
+        if (stateBouton.RightShoulder == ButtonState.Pressed && CarControlj4.fRecupQuantity > 2 && !GestionDeLaGame.bPasbouger)
         {
             transform.FindChild("AfterburnerNitro").gameObject.SetActive(true);
             transform.FindChild("Afterburner2Nitro").gameObject.SetActive(true);

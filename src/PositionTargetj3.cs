@@ -31,30 +31,30 @@ public class PositionTargetj3 : MonoBehaviour
 	{
 		//The desired position is the position and rotation of the target, transformed by the offset vector.
 
-		var Q = Position_Car.transform.eulerAngles.y;
+		var yaw = Position_Car.transform.eulerAngles.y;
 		
-		var Rotation = Quaternion.Euler (0, Q , 0 );
+		var yawRotation = Quaternion.Euler (0, yaw , 0 );
 
-		transform.rotation = Quaternion.Slerp (transform.rotation, Rotation, Time.deltaTime * rotationspeed );
+		transform.rotation = Quaternion.Slerp (transform.rotation, yawRotation, Time.deltaTime * rotationspeed );
 
-		Vector3 target10 = Position_Car.transform.position;
+		Vector3 carPosition = Position_Car.transform.position;
 			
-		Vector3 target20 = (target10 - Rotation * offset);
+		Vector3 followPosition = (carPosition - yawRotation * offset);
 			
 		// Below -20 uses fVitesseNitro, below 2000 fVitesseNormal, otherwise fVitesseRecule.
 		if(CarControlj3.fRecuperationVitesse < -20)
 			{
 				
-			transform.position = Vector3.Slerp(transform.position, target20, Time.deltaTime * rotationspeed * fVitesseNitro);
+			transform.position = Vector3.Slerp(transform.position, followPosition, Time.deltaTime * rotationspeed * fVitesseNitro);
 			}
 		else if(CarControlj3.fRecuperationVitesse < 2000)
 			{
 				
-			transform.position = Vector3.Slerp(transform.position, target20, Time.deltaTime * rotationspeed * fVitesseNormal);
+			transform.position = Vector3.Slerp(transform.position, followPosition, Time.deltaTime * rotationspeed * fVitesseNormal);
 			}
 		else{
 				
-			transform.position = Vector3.Slerp(transform.position, target20, Time.deltaTime * rotationspeed * fVitesseRecule);
+			transform.position = Vector3.Slerp(transform.position, followPosition, Time.deltaTime * rotationspeed * fVitesseRecule);
 			}
 
 		

@@ -34,33 +34,33 @@ public class Position_Target : MonoBehaviour
 
         // Only the car's yaw is copied, so pitch and roll from jumps or slopes never tilt the
         // target.
-        float rot = Position_Car.transform.eulerAngles.y;
-        Quaternion degreerot = Quaternion.Euler(0, rot, 0);
+        float yaw = Position_Car.transform.eulerAngles.y;
+        Quaternion yawRotation = Quaternion.Euler(0, yaw, 0);
 
         // Blend factor is deltaTime * rotationspeed, e.g. 0.016 * 6 ≈ 0.1, so about a tenth of the
         // remaining turn is closed each frame at 60 fps.
-        transform.rotation = Quaternion.Slerp(transform.rotation, degreerot, Time.deltaTime * rotationspeed);
+        transform.rotation = Quaternion.Slerp(transform.rotation, yawRotation, Time.deltaTime * rotationspeed);
         
-        Vector3 AstacommeTonMCollider = Position_Car.transform.position;
+        Vector3 carPosition = Position_Car.transform.position;
         // Rotating the start offset by the current yaw keeps the target at the same spot relative
         // to the car's heading, not a fixed world direction.
-        Vector3 degremcollider = AstacommeTonMCollider - degreerot * offset;
+        Vector3 followPosition = carPosition - yawRotation * offset;
 
                         // Three bands on the shared speed value: below -20, from -20 up to 2000,
                         // and 2000 or more. Each band only swaps the multiplier on the follow
                         // rate.
                         if(CarControl.fRecuperationVitesse < -20)
                         {
-                            transform.position = Vector3.Slerp(transform.position, degremcollider, Time.deltaTime * rotationspeed * fVitesseNitro);
+                            transform.position = Vector3.Slerp(transform.position, followPosition, Time.deltaTime * rotationspeed * fVitesseNitro);
                         }
                         else if(CarControl.fRecuperationVitesse< 2000)
                         {
-                            transform.position = Vector3.Slerp(transform.position, degremcollider, Time.deltaTime * rotationspeed * fVitesseNormal);
+                            transform.position = Vector3.Slerp(transform.position, followPosition, Time.deltaTime * rotationspeed * fVitesseNormal);
                         }
                         else
                         {
                             
-                            transform.position = Vector3.Slerp(transform.position, degremcollider, Time.deltaTime * rotationspeed * fVitesseRecule);
+                            transform.position = Vector3.Slerp(transform.position, followPosition, Time.deltaTime * rotationspeed * fVitesseRecule);
                     
                         }
 
