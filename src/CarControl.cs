@@ -187,7 +187,7 @@ public class CarControl : MonoBehaviour {
         fDelayImu -= Time.deltaTime;
 
         if (fGatlingBonus != 0)
-            fGatlingBonus += 1 * Time.deltaTime;
+            fGatlingBonus += Time.deltaTime;
 
         fSpeedMagn = moveSpeed;
 
@@ -434,7 +434,7 @@ public class CarControl : MonoBehaviour {
 
         if (Life_Gestion < 0)
         {
-            creationTime = creationTime + (1 * Time.deltaTime);
+            creationTime = creationTime + Time.deltaTime;
             if (creationTime >= LaunchTime)
             {
                 Torepop = true;
@@ -635,7 +635,7 @@ public class CarControl : MonoBehaviour {
             {
                 if (MagnitudeVoiture < 80)
                 {
-                    extraSteer = 3 + 0;
+                    extraSteer = 3;
                     steerAngle = (maxSteeringAngle + extraSteer) * GamePad.GetState(PlayerIndex.One).ThumbSticks.Left.X;
                 }
                 else if (MagnitudeVoiture < 100f)

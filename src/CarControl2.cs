@@ -152,7 +152,7 @@ public class CarControl2 : MonoBehaviour
 
         fDelayImu -= Time.deltaTime;
         if(fGatlingBonus!=0)
-        fGatlingBonus += 1 * Time.deltaTime;
+        fGatlingBonus += Time.deltaTime;
 
         // This counter rises by 0.05 per physics step, so the 3 threshold is about 60 steps after
         // a launch, whatever the step length is.
@@ -387,7 +387,7 @@ public class CarControl2 : MonoBehaviour
         // skipped, so the car takes no input until respawn.
         if (Life_Gestion < 0)
         {
-            creationTime += 1 * Time.deltaTime;
+            creationTime += Time.deltaTime;
             // With LaunchTime = 5 and creationTime rising by Time.deltaTime, respawn happens about
             // five seconds after death.
             if (creationTime >= LaunchTime)

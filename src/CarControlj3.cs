@@ -153,7 +153,7 @@ public class CarControlj3 : MonoBehaviour
         fDelayImu -= Time.deltaTime;
         if (fGatlingBonus != 0)
         {
-            fGatlingBonus += 1 * Time.deltaTime;
+            fGatlingBonus += Time.deltaTime;
         }
         fdelayTobesure += 0.05f;
 
@@ -375,7 +375,7 @@ public class CarControlj3 : MonoBehaviour
         }
         if (Life_Gestion < 0)
         {
-            creationTime += 1 * Time.deltaTime;
+            creationTime += Time.deltaTime;
             if (creationTime >= LaunchTime)
             {
                 Torepop = true;

@@ -155,7 +155,7 @@ public class CarControlj4 : MonoBehaviour
         fDelayImu -= Time.deltaTime;
 
         if(fGatlingBonus != 0)
-        fGatlingBonus +=1 * Time.deltaTime;
+        fGatlingBonus += Time.deltaTime;
 
         fSpeedMagn = moveSpeed;
 
@@ -367,7 +367,7 @@ public class CarControlj4 : MonoBehaviour
         if (Life_Gestion < 0)
         {
 
-            creationTime += 1 * Time.deltaTime;
+            creationTime += Time.deltaTime;
             // The car stays dead for LaunchTime seconds, then reappears at its start position
             // facing TargetRespawn, with its shield on for fDelayEditorImu seconds.
             if (creationTime >= LaunchTime)
