@@ -70,7 +70,7 @@ public class GestionMenu : MonoBehaviour
         GestionDeLaGame.TimerMax = 60;
 
 		TimerRelanceIntro = 0;
-		iModeDeJeu  = 0;
+		iModeDeJeu  = (int)TypeDeMode.Deathmatch;
 
 		bSonPLay = false;
 	}
@@ -83,7 +83,7 @@ public class GestionMenu : MonoBehaviour
 	{
 
 		//Management des jeux Scores
-		if(iModeDeJeu == 0) //mode death
+		if(iModeDeJeu == (int)TypeDeMode.Deathmatch) //mode death
 		{
 			gKill.SetActive(true);
 			gScores.SetActive(false);
@@ -369,7 +369,7 @@ public class GestionMenu : MonoBehaviour
 						TimerRelanceIntro = 0;
 						
 
-						if(iModeDeJeu == 0)
+						if(iModeDeJeu == (int)TypeDeMode.Deathmatch)
 						{
 							int j;
 							int i; // random Son
@@ -387,7 +387,7 @@ public class GestionMenu : MonoBehaviour
 							ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 							// Crown mode goals run in steps of 10.
-							GestionDeLaGame.KillAFair = 10 ; iModeDeJeu = 1;
+							GestionDeLaGame.KillAFair = 10 ; iModeDeJeu = (int)TypeDeMode.Roi;
 						}
 						else
 						{
@@ -406,7 +406,7 @@ public class GestionMenu : MonoBehaviour
 							ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 						
 						
-							GestionDeLaGame.KillAFair = 5 ; iModeDeJeu = 0;
+							GestionDeLaGame.KillAFair = 5 ; iModeDeJeu = (int)TypeDeMode.Deathmatch;
 						}
 
 						GetComponent<AudioSource>().Play();
@@ -418,7 +418,7 @@ public class GestionMenu : MonoBehaviour
 						{
 							TimerRelanceIntro = 0;
 							
-							if(iModeDeJeu == 0)
+							if(iModeDeJeu == (int)TypeDeMode.Deathmatch)
 							{
 								
 								int j;
@@ -435,7 +435,7 @@ public class GestionMenu : MonoBehaviour
 								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 								
 								
-								GestionDeLaGame.KillAFair = 10 ; iModeDeJeu = 1;
+								GestionDeLaGame.KillAFair = 10 ; iModeDeJeu = (int)TypeDeMode.Roi;
 								
 							}
 							else
@@ -454,7 +454,7 @@ public class GestionMenu : MonoBehaviour
 								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 								
 								
-								GestionDeLaGame.KillAFair = 5 ; iModeDeJeu = 0;
+								GestionDeLaGame.KillAFair = 5 ; iModeDeJeu = (int)TypeDeMode.Deathmatch;
 								
 							}
 
@@ -477,7 +477,7 @@ public class GestionMenu : MonoBehaviour
 						{
 							TimerRelanceIntro = 0;
 
-							if(iModeDeJeu == 0)
+							if(iModeDeJeu == (int)TypeDeMode.Deathmatch)
 							{
 
 								// The test is < 100, so 95 + 5 reaches 100 and the next press goes
@@ -510,7 +510,7 @@ public class GestionMenu : MonoBehaviour
 
 									}
 							}else
-								if(iModeDeJeu == 1)
+								if(iModeDeJeu == (int)TypeDeMode.Roi)
 								{
 									if(GestionDeLaGame.KillAFair < 300)
 									{
@@ -552,7 +552,7 @@ public class GestionMenu : MonoBehaviour
 					if (Timerb > 0.0025)
 					{
 						TimerRelanceIntro = 0;
-						if(iModeDeJeu == 0)
+						if(iModeDeJeu == (int)TypeDeMode.Deathmatch)
 						{
 							// Left from the base goes to Infinity, and left from Infinity goes to
 							// the cap: 5 → ∞ → 100.
@@ -594,7 +594,7 @@ public class GestionMenu : MonoBehaviour
 							
 						}
 
-						if(iModeDeJeu == 1)
+						if(iModeDeJeu == (int)TypeDeMode.Roi)
 						{
 							if(GestionDeLaGame.KillAFair > 10  )
 							{

@@ -31,7 +31,7 @@ public class Podium : MonoBehaviour {
 		
 		// Mode 0 ranks by regular score and mode 1 by crown points. Any other mode leaves every
 		// score at zero, and player 1 then takes first place.
-		if(GestionMenu.iModeDeJeu == 0)
+		if(GestionMenu.iModeDeJeu == (int)TypeDeMode.Deathmatch)
 		{
 			Score1 = MenuDeScores.ScoresJoueur1.Scores;
 			Score2 = MenuDeScores.ScoresJoueur2.Scores;
@@ -39,7 +39,7 @@ public class Podium : MonoBehaviour {
 			Score4 = MenuDeScores.ScoresJoueur4.Scores;
 		}
 		
-		else if(GestionMenu.iModeDeJeu == 1)
+		else if(GestionMenu.iModeDeJeu == (int)TypeDeMode.Roi)
 		{
 			Score1 = MenuDeScores.ScoresJoueur1.ScoresCrown;
 			Score2 = MenuDeScores.ScoresJoueur2.ScoresCrown;
@@ -55,201 +55,200 @@ public class Podium : MonoBehaviour {
 		// 3, 3, 1, 0, player 1 is first and player 2 is second.
 		if(Score1 >= Score2 && Score1 >= Score3 && Score1 >= Score4)
 		{
-			var PlayerIns1 = (Transform) Instantiate(player1, Premier.position, Premier.rotation);
+			Instantiate(player1, Premier.position, Premier.rotation);
 			
 			if(Score2 >= Score3 && Score2 >= Score4)
 			{
-				var PlayerIns2 = (Transform) Instantiate(player2, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player2, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score3 >= Score4)
 				{
-					var PlayerIns3 = (Transform) Instantiate(player3, Troisieme.position, Troisieme.rotation);
+					Instantiate(player3, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns4 = (Transform) Instantiate(player4, Troisieme.position, Troisieme.rotation);
+					Instantiate(player4, Troisieme.position, Troisieme.rotation);
 				}
 			}
 			
 			else if(Score3 >= Score2 && Score3 >= Score4)
 			{
-				var PlayerIns3j2 = (Transform) Instantiate(player3, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player3, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score2 >= Score4)
 				{
-					var PlayerIns2j3 = (Transform) Instantiate(player2, Troisieme.position, Troisieme.rotation);
+					Instantiate(player2, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns4j3 = (Transform) Instantiate(player4, Troisieme.position, Troisieme.rotation);
+					Instantiate(player4, Troisieme.position, Troisieme.rotation);
 				}
 			}
 			
 			else if(Score4 >= Score2 && Score4 >= Score3)
 			{
-				var PlayerIns4j2 = (Transform) Instantiate(player4, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player4, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score2 >= Score3)
 				{
-					var PlayerIns2j4 = (Transform) Instantiate(player2, Troisieme.position, Troisieme.rotation);
+					Instantiate(player2, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns3j4 = (Transform) Instantiate(player3, Troisieme.position, Troisieme.rotation);
+					Instantiate(player3, Troisieme.position, Troisieme.rotation);
 				}
 			}
 		}
 		
 		else if(Score2 >= Score1 && Score2 >= Score3 && Score2 >= Score4)
 		{
-			var PlayerIns2b = (Transform) Instantiate(player2, Premier.position, Premier.rotation);
+			Instantiate(player2, Premier.position, Premier.rotation);
 			
 			if(Score1 >= Score3 && Score1 >= Score4)
 			{
-				var PlayerIns1b = (Transform) Instantiate(player1, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player1, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score3 >= Score4)
 				{
-					var PlayerIns3b = (Transform) Instantiate(player3, Troisieme.position, Troisieme.rotation);
+					Instantiate(player3, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns4b = (Transform) Instantiate(player4, Troisieme.position, Troisieme.rotation);
+					Instantiate(player4, Troisieme.position, Troisieme.rotation);
 				}
 			}
 			
 			else if(Score3 >= Score1 && Score3 >= Score4)
 			{
-				var PlayerIns3j1 = (Transform) Instantiate(player3, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player3, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score1 >= Score4)
 				{
-					var PlayerIns1j3 = (Transform) Instantiate(player1, Troisieme.position, Troisieme.rotation);
+					Instantiate(player1, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns4j3bis = (Transform) Instantiate(player4, Troisieme.position, Troisieme.rotation);
+					Instantiate(player4, Troisieme.position, Troisieme.rotation);
 				}
 			}
 			
 			else if(Score4 >= Score1 && Score4 >= Score3)
 			{
-				var PlayerIns4j1 = (Transform) Instantiate(player4, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player4, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score1 >= Score3)
 				{
-					var PlayerIns1j4 = (Transform) Instantiate(player1, Troisieme.position, Troisieme.rotation);
+					Instantiate(player1, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns3j4bis = (Transform) Instantiate(player3, Troisieme.position, Troisieme.rotation);
+					Instantiate(player3, Troisieme.position, Troisieme.rotation);
 				}
 			}
 		}
 		
 		else if(Score3 >= Score1 && Score3 >= Score2 && Score3 >= Score4)
 		{
-			var PlayerIns3c = (Transform) Instantiate(player3, Premier.position, Premier.rotation);
+			Instantiate(player3, Premier.position, Premier.rotation);
 			
 			if(Score1 >= Score2 && Score1 >= Score4)
 			{
-				var PlayerIns1c = (Transform) Instantiate(player1, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player1, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score2 >= Score4)
 				{
-					var PlayerIns2c = (Transform) Instantiate(player2, Troisieme.position, Troisieme.rotation);
+					Instantiate(player2, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns4c = (Transform) Instantiate(player4, Troisieme.position, Troisieme.rotation);
+					Instantiate(player4, Troisieme.position, Troisieme.rotation);
 				}
 			}
 			
 			else if(Score2 >= Score1 && Score2 >= Score4)
 			{
-				var PlayerIns2j1 = (Transform) Instantiate(player2, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player2, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score1 >= Score4)
 				{
-					var PlayerIns1j2 = (Transform) Instantiate(player1, Troisieme.position, Troisieme.rotation);
+					Instantiate(player1, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns4j2bis = (Transform) Instantiate(player4, Troisieme.position, Troisieme.rotation);
+					Instantiate(player4, Troisieme.position, Troisieme.rotation);
 				}
 			}
 			
 			else if(Score4 >= Score1 && Score4 >= Score2)
 			{
-				var PlayerIns4j1bis = (Transform) Instantiate(player4, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player4, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score1 >= Score2)
 				{
-					var PlayerIns1j2bis = (Transform) Instantiate(player1, Troisieme.position, Troisieme.rotation);
+					Instantiate(player1, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns2j4bis = (Transform) Instantiate(player2, Troisieme.position, Troisieme.rotation);
+					Instantiate(player2, Troisieme.position, Troisieme.rotation);
 				}
 			}
 		}
 		
 		else if(Score4 >= Score1 && Score4 >= Score3 && Score4 >= Score2)
 		{
-			var PlayerIns4c = (Transform) Instantiate(player4, Premier.position, Premier.rotation);
+			Instantiate(player4, Premier.position, Premier.rotation);
 			
 			if(Score1 >= Score3 && Score1 >= Score2)
 			{
-				var PlayerIns1d = (Transform) Instantiate(player1, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player1, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score3 >= Score2)
 				{
-					var PlayerIns3d = (Transform) Instantiate(player3, Troisieme.position, Troisieme.rotation);
+					Instantiate(player3, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					// Player 2 is spawned here even though the variable is named PlayerIns4d.
-					var PlayerIns4d = (Transform) Instantiate(player2, Troisieme.position, Troisieme.rotation);
+					Instantiate(player2, Troisieme.position, Troisieme.rotation);
 				}
 			}
 			
 			else if(Score3 >= Score1 && Score3 >= Score2)
 			{
-				var PlayerIns3j1bis = (Transform) Instantiate(player3, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player3, Deuxieme.position, Deuxieme.rotation);
 				
 				if(Score1 >= Score2)
 				{
-					var PlayerIns1j3bis = (Transform) Instantiate(player1, Troisieme.position, Troisieme.rotation);
+					Instantiate(player1, Troisieme.position, Troisieme.rotation);
 				}
 
 				else
 				{
-					var PlayerIns2j3bis = (Transform) Instantiate(player2, Troisieme.position, Troisieme.rotation);
+					Instantiate(player2, Troisieme.position, Troisieme.rotation);
 				}				
 			}
 			
 			else if(Score2 >= Score1 && Score2 >= Score3)
 			{
-				var PlayerIns2j1bis = (Transform) Instantiate(player2, Deuxieme.position, Deuxieme.rotation);
+				Instantiate(player2, Deuxieme.position, Deuxieme.rotation);
 
 				if(Score1 >= Score3)
 				{
-					var PlayerIns1j2bis2 = (Transform) Instantiate(player1, Troisieme.position, Troisieme.rotation);
+					Instantiate(player1, Troisieme.position, Troisieme.rotation);
 				}
 				
 				else
 				{
-					var PlayerIns3j2bis = (Transform) Instantiate(player3, Troisieme.position, Troisieme.rotation);
+					Instantiate(player3, Troisieme.position, Troisieme.rotation);
 				}	
 			}
 		}

@@ -17,7 +17,7 @@ public class PointCrown : MonoBehaviour
 	
 	void Update () {
 		
-		if(GestionMenu.iModeDeJeu == 1)
+		if(GestionMenu.iModeDeJeu == (int)TypeDeMode.Roi)
 		{
 			if(NumJoueur == 1)
 				Point.text = string.Empty + MenuDeScores.ScoresJoueur1.ScoresCrown + "/" + GestionDeLaGame.KillAFair;

@@ -21,7 +21,7 @@ public class PopAretardement : MonoBehaviour
 	
 	void Update()
 	{
-		if(GestionMenu.iModeDeJeu == 1)
+		if(GestionMenu.iModeDeJeu == (int)TypeDeMode.Roi)
 		{
 			// bPopInitial stops the activation from repeating on later frames. Time is measured
 			// from Awake, not from when the mode was set.

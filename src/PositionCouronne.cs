@@ -29,7 +29,7 @@ public class PositionCouronne : MonoBehaviour
 	
 	void FixedUpdate () 
 	{
-		if(GestionMenu.iModeDeJeu == 0)
+		if(GestionMenu.iModeDeJeu == (int)TypeDeMode.Deathmatch)
 		{
 			scoresj1 = MenuDeScores.ScoresJoueur1.Scores;
 			scoresj2 = MenuDeScores.ScoresJoueur2.Scores;
@@ -96,7 +96,7 @@ public class PositionCouronne : MonoBehaviour
 		}
 		
 		
-		else if(GestionMenu.iModeDeJeu == 1)
+		else if(GestionMenu.iModeDeJeu == (int)TypeDeMode.Roi)
 		{
 			// Only the first car in the order 1 to 4 whose bActiveCrown is set gets the crown,
 			// even if several are set.
