@@ -78,34 +78,34 @@ public class FollowArrow : MonoBehaviour {
 
         if (CarControl.bActiveCrown)
         {
-            MychildBlue.GetComponent<Transform>().LookAt(J1.transform.position);
-            MychildRed.GetComponent<Transform>().LookAt(J1.transform.position);
-            MychildPink.GetComponent<Transform>().LookAt(J1.transform.position);
-            MychildGreen.GetComponent<Transform>().LookAt(J1.transform.position);
+            MychildBlue.transform.LookAt(J1.transform.position);
+            MychildRed.transform.LookAt(J1.transform.position);
+            MychildPink.transform.LookAt(J1.transform.position);
+            MychildGreen.transform.LookAt(J1.transform.position);
 
         }
         else if(CarControl2.bActiveCrown)
         {
-            MychildBlue.GetComponent<Transform>().LookAt(J2.transform.position);
-            MychildRed.GetComponent<Transform>().LookAt(J2.transform.position);
-            MychildPink.GetComponent<Transform>().LookAt(J2.transform.position);
-            MychildGreen.GetComponent<Transform>().LookAt(J2.transform.position);
+            MychildBlue.transform.LookAt(J2.transform.position);
+            MychildRed.transform.LookAt(J2.transform.position);
+            MychildPink.transform.LookAt(J2.transform.position);
+            MychildGreen.transform.LookAt(J2.transform.position);
 
         }
         else if (CarControlj3.bActiveCrown)
         {
 
-            MychildBlue.GetComponent<Transform>().LookAt(J3.transform.position);
-            MychildRed.GetComponent<Transform>().LookAt(J3.transform.position);
-            MychildPink.GetComponent<Transform>().LookAt(J3.transform.position);
-            MychildGreen.GetComponent<Transform>().LookAt(J3.transform.position);
+            MychildBlue.transform.LookAt(J3.transform.position);
+            MychildRed.transform.LookAt(J3.transform.position);
+            MychildPink.transform.LookAt(J3.transform.position);
+            MychildGreen.transform.LookAt(J3.transform.position);
         }
         else if (CarControlj4.bActiveCrown)
         {
-            MychildBlue.GetComponent<Transform>().LookAt(J4.transform.position);
-            MychildRed.GetComponent<Transform>().LookAt(J4.transform.position);
-            MychildPink.GetComponent<Transform>().LookAt(J4.transform.position);
-            MychildGreen.GetComponent<Transform>().LookAt(J4.transform.position);
+            MychildBlue.transform.LookAt(J4.transform.position);
+            MychildRed.transform.LookAt(J4.transform.position);
+            MychildPink.transform.LookAt(J4.transform.position);
+            MychildGreen.transform.LookAt(J4.transform.position);
 
         }
 

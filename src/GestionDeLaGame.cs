@@ -137,9 +137,9 @@ public class GestionDeLaGame : MonoBehaviour {
             TimerGame += Time.deltaTime;
             // Seconds left, rounded, such as 90.4 giving 90. At 0 or less the match clock has run
             // out.
-            float tempBasD = (Mathf.Round(TimerMax - TimerGame * 1f)) / 1f;
+            float tempBasD = Mathf.Round(TimerMax - TimerGame);
             // STOCKAGE TEMP DE GAME
-            if (TimerMax != Mathf.Infinity && TimerMax != Mathf.Infinity)
+            if (TimerMax != Mathf.Infinity)
             {
                 // For example, 125.7 s left gives 2 minutes and 5 seconds. Seconds have no leading
                 // zero, so the clock shows "2:5".

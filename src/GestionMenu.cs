@@ -99,7 +99,7 @@ public class GestionMenu : MonoBehaviour
 		// ****************************************
 
 
-		Timerb += Time.deltaTime / SecondsFullb * 1;
+		Timerb += Time.deltaTime / SecondsFullb;
 			
 		//Cette partie correspond au menu
 		//********************************
@@ -133,7 +133,7 @@ public class GestionMenu : MonoBehaviour
 				Transform ParticulesAEclater;
 				
 				
-				ParticulesAEclater = Instantiate(SonPlay[i-1]) as Transform;
+				ParticulesAEclater = Instantiate(SonPlay[i-1]);
 				ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 				bSonPLay = true;
 				
@@ -157,7 +157,7 @@ public class GestionMenu : MonoBehaviour
 				Transform ParticulesAEclater;
 				
 				
-				ParticulesAEclater = Instantiate(SonPlay[i-1]) as Transform;
+				ParticulesAEclater = Instantiate(SonPlay[i-1]);
 				ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 				bSonPLay = true;
 				
@@ -182,7 +182,7 @@ public class GestionMenu : MonoBehaviour
 				Transform ParticulesAEclater;
 				
 				
-				ParticulesAEclater = Instantiate(SonPlay[i-1]) as Transform;
+				ParticulesAEclater = Instantiate(SonPlay[i-1]);
 				ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 				bSonPLay = true;
 				
@@ -298,7 +298,7 @@ public class GestionMenu : MonoBehaviour
 						
 						
 
-						ParticulesAEclater = Instantiate(SonLeave[i-1]) as Transform;
+						ParticulesAEclater = Instantiate(SonLeave[i-1]);
 						ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 						
 						// Resets the credits timer before screen 3, as opening and closing screen 2
@@ -383,7 +383,7 @@ public class GestionMenu : MonoBehaviour
 							Transform ParticulesAEclater;
 							
 							
-							ParticulesAEclater = Instantiate(SonGameModeGameOfCrown[i]) as Transform;
+							ParticulesAEclater = Instantiate(SonGameModeGameOfCrown[i]);
 							ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 							// Crown mode goals run in steps of 10.
@@ -402,7 +402,7 @@ public class GestionMenu : MonoBehaviour
 							Transform ParticulesAEclater;
 							
 							
-							ParticulesAEclater = Instantiate(SonModeGameDeath[i]) as Transform;
+							ParticulesAEclater = Instantiate(SonModeGameDeath[i]);
 							ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 						
 						
@@ -431,7 +431,7 @@ public class GestionMenu : MonoBehaviour
 								Transform ParticulesAEclater;
 								
 								
-								ParticulesAEclater = Instantiate(SonGameModeGameOfCrown[i-1]) as Transform;
+								ParticulesAEclater = Instantiate(SonGameModeGameOfCrown[i-1]);
 								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 								
 								
@@ -450,7 +450,7 @@ public class GestionMenu : MonoBehaviour
 								Transform ParticulesAEclater;
 								
 								
-								ParticulesAEclater = Instantiate(SonModeGameDeath[i-1]) as Transform;
+								ParticulesAEclater = Instantiate(SonModeGameDeath[i-1]);
 								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 								
 								
@@ -505,7 +505,7 @@ public class GestionMenu : MonoBehaviour
 										Transform ParticulesAEclater;
 										
 										
-										ParticulesAEclater = Instantiate(Infinity[i-1]) as Transform;
+										ParticulesAEclater = Instantiate(Infinity[i-1]);
 										ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 									}
@@ -535,7 +535,7 @@ public class GestionMenu : MonoBehaviour
 											Transform ParticulesAEclater;
 											
 											
-											ParticulesAEclater = Instantiate(Infinity[i-1]) as Transform;
+											ParticulesAEclater = Instantiate(Infinity[i-1]);
 											ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 											
 										}									
@@ -585,7 +585,7 @@ public class GestionMenu : MonoBehaviour
 								Transform ParticulesAEclater;
 								
 								
-								ParticulesAEclater = Instantiate(Infinity[i-1]) as Transform;
+								ParticulesAEclater = Instantiate(Infinity[i-1]);
 								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 								GetComponent<AudioSource>().Play();
@@ -624,7 +624,7 @@ public class GestionMenu : MonoBehaviour
 								Transform ParticulesAEclater;
 								
 								
-								ParticulesAEclater = Instantiate(Infinity[i-1]) as Transform;
+								ParticulesAEclater = Instantiate(Infinity[i-1]);
 								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 								GetComponent<AudioSource>().Play();
@@ -672,7 +672,7 @@ public class GestionMenu : MonoBehaviour
 									Transform ParticulesAEclater;
 									
 									
-									ParticulesAEclater = Instantiate(Infinity[i-1]) as Transform;
+									ParticulesAEclater = Instantiate(Infinity[i-1]);
 									ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 								}
@@ -715,7 +715,7 @@ public class GestionMenu : MonoBehaviour
 								Transform ParticulesAEclater;
 								
 								
-								ParticulesAEclater = Instantiate(Infinity[i-1]) as Transform;
+								ParticulesAEclater = Instantiate(Infinity[i-1]);
 								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 								
 								GetComponent<AudioSource>().Play();

@@ -34,7 +34,7 @@ public class GestionMenuScores : MonoBehaviour
 	void Update()
 	{
 		// Runs in Update rather than FixedUpdate, but deltaTime keeps the cooldown in real time.
-		Timerb += Time.deltaTime / SecondsFullb * 1;
+		Timerb += Time.deltaTime / SecondsFullb;
 		
 		
 		

@@ -35,31 +35,31 @@ public class ScriptPixelCar : MonoBehaviour
 			{
 				if(GestionMenu.ChoixCategorieMenu == 0)
 				{
-					gameObject.GetComponent<Transform>().localPosition = new Vector3(-0.06f, 0.026f, -0.222f);
+					transform.localPosition = new Vector3(-0.06f, 0.026f, -0.222f);
 					Deplacement = true;
 					TimerDeplacment = 0;
 				}
 				else if(GestionMenu.ChoixCategorieMenu == 1)
 				{
-					gameObject.GetComponent<Transform>().localPosition = new Vector3(0.03f, 0.028f, -0.221f);
+					transform.localPosition = new Vector3(0.03f, 0.028f, -0.221f);
 					Deplacement = true;
 					TimerDeplacment = 0;
 				}
 				else if(GestionMenu.ChoixCategorieMenu == 2)
 				{
-					gameObject.GetComponent<Transform>().localPosition = new Vector3(0.131f, 0.030f, -0.209f);
+					transform.localPosition = new Vector3(0.131f, 0.030f, -0.209f);
 					Deplacement = true;
 					TimerDeplacment = 0;
 				}
 				else if(GestionMenu.ChoixCategorieMenu == 3)
 				{
-					gameObject.GetComponent<Transform>().localPosition = new Vector3(0.220f, 0.0323f, -0.1f);
+					transform.localPosition = new Vector3(0.220f, 0.0323f, -0.1f);
 					Deplacement = true;
 					TimerDeplacment = 0;
 				}
 				else if(GestionMenu.ChoixCategorieMenu == 4)
 				{
-					gameObject.GetComponent<Transform>().localPosition = new Vector3(0.2438f, 0.0323f, -0.1001f);
+					transform.localPosition = new Vector3(0.2438f, 0.0323f, -0.1001f);
 					Deplacement = true;
 					TimerDeplacment = 0;
 				}
@@ -73,7 +73,7 @@ public class ScriptPixelCar : MonoBehaviour
 			
 			// This moves the car by a fixed step each frame, not scaled by deltaTime, so the sweep
 			// distance depends on frame rate.
-			gameObject.GetComponent<Transform>().position = new Vector3(gameObject.GetComponent<Transform>().position.x , gameObject.GetComponent<Transform>().position.y, gameObject.GetComponent<Transform>().position.z + VitesseDeplacement);
+			transform.position = new Vector3(transform.position.x , transform.position.y, transform.position.z + VitesseDeplacement);
 		}
 	}
 }
