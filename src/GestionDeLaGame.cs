@@ -137,7 +137,7 @@ public class GestionDeLaGame : MonoBehaviour {
             TimerGame += Time.deltaTime;
             // Seconds left, rounded, such as 90.4 giving 90. At 0 or less the match clock has run
             // out.
-            float tempBasD = Mathf.Round(TimerMax - TimerGame);
+            float secondesRestantes = Mathf.Round(TimerMax - TimerGame);
             // STOCKAGE TEMP DE GAME
             if (TimerMax != Mathf.Infinity)
             {
@@ -159,7 +159,7 @@ public class GestionDeLaGame : MonoBehaviour {
                 TimerText.text = string.Empty + Minutes + ":" + secondes;
             }
             // FIN DA JEU !!
-            if (tempBasD <= 0)
+            if (secondesRestantes <= 0)
             {
                 // Time-out and score-limit end both add to TimerFinDeGame. When both hold in one
                 // step, the wait is counted twice.

@@ -130,11 +130,11 @@ public class GestionMenu : MonoBehaviour
 				// can pick any element.
 				i = Random.Range(1,j+1);
 				
-				Transform ParticulesAEclater;
+				Transform NewSound;
 				
 				
-				ParticulesAEclater = Instantiate(SonPlay[i-1]);
-				ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+				NewSound = Instantiate(SonPlay[i-1]);
+				NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 				bSonPLay = true;
 				
 			}
@@ -154,11 +154,11 @@ public class GestionMenu : MonoBehaviour
 				
 				i = Random.Range(1,j+1);
 				
-				Transform ParticulesAEclater;
+				Transform NewSound;
 				
 				
-				ParticulesAEclater = Instantiate(SonPlay[i-1]);
-				ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+				NewSound = Instantiate(SonPlay[i-1]);
+				NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 				bSonPLay = true;
 				
 			}
@@ -179,11 +179,11 @@ public class GestionMenu : MonoBehaviour
 				
 				i = Random.Range(1,j+1);
 				
-				Transform ParticulesAEclater;
+				Transform NewSound;
 				
 				
-				ParticulesAEclater = Instantiate(SonPlay[i-1]);
-				ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+				NewSound = Instantiate(SonPlay[i-1]);
+				NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 				bSonPLay = true;
 				
 			}
@@ -294,12 +294,12 @@ public class GestionMenu : MonoBehaviour
 						
 						i = Random.Range(1,j+1);
 						
-						Transform ParticulesAEclater;
+						Transform NewSound;
 						
 						
 
-						ParticulesAEclater = Instantiate(SonLeave[i-1]);
-						ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+						NewSound = Instantiate(SonLeave[i-1]);
+						NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 						
 						// Resets the credits timer before screen 3, as opening and closing screen 2
 						// do.
@@ -380,11 +380,11 @@ public class GestionMenu : MonoBehaviour
 							// used elsewhere.
 							i = Random.Range(0,j);
 							
-							Transform ParticulesAEclater;
+							Transform NewSound;
 							
 							
-							ParticulesAEclater = Instantiate(SonGameModeGameOfCrown[i]);
-							ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+							NewSound = Instantiate(SonGameModeGameOfCrown[i]);
+							NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 							// Crown mode goals run in steps of 10.
 							GestionDeLaGame.KillAFair = 10 ; iModeDeJeu = (int)TypeDeMode.Roi;
@@ -399,11 +399,11 @@ public class GestionMenu : MonoBehaviour
 							
 							i = Random.Range(0,j);
 							
-							Transform ParticulesAEclater;
+							Transform NewSound;
 							
 							
-							ParticulesAEclater = Instantiate(SonModeGameDeath[i]);
-							ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+							NewSound = Instantiate(SonModeGameDeath[i]);
+							NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 						
 						
 							GestionDeLaGame.KillAFair = 5 ; iModeDeJeu = (int)TypeDeMode.Deathmatch;
@@ -428,11 +428,11 @@ public class GestionMenu : MonoBehaviour
 								
 								i = Random.Range(1,j+1);
 								
-								Transform ParticulesAEclater;
+								Transform NewSound;
 								
 								
-								ParticulesAEclater = Instantiate(SonGameModeGameOfCrown[i-1]);
-								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+								NewSound = Instantiate(SonGameModeGameOfCrown[i-1]);
+								NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 								
 								
 								GestionDeLaGame.KillAFair = 10 ; iModeDeJeu = (int)TypeDeMode.Roi;
@@ -447,11 +447,11 @@ public class GestionMenu : MonoBehaviour
 								
 								i = Random.Range(1,j+1);
 								
-								Transform ParticulesAEclater;
+								Transform NewSound;
 								
 								
-								ParticulesAEclater = Instantiate(SonModeGameDeath[i-1]);
-								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+								NewSound = Instantiate(SonModeGameDeath[i-1]);
+								NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 								
 								
 								GestionDeLaGame.KillAFair = 5 ; iModeDeJeu = (int)TypeDeMode.Deathmatch;
@@ -502,11 +502,11 @@ public class GestionMenu : MonoBehaviour
 										
 										i = Random.Range(1,j+1);
 										
-										Transform ParticulesAEclater;
+										Transform NewSound;
 										
 										
-										ParticulesAEclater = Instantiate(Infinity[i-1]);
-										ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+										NewSound = Instantiate(Infinity[i-1]);
+										NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 									}
 							}else
@@ -532,11 +532,11 @@ public class GestionMenu : MonoBehaviour
 											
 											i = Random.Range(1,j+1);
 											
-											Transform ParticulesAEclater;
+											Transform NewSound;
 											
 											
-											ParticulesAEclater = Instantiate(Infinity[i-1]);
-											ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+											NewSound = Instantiate(Infinity[i-1]);
+											NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 											
 										}									
 
@@ -582,11 +582,11 @@ public class GestionMenu : MonoBehaviour
 								
 								i = Random.Range(1,j+1);
 								
-								Transform ParticulesAEclater;
+								Transform NewSound;
 								
 								
-								ParticulesAEclater = Instantiate(Infinity[i-1]);
-								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+								NewSound = Instantiate(Infinity[i-1]);
+								NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 								GetComponent<AudioSource>().Play();
 								Timerb = 0;
@@ -621,11 +621,11 @@ public class GestionMenu : MonoBehaviour
 								
 								i = Random.Range(1,j+1);
 								
-								Transform ParticulesAEclater;
+								Transform NewSound;
 								
 								
-								ParticulesAEclater = Instantiate(Infinity[i-1]);
-								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+								NewSound = Instantiate(Infinity[i-1]);
+								NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 								GetComponent<AudioSource>().Play();
 								Timerb = 0;
@@ -669,11 +669,11 @@ public class GestionMenu : MonoBehaviour
 									
 									i = Random.Range(1,j+1);
 									
-									Transform ParticulesAEclater;
+									Transform NewSound;
 									
 									
-									ParticulesAEclater = Instantiate(Infinity[i-1]);
-									ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+									NewSound = Instantiate(Infinity[i-1]);
+									NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 
 								}
 							
@@ -712,11 +712,11 @@ public class GestionMenu : MonoBehaviour
 								
 								i = Random.Range(1,j+1);
 								
-								Transform ParticulesAEclater;
+								Transform NewSound;
 								
 								
-								ParticulesAEclater = Instantiate(Infinity[i-1]);
-								ParticulesAEclater.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
+								NewSound = Instantiate(Infinity[i-1]);
+								NewSound.position = new Vector3(transform.position.x, transform.position.y+0.2f , transform.position.z) ;
 								
 								GetComponent<AudioSource>().Play();
 								Timerb = 0;

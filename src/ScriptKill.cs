@@ -4,17 +4,17 @@ using UnityEngine.UI;
 public class ScriptKill : MonoBehaviour {
 	
 	
-	private Text Scores;
+	private Text KillText;
 
 
 	void Start () 
 	{
-		Scores = GetComponent<Text>();
+		KillText = GetComponent<Text>();
 	}
 	
 	void Update () 
 	{
 		// Infinity prints as the float's string form, not a number.
-		Scores.text = "" + GestionDeLaGame.KillAFair;
+		KillText.text = "" + GestionDeLaGame.KillAFair;
 	}
 }

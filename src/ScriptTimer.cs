@@ -5,13 +5,13 @@ public class ScriptTimer : MonoBehaviour
 {
 
 	
-	private Text Scores;
+	private Text TimerText;
 	private int Minutes;
 	private int secondes;
 
 	void Start () 
 	{
-		Scores = GetComponent<Text>();
+		TimerText = GetComponent<Text>();
 	}
 	
 	void Update () 
@@ -25,10 +25,10 @@ public class ScriptTimer : MonoBehaviour
 			secondes = (int)GestionDeLaGame.TimerMax - Minutes*60;
 			
 			
-			Scores.text = "" + Minutes + ":" + secondes.ToString("00");
+			TimerText.text = "" + Minutes + ":" + secondes.ToString("00");
         }else
 		{
-			Scores.text = "" + GestionDeLaGame.TimerMax;
+			TimerText.text = "" + GestionDeLaGame.TimerMax;
 		}
 
     }
