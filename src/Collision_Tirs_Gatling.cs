@@ -81,12 +81,12 @@ public class Collision_Tirs_Gatling : MonoBehaviour
     {
         if (collision.gameObject.tag == "Field")
         {
-            Transform AAA;
+            Transform FieldImpact;
 
-            AAA = Instantiate(createPrefab);
+            FieldImpact = Instantiate(createPrefab);
             // Effects are raised 0.2 units above the bullet so they are not spawned inside the
             // surface that was hit.
-            AAA.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
+            FieldImpact.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
             // Destroy is deferred to the end of the frame, so the bullet-tag checks below still
             // run on this call. A "Field" hit never matches a car or "Terrain" tag, so in practice
             // only this prefab is spawned.
@@ -160,20 +160,20 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     // block needs life above 0 and the kill block needs life of 0 or more. This
                     // keeps a dead car from being scored twice.
                     CarControl2.Life_Gestion = -1;
-                    Transform TOPFEJ;
+                    Transform ConfettiClone;
                     // All four confetti prefabs spawn at the bullet position on every kill,
                     // whichever player scored it.
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID2;
                     EFFID2 = Instantiate(VibraDeath2);
                     EFFID2.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -231,18 +231,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     
                     CarControlj3.Life_Gestion = -1;
 
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID3;
                     EFFID3 = Instantiate(VibraDeath3);
                     EFFID3.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -291,18 +291,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     
                     CarControlj4.Life_Gestion = -1;
 
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID4;
                     EFFID4 = Instantiate(VibraDeath4);
                     EFFID4.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -373,18 +373,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     CarControl.CollSolText = true;
                     
                     CarControl.Life_Gestion = -1;
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID;
                     EFFID = Instantiate(VibraDeath);
                     EFFID.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -438,18 +438,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     
                     CarControlj3.Life_Gestion = -1;
 
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID3;
                     EFFID3 = Instantiate(VibraDeath3);
                     EFFID3.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -498,18 +498,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     
                     CarControlj4.Life_Gestion = -1;
 
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID4;
                     EFFID4 = Instantiate(VibraDeath4);
                     EFFID4.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -576,18 +576,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     GestionDeLaGame.TirConfettis = true;
                     
                     CarControl2.Life_Gestion = -1;
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID;
                     EFFID = Instantiate(VibraDeath2);
                     EFFID.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -640,18 +640,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     
                     CarControlj3.Life_Gestion = -1;
 
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID3;
                     EFFID3 = Instantiate(VibraDeath3);
                     EFFID3.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -704,18 +704,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     
                     CarControl.Life_Gestion = -1;
 
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID;
                     EFFID = Instantiate(VibraDeath);
                     EFFID.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -784,18 +784,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     
                     CarControl2.Life_Gestion = -1;
 
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID2;
                     EFFID2 = Instantiate(VibraDeath2);
                     EFFID2.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -847,18 +847,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     
                     CarControl.Life_Gestion = -1;
 
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID;
                     EFFID = Instantiate(VibraDeath);
                     EFFID.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
@@ -908,18 +908,18 @@ public class Collision_Tirs_Gatling : MonoBehaviour
                     
                     CarControlj4.Life_Gestion = -1;
 
-                    Transform TOPFEJ;
-                    TOPFEJ = Instantiate(createPrefabConfetti);
-                    TOPFEJ.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ2;
-                    TOPFEJ2 = Instantiate(createPrefabConfetti2);
-                    TOPFEJ2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ3;
-                    TOPFEJ3 = Instantiate(createPrefabConfetti3);
-                    TOPFEJ3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-                    Transform TOPFEJ4;
-                    TOPFEJ4 = Instantiate(createPrefabConfetti4);
-                    TOPFEJ4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone;
+                    ConfettiClone = Instantiate(createPrefabConfetti);
+                    ConfettiClone.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone2;
+                    ConfettiClone2 = Instantiate(createPrefabConfetti2);
+                    ConfettiClone2.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone3;
+                    ConfettiClone3 = Instantiate(createPrefabConfetti3);
+                    ConfettiClone3.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+                    Transform ConfettiClone4;
+                    ConfettiClone4 = Instantiate(createPrefabConfetti4);
+                    ConfettiClone4.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
                     Transform EFFID4;
                     EFFID4 = Instantiate(VibraDeath4);
                     EFFID4.position = new Vector3(transform.position.x, transform.position.y + 0.2f, transform.position.z);
